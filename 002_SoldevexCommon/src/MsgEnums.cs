@@ -1,0 +1,92 @@
+namespace Soldevex.Common
+{
+    /// <summary>
+    /// 消息类型。按数值与服务器往来（msgType、message_type）；已知：Text=1，Pic=2，文件=5。
+    /// </summary>
+    public enum MsgType
+    {
+        Text = 1,
+        Pic = 2,
+        File = 3,
+        Note = 4,
+        文件 = 5,
+        Notice = 6,
+        Notify = 7,
+        Message = 8,
+        Reminder = 9,
+        RealtimeLocation = 10,
+        ChangeWorkflowStatus = 11,
+        Customer = 12,
+        Task = 13,
+        WorkPlan = 14,
+        Share = 15,
+        Status = 16,
+        Offline = 17,
+        Vot = 18,
+        SubscribePublish = 19,
+        SysNtfAudit = 20,
+        UserReplay = 21,
+        MDcust = 22,
+        MyCollection = 23,
+        Item_Assignee = 24,
+        PendingActivities_SHARE = 25,
+        ShakingWindow = 26,
+        SpAction = 27,
+        ApiBusiness = 28,
+        ApiBusinessControll = 29,
+        ClusterBusiness = 30,
+        ClusterBusinessControll = 31,
+        _MsgBaseActionShareData = 32,
+        application = 33,
+        schedule = 34,
+        视频留言 = 35,
+        计划安排 = 36,
+        业务卡片 = 37,
+        任务 = 38,
+        客户卡片 = 39,
+        工作审批 = 40,
+        日程安排 = 41,
+        有审批待处理 = 42,
+        笔记 = 43,
+        签到提醒 = 44,
+        会话_审批消息 = 45,
+        会话通知 = 46,
+        公告 = 47,
+        其它 = 48,
+        客户分享 = 49,
+        微信消息 = 50,
+        语音 = 51,
+        通知 = 52
+    }
+
+    /// <summary>会话分组类型（group_type的数值，从1起）。</summary>
+    public enum MsgGroupType
+    {
+        SessionList = 1,
+        Area,
+        Dept,
+        SubDept,
+        Biz,
+        CallIn,
+        CustomerGroup,
+        DeptGroup,
+        Emloyee,
+        GroupChat,
+        Normal,
+        NormalGroup,
+        Public,
+        custom_group,
+        批量分组
+    }
+
+    /// <summary>会话成员类型（members_type的数值，从1起）。</summary>
+    public enum MsgUserType
+    {
+        Own = 1,
+        Creator,
+        User,
+        DeptGroup,
+        Invite,
+        Room
+    }
+}
