@@ -374,6 +374,14 @@ namespace Soldevex.Win
         /// </summary>
         public static string SessionOrgName = "";
         /// <summary>
+        /// 当前操作用户所在组织机构路径
+        /// </summary>
+        public static string SessionOrgPath = "";
+        /// <summary>
+        /// 审批表单的数据名称（FormWorkNote 读写用）
+        /// </summary>
+        public static string SessionEmr = "";
+        /// <summary>
         /// 当前操作用户密匙
         /// </summary>
         public static string SessionKey = "";

@@ -921,6 +921,26 @@ namespace Soldevex.Win
 
 
 
+        public static DataSet DeleteDataCount(string msgName, string strItemType, int strArg2, string search_beginDate, string search_endDate)
+        {
+            Msg msg = WebMsg;
+            msg.Name = msgName;
+            msg.Values = new object[]{
+                 "arg0",strItemType,
+                 "arg1",strArg2,
+                 "search_begindate",search_beginDate,
+                 "search_enddate",search_endDate
+            };
+            int ret = WebSrv.ItemDataGet(ref msg);
+            if (ret == 1)
+            {
+                byte[] dataset = msg.ByteDataset;
+                return CommonSrv.GZipBytesToDataSet(dataset);
+            }
+            else
+                throw new RemoteException(msg.ErrText, msg.ErrNote, msg.ErrCode);
+        }
+
         public static void ItemDataSet(string msgName, DataSet dataSet, params object[] args)
         {
             ItemDataSet(msgName, dataSet, false, args);
@@ -1849,6 +1869,26 @@ namespace Soldevex.Win
             }
         }
 
+        public static DataSet ItemImport(string itemType, string itemParent, bool itemSkip, bool itemMan, DataSet dataSet, string traceID)
+        {
+            Msg msg = WebMsg;
+            msg.Tid = traceID;
+            msg.Values = new object[]{
+                   "item_type",itemType,
+                   "item_parent",itemParent,
+                   "item_skip",itemSkip,
+                   "item_man",itemMan};
+            msg.ByteDataset = CommonSrv.GZipDataSetToBytes(dataSet);
+
+            int result = WebSrv.ItemImport(ref msg);
+            if (result == 1)
+            {
+                byte[] dataset = msg.ByteDataset;
+                return CommonSrv.GZipBytesToDataSet(dataset);
+            }
+            else
+                throw new RemoteException(msg.ErrText, msg.ErrNote, msg.ErrCode);
+        }
 
         #region 文件相关
 
@@ -2128,8 +2168,8 @@ namespace Soldevex.Win
                         "file_sta","1","file_souce",fileItem,"file_size", fileSize,
                         "file_createtime", fileCreate, "file_lasttime", fileLast, "file_md5", fileMd5 };
                     WebSrv w = WebSrv;
-                    w.UploadFileCompleted -= new UploadFileCompletedEventHandler(WebSrv_UploadFileCompleted);
-                    w.UploadFileCompleted += new UploadFileCompletedEventHandler(WebSrv_UploadFileCompleted);
+                    w.UploadFileCompleted -= new Soldevex.Win.Web.UploadFileCompletedEventHandler(WebSrv_UploadFileCompleted);
+                    w.UploadFileCompleted += new Soldevex.Win.Web.UploadFileCompletedEventHandler(WebSrv_UploadFileCompleted);
                     w.UploadFileAsync(msg, fileID);
                 }
                 else
@@ -2161,8 +2201,8 @@ namespace Soldevex.Win
                         "file_sta",(filePos + fileBufferLength) >= fileSize ? "0" : "2",
                         "file_pos",filePos,"file_data",oByte,"file_md5",fileMd5};
                     WebSrv w = WebSrv;
-                    w.UploadFileCompleted -= new UploadFileCompletedEventHandler(WebSrv_UploadFileCompleted);
-                    w.UploadFileCompleted += new UploadFileCompletedEventHandler(WebSrv_UploadFileCompleted);
+                    w.UploadFileCompleted -= new Soldevex.Win.Web.UploadFileCompletedEventHandler(WebSrv_UploadFileCompleted);
+                    w.UploadFileCompleted += new Soldevex.Win.Web.UploadFileCompletedEventHandler(WebSrv_UploadFileCompleted);
                     w.UploadFileAsync(msg, fileID);
                 }
             }
@@ -2196,7 +2236,7 @@ namespace Soldevex.Win
         }
 
         //当调用WebSrv.UploadFileAsync后，当远程服务完成后进行的回调函数（失败后自动重试）
-        private static void WebSrv_UploadFileCompleted(object sender, UploadFileCompletedEventArgs e)
+        private static void WebSrv_UploadFileCompleted(object sender, Soldevex.Win.Web.UploadFileCompletedEventArgs e)
         {
             try
             {

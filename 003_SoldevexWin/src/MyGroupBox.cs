@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Soldevex.Win
+{
+    public class MyGroupBox : GroupBox
+    {
+    }
+}

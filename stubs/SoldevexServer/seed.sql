@@ -1,0 +1,59 @@
+-- Stand-in server (stubs/SoldevexServer): seed of a new database.
+-- One organisation on the free edition (org type '1'), its root department, an administrator (user id ending in
+-- "000") and an ordinary user, the folders, types, customer columns and tags the modules read.
+-- Log-in: admin / admin123 and user / user123 (god_pwd holds the SHA-256 of the password).
+
+INSERT INTO aop_org VALUES ('1000', '示例公司', '1', '2020-01-01 00:00:00', 'B1,B2,B3,B4,B5,B6,B7,B8,B9,C2');
+INSERT INTO aop_god VALUES ('10000000', '1000', 'admin', 'admin@example.com',
+  '240be518fabd2724ddb6f04eeb1da5967448d7e831c08c8fa822809f74c720a9', 'K10000000A0000000000000A', '', 20, '1');
+INSERT INTO aop_god VALUES ('10000001', '1000', 'user', 'user@example.com',
+  'e606e38b0d8c19b24cf0ee3808183162ea7cd63ff7912dbb22b5e803286b4446', 'K10000001B0000000000000B', '', 20, '1');
+
+INSERT INTO aop_type1 (type1_org, type1_id, type1_type, type1_name, type1_default, type1_sys, type1_mode, type1_flow, type1_doc, type1_no) VALUES
+  ('1000', 'type-B11', 'B11', '笔记目录', '', '1', '1', '0', '0', 1),
+  ('1000', 'type-B12', 'B12', '笔记', '', '1', '1', '0', '0', 1),
+  ('1000', 'type-B21', 'B21', '客户目录', '', '1', '1', '0', '0', 1),
+  ('1000', 'type-B22', 'B22', '客户', '', '1', '1', '0', '0', 1),
+  ('1000', 'type-B30', 'B30', '部门', '', '1', '1', '0', '0', 1),
+  ('1000', 'type-B31', 'B31', '成员', '', '1', '1', '0', '0', 1),
+  ('1000', 'type-B32', 'B32', '成员', '', '1', '1', '0', '0', 2),
+  ('1000', 'type-B52', 'B52', '审批', '', '1', '2', '1', '0', 1),
+  ('1000', 'type-B61', 'B61', '项目目录', '', '1', '1', '0', '0', 1),
+  ('1000', 'type-B62', 'B62', '项目', '', '1', '1', '0', '0', 1),
+  ('1000', 'type-C11', 'C11', '生意目录', '', '1', '1', '0', '0', 1),
+  ('1000', 'type-C12', 'C12', '生意', '', '1', '1', '0', '0', 1);
+
+INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_no, item_sys, item_own,
+  item_firstuser, item_firstdate, item_lastuser, item_lastdate) VALUES
+  ('d1000', '1000', 'type-B30', 'B30', '示例公司', '', 'd1000', 1, '1', '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00'),
+  ('10000000', '1000', 'type-B32', 'B32', '管理员', 'd1000', 'd1000;10000000', 1, '1', '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00'),
+  ('10000001', '1000', 'type-B32', 'B32', '普通用户', 'd1000', 'd1000;10000001', 2, '0', '10000001', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00'),
+  ('f-B11', '1000', 'type-B11', 'B11', '我的笔记', '', 'f-B11', 1, '1', '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00'),
+  ('f-B21', '1000', 'type-B21', 'B21', '全部客户', '', 'f-B21', 1, '1', '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00'),
+  ('f-B61', '1000', 'type-B61', 'B61', '全部项目', '', 'f-B61', 1, '1', '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00'),
+  ('f-C11', '1000', 'type-C11', 'C11', '全部生意', '', 'f-C11', 1, '1', '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00');
+UPDATE aop_item SET item_god = item_id WHERE type1_type IN ('B31', 'B32');
+
+-- The ordinary user may open, add, edit, move and delete in the shared folders, not manage them.
+INSERT INTO aop_itemown VALUES
+  ('1000', 'f-B11', '10000001', '2', '1', '1', '1', '1', '1', '0', '0', '普通用户'),
+  ('1000', 'f-B21', '10000001', '2', '1', '1', '1', '1', '1', '0', '0', '普通用户'),
+  ('1000', 'f-B61', '10000001', '2', '1', '1', '1', '1', '1', '0', '0', '普通用户'),
+  ('1000', 'f-C11', '10000001', '2', '1', '1', '1', '1', '1', '0', '0', '普通用户');
+
+INSERT INTO aop_typecol (typecol_org, typecol_id, typecol_type, typecol_name, typecol_column, typecol_no, typecol_sta, typecol_sys,
+  typecol_box, typecol_width, typecol_grid, typecol_list, typecol_dbtype) VALUES
+  ('1000', 'col-B22-1', 'type-B22', '客户名称', 'item_name', 1, '1', '1', '1', 160, '1', '', '1'),
+  ('1000', 'col-B22-2', 'type-B22', '电话', 'item_tel', 2, '1', '1', '1', 100, '1', '', '1'),
+  ('1000', 'col-B22-3', 'type-B22', '手机', 'item_mobi', 3, '1', '1', '1', 100, '1', '', '1'),
+  ('1000', 'col-B22-4', 'type-B22', '邮箱', 'item_mail', 4, '1', '1', '1', 120, '1', '', '1'),
+  ('1000', 'col-B22-5', 'type-B22', '地址', 'item_addr', 5, '1', '2', '1', 200, '1', '', '1'),
+  ('1000', 'col-B22-6', 'type-B22', '备注', 'item_body', 6, '1', '2', '1', 200, '0', '', '1');
+
+INSERT INTO aop_typetag VALUES
+  ('1000', 'tag-B2', 'B2', '1', '客户标签', '客户标签', '', '', 10, '管理员', '2020-01-01 00:00:00'),
+  ('1000', 'tag-B2-1', 'B2', '0', '重要客户', '客户标签;重要客户', 'tag-B2', '', 10, '管理员', '2020-01-01 00:00:00'),
+  ('1000', 'tag-B3', 'B3', '1', '成员标签', '成员标签', '', '', 10, '管理员', '2020-01-01 00:00:00');
+
+INSERT INTO aop_model VALUES ('1', '普通'), ('2', '流程');
+INSERT INTO aop_repmenu VALUES ('rep-1', '', '客户统计', ''), ('rep-2', 'rep-1', '客户数量', '');
