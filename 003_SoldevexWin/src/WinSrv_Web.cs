@@ -319,8 +319,8 @@ namespace Soldevex.Win
                 {   
                     // The stored password is decrypted with SessionKey and then re-encrypted with
                     // a key fetched for this user before logging in again.
-                    string sPwd = CommonSrv.Decryptor(SessionPwd, SessionKey, "SALT_PLACEHOLDER");
-                    sPwd = CommonSrv.Encryptor(sPwd, GodPwdGetKey(SessionUserID), "SALT_PLACEHOLDER");
+                    string sPwd = CommonSrv.Decryptor(SessionPwd, SessionKey, "SALT_PH1");
+                    sPwd = CommonSrv.Encryptor(sPwd, GodPwdGetKey(SessionUserID), "SALT_PH1");
                     //应用服务器域名识别
                     string channelMode= (LogSrvSite.ToLower().StartsWith("app1")
                         ? "1" : (LogSrvSite.ToLower().StartsWith("app2") ? "2" : "0"));

@@ -26,7 +26,7 @@ namespace SoldevexServer
             return t.Rows.Count > 0 ? t.Rows[0] : null;
         }
 
-        public static string Hash(string pwd)
+        static string Hash(string pwd)
         {
             using (SHA256 sha = SHA256.Create())
                 return BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(pwd))).Replace("-", "").ToLower();

@@ -154,8 +154,9 @@ namespace SoldevexServer
         /// </summary>
         static void Soap(HttpListenerContext ctx, Type service)
         {
+            string xml = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
             XmlDocument doc = new XmlDocument();
-            doc.Load(ctx.Request.InputStream);
+            doc.LoadXml(xml);
             XmlElement body = (XmlElement)doc.GetElementsByTagName("Body", "http://schemas.xmlsoap.org/soap/envelope/")[0];
             XmlElement call = body.ChildNodes.OfType<XmlElement>().First();
             MethodInfo method = service.GetMethod(call.LocalName, BindingFlags.Public | BindingFlags.Static | BindingFlags.IgnoreCase);
@@ -170,7 +171,7 @@ namespace SoldevexServer
             {
                 Type t = ps[i].ParameterType.IsByRef ? ps[i].ParameterType.GetElementType() : ps[i].ParameterType;
                 XmlElement e = call.ChildNodes.OfType<XmlElement>().FirstOrDefault(x => string.Equals(x.LocalName, ps[i].Name, StringComparison.OrdinalIgnoreCase));
-                args[i] = e == null || ps[i].IsOut ? (t.IsValueType ? Activator.CreateInstance(t) : null) : FromXml(e, t);
+                args[i] = e == null || ps[i].IsOut ? (t.IsValueType ? Activator.CreateInstance(t) : null) : FromXml(e, t, xml);
             }
             object result;
             try
@@ -230,10 +231,16 @@ namespace SoldevexServer
             }
         }
 
-        static object FromXml(XmlElement e, Type t)
+        static object FromXml(XmlElement e, Type t, string xml)
         {
             if (e.GetAttribute("nil", "http://www.w3.org/2001/XMLSchema-instance") == "true") return null;
-            if (t == typeof(Msg)) return MsgSerializer(e.LocalName).Deserialize(new XmlNodeReader(e));
+            if (t == typeof(Msg))
+            {
+                // Read from the text, where the envelope's namespace prefixes (xsi:type="xsd:string") are in scope.
+                XmlReader r = XmlReader.Create(new StringReader(xml));
+                r.ReadToFollowing(e.LocalName, Ns);
+                return MsgSerializer(e.LocalName).Deserialize(r);
+            }
             if (t == typeof(string[])) return e.ChildNodes.OfType<XmlElement>().Select(x => x.InnerText).ToArray();
             if (t == typeof(string)) return e.InnerText;
             if (t == typeof(int)) return XmlConvert.ToInt32(e.InnerText);

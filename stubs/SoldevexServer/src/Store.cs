@@ -57,8 +57,6 @@ namespace SoldevexServer
 
         public bool HasTable(string table) { return columns.ContainsKey(table); }
 
-        public string[] Columns(string table) { return columns[table]; }
-
         SQLiteCommand Command(string sql, Dictionary<string, object> p)
         {
             SQLiteCommand cmd = new SQLiteCommand(sql, conn);
