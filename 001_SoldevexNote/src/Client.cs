@@ -220,7 +220,15 @@ namespace Soldevex.Note
 		{
 			int num = 0;
 			// Only the boolean result is used; the returned connection flags are ignored.
-			return InternetGetConnectedState(out num, 0);
+			try
+			{
+				return InternetGetConnectedState(out num, 0);
+			}
+			catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+			{
+				// no wininet (Mono): ask the framework
+				return NetworkInterface.GetIsNetworkAvailable();
+			}
 		}
 
 		/// <summary>

@@ -72,7 +72,7 @@ namespace Soldevex.Note
                     nwStream.WriteTimeout = 10000;
                     // The message is the JSON of ("registerSocket", session ID), sent as UTF-8
                     // with no length prefix or delimiter.
-                    bx<string, string> bx = new bx<string, string>("registerSocket", WinSrv.SessionID);
+                    reg bx = new reg("registerSocket", WinSrv.SessionID);
                     var json = JsonConvert.SerializeObject(bx);
                     byte[] bytes = Encoding.UTF8.GetBytes(json);
                     nwStream.Write(bytes, 0, bytes.Length);

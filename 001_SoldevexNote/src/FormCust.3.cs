@@ -4,19 +4,15 @@ using System.Windows.Forms;
 using System.Data;
 using Soldevex.Common;
 using Soldevex.Win;
-using Soldevex.CloudService;
 using System.Drawing;
 using System.Diagnostics;
 using Soldevex.Note.Properties;
 using Soldevex.PendingItems;
-using Soldevex.Notify;
 using System.Threading;
-using OrmLib;
 namespace Soldevex.Note
 {
     public partial class FormCust : MyForm
     {
-        private MyLinkLabel menuOwn;
 
         /// <summary>
         /// 新增跟进笔记
@@ -80,9 +76,9 @@ namespace Soldevex.Note
                     pcn.OnUpdateScrollBody += PCN_OnUpdateScrollBody;
                     this.myPan_FollowUpList.Controls.Add(pcn);
                     myPan_FollowUpList.AutoSize = true;
-                    if (of != null)
+                    if (OnWinAddComments != null)
                     {
-                        of(AppDataSet);
+                        OnWinAddComments(AppDataSet);
                     }
                 }
                 catch (Exception ex)
@@ -659,9 +655,9 @@ namespace Soldevex.Note
                 AppDataSet.Tables["aop_itemnote"].Rows.Add(dr_ItemNote);        
                 txt_ReplyMess.Focus();
                 txt_ReplyMess.Text = string.Empty;
-                if (of != null)
+                if (OnWinAddComments != null)
                 {
-                    of(AppDataSet);
+                    OnWinAddComments(AppDataSet);
                 }
             }
             catch (Exception ex)

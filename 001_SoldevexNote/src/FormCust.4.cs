@@ -152,9 +152,9 @@ namespace Soldevex.Note
 
             base.AppDataSet.Tables[0].Rows[0]["item_body"] = NewdrNote["item_body"].ToString();
             this.mypan_DotoList.AutoSize = true;
-            if (of != null)
+            if (OnWinAddComments != null)
             {
-                of(base.AppDataSet);
+                OnWinAddComments(base.AppDataSet);
             }
             // Runs after the callback, so the callback still sees the new note row as added.
             base.AppDataSet.AcceptChanges();
@@ -570,9 +570,9 @@ namespace Soldevex.Note
                         myPan_FollowUpList.Controls.Add(pcn);
 
                         myPan_FollowUpList.AutoSize = true;
-                        if (of != null)
+                        if (OnWinAddComments != null)
                         {
-                            of(base.AppDataSet);
+                            OnWinAddComments(base.AppDataSet);
                         }
                     }
                     catch (Exception err)

@@ -56,7 +56,7 @@ namespace Soldevex.Note
             WinSrv.LogSrvSite = "app.notesvc.example";
             if (WinSrv.LogSrvSite == "app.notesvc.example")
             {
-                WinSrv.LogSrvSite = "203.0.113.11";
+                WinSrv.LogSrvSite = System.Configuration.ConfigurationManager.AppSettings["LogSrvSite"] ?? "203.0.113.11";
             }
 
             this.cbPwd.Enabled = true;

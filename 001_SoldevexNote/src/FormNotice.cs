@@ -1069,7 +1069,7 @@ namespace Soldevex.Note
                 this.canedit = true;
                 // A non-empty item_flowto means someone must approve. Only a user whose id appears
                 // in that text can press "同意"; otherwise only the owner can press "发布".
-                if (AppDataSet.Tables[0].Rows[0]["item_flowto"].ToString().Trim().Replace(";") != "")
+                if (AppDataSet.Tables[0].Rows[0]["item_flowto"].ToString().Trim().Replace(";", "") != "")
                 {
                     this.menuStripSms.Text = "同意";
                     //判断是否可以点击“同意”

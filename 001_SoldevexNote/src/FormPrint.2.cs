@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Soldevex.Common;
 using Soldevex.Win;
-using Soldevex.Win.Cmd;
 using System.Data;
-using Soldevex.Common.WEB;
 
 namespace Soldevex.Note
 {

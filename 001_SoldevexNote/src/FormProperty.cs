@@ -259,7 +259,7 @@ namespace Soldevex.Note
                 // leaves the selection unchanged.
                 if (gaci != "")
                 {
-                    this.dgvItemOwn.SelectRow(base.AppID, gaci);
+                    this.dgvItemOwn.SelectRow(new object[] { base.AppID, gaci });
                 }
             }
         }

@@ -60,7 +60,6 @@ namespace Soldevex.Note
 
         private string TypeId = "";
 
-        private System.ComponentModel.IContainer components;
         private MyPanel mplBorder;
         private MyPanel mplBody;
         private MyPanel mplBottom;

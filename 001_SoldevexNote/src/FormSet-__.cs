@@ -1,12 +1,8 @@
 using System;
 using System.Windows.Forms;
-using SQLite.Core;
 using Soldevex.Win;
 using System.Drawing;
-using Soldevex.Common.function;
 using Soldevex.Common;
-using Soldevex.Common.Model;
-using Soldevex.Common.Service;
 
 namespace Soldevex.Note
 {

@@ -1,10 +1,5 @@
 #define FREEDOM
-using Soldevex.Common.Sync;
-using Soldevex.Data.Flow;
-using Soldevex.Note.Entity;
-using Soldevex.Note.ERP;
 using Soldevex.Note.Properties;
-using Soldevex.Service;
 using Soldevex.Win;
 using Newtonsoft.Json;
 using System;

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
 using Soldevex.Win;
-using mshtml;
 using Soldevex.Common;
 
 using Soldevex.Note.Properties;
@@ -275,9 +274,7 @@ namespace Soldevex.Note
                     // Rows.Find returns null when the owner is not in the cache. The indexer below
                     // then throws, the catch reports it and returns false, and nothing is saved.
                     DataRow ownRow = WinSrv.ItemCache.Tables["aop_item"].Rows.Find(item_Own);
-                    var msgTxt = new ei<string, string, string, string, string, string, string>("",
-                        AppID, type == "1" ? WinSrv.SessionUserName + "拒绝了您的审批" : frm.str_NextOperation == "" ? "您有一条审批已审核通过" : "有一条审批需要您审核", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"),
-                        ownRow["item_name"].ToString(), "", "");
+                    var msgTxt = new EntityMessage() { from = "", to = AppID, content = type == "1" ? WinSrv.SessionUserName + "拒绝了您的审批" : frm.str_NextOperation == "" ? "您有一条审批已审核通过" : "有一条审批需要您审核", time = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"), sender = ownRow["item_name"].ToString() };
                     //消息推送
                     SendNotice snModel = new SendNotice();
                     snModel.itemID = AppID;//笔记id
@@ -305,9 +302,7 @@ namespace Soldevex.Note
                         // and spaces.
                         if (item_ccID.Replace(",", "").Trim() != "")
                         {
-                            var msgTxt_cc = new ei<string, string, string, string, string, string, string>("",
-                                AppID, WinSrv.SessionUserName + "抄送给您一条审批", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"),
-                                ownRow["item_name"].ToString(), "", "");
+                            var msgTxt_cc = new EntityMessage() { from = "", to = AppID, content = WinSrv.SessionUserName + "抄送给您一条审批", time = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"), sender = ownRow["item_name"].ToString() };
 
                             SendNotice snModel_cc = new SendNotice();
                             snModel_cc.itemID = AppID;//笔记id
@@ -441,9 +436,7 @@ namespace Soldevex.Note
             // The owner is notified only when someone else comments.
             if (item_Own != WinSrv.SessionUserID)
             {
-                var msgTxt = new ei<string, string, string, string, string, string, string>("",
-                    AppID, WinSrv.SessionUserName + "评论了您的审批", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"),
-                    WinSrv.SessionUserName, "", "");
+                var msgTxt = new EntityMessage() { from = "", to = AppID, content = WinSrv.SessionUserName + "评论了您的审批", time = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"), sender = WinSrv.SessionUserName };
 
                 //消息推送
                 SendNotice snModel = new SendNotice();

@@ -321,7 +321,7 @@ namespace Soldevex.Note
                         //给审核人发送消息
                         string auditId = this.AppDataSet.Tables[0].Rows[0]["item_Own"].ToString();
                         DataRow drUser = WinSrv.ItemCache.Tables["aop_item"].Rows.Find(auditId);
-                        ei<string, string, string, string, string, string, string> json1 = new ei<string, string, string, string, string, string, string>("", this.AppID, "有一条审批需要您审核", "" + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"), drUser["item_name"].ToString(), "", "");
+                        EntityMessage json1 = new EntityMessage() { from = "", to = this.AppID, content = "有一条审批需要您审核", time = "" + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"), sender = drUser["item_name"].ToString() };
                         SendNotice notice = new SendNotice();
                         notice.itemID = this.AppID;//笔记ID
                         notice.msgTxt = JSONHelper.Serialize(json1);//文本构造JSON对象
@@ -341,7 +341,7 @@ namespace Soldevex.Note
                             // Skips the copy notice when the list holds only separators or spaces.
                             if (ccueser.Replace(",", "").Trim() != "")
                             {
-                                ei<string, string, string, string, string, string, string> json2 = new ei<string, string, string, string, string, string, string>("", this.AppID, WinSrv.SessionUserName + "抄送给您一条审批", "" + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"), drUser["item_name"].ToString(), "", "");
+                                EntityMessage json2 = new EntityMessage() { from = "", to = this.AppID, content = WinSrv.SessionUserName + "抄送给您一条审批", time = "" + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"), sender = drUser["item_name"].ToString() };
                                 SendNotice cc = new SendNotice();
                                 cc.itemID = this.AppID;//笔记ID
                                 cc.msgTxt = JSONHelper.Serialize(json2);//文本构造JSON对象

@@ -29,7 +29,7 @@ namespace Soldevex.Note {
 		public bool IsOpen = false;
 		public bool IsEmail = false;
 		public bool IsEditable = true;
-		private SHDocVw.WebBrowser ModelDialogWinObj;
+		private object ModelDialogWinObj;
 		public static Document.DocDownLoadAdmin DDLAobj;
 
 		[DllImport("kernel32.dll")]

@@ -96,7 +96,7 @@ namespace Soldevex.Note
                 string newFilePath = "";
 
                 // The picture is stretched to the fixed 240x130 box whatever its aspect ratio.
-                this.picLogo.Image = SetImageSize(WinSrv.ItemCacheMsgPhoto(websrv, thumFileName, ref newFilePath));
+                this.picLogo.Image = SetImageSize(WinSrv.ItemCacheMsgPhoto(websrv, thumFileName, out newFilePath));
             }
             else
             {

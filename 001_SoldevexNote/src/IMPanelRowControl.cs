@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing;
-using SQLiteORMUI;
 using System.Text.RegularExpressions;
 using Soldevex.Common;
 using Newtonsoft.Json;
@@ -17,7 +16,6 @@ using System.Configuration;
 using System.Reflection;
 using System.ComponentModel;
 using System.Threading;
-using SQLiteORM.Linq;
 using Newtonsoft.Json.Linq;
 using System.Data;
 
@@ -1003,7 +1001,7 @@ namespace Soldevex.Note
                     // last-message columns are added before converting it to Aog_groupEx.
                     if (groupModel == null)
                     {
-                        ap<string> GroupInfo = new ap<string>(row["message_groupid"].ToString());
+                        AddGroup GroupInfo = new AddGroup(row["message_groupid"].ToString());
                         string resultStr = WinSrv.JsonGroupSet("queryGroup", JSONHelper.Serialize(GroupInfo));
                         JArray jarrResult = JArray.Parse(resultStr);
                         groupDt = JSONHelper.JSONToDataTable(jarrResult, "aog_group");
@@ -1077,7 +1075,7 @@ namespace Soldevex.Note
         /// </summary>
         private void cmsOperator_Opening(object sender, CancelEventArgs e)
         {
-            DataPanelRow panelRow = this.DataPanelRow;
+            DataPanelViewRow panelRow = this.DataPanelRow;
             DataRow msgRow = panelRow.DataRow;
             MsgType msgType = (MsgType)ConvertHelper.ObjectToInt(msgRow["message_type"]);
             switch (msgType)
@@ -1115,7 +1113,7 @@ namespace Soldevex.Note
         {
             // The menu is closed first so dialogs and clipboard work do not happen under it.
             cmsOperator.Close();
-            DataPanelRow panelRow = this.DataPanelRow;
+            DataPanelViewRow panelRow = this.DataPanelRow;
             DataRow msgRow = panelRow.DataRow;
             MsgType msgType = (MsgType)ConvertHelper.ObjectToInt(msgRow["message_type"]);
             //复制

@@ -1,5 +1,3 @@
-using Soldevex.Action.Win;
-using Soldevex.CloudCreative;
 using Soldevex.Common;
 using Soldevex.PendingItems;
 using Soldevex.Win;
@@ -8,9 +6,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Soldevex.Message.Notification;
-using Soldevex.Notify;
-using Soldevex.Message.Model;
 namespace Soldevex.Note
 {
     public partial class MyTableUserControl : MyControl
@@ -179,9 +174,9 @@ namespace Soldevex.Note
                     }
                 }
 
-                if (ny != null)
+                if (OnWinAddComments != null)
                 {
-                    ny(base.AppDataSet);//更新笔记
+                    OnWinAddComments(base.AppDataSet);//更新笔记
                 }
 
             }
@@ -400,19 +395,19 @@ namespace Soldevex.Note
                 WinSrv.ItemDataSet("B22", base.AppDataSet, false);
                 base.AppDataSet.AcceptChanges();
 
-                // Tag changes are passed on through ny; user changes report the new first user
-                // through nx.
+                // Tag changes are passed on through OnWinAddComments; user changes report the new first user
+                // through OnUpdateOwnImage.
                 if (!(lb.Tag + "" == "aop_itemowns"))
                 {
-                    if (ny != null)
+                    if (OnWinAddComments != null)
                     {
-                        ny(base.AppDataSet);
+                        OnWinAddComments(base.AppDataSet);
                     }
                 }
                 else
                 {
 
-                    nx(myPanelOwn.Controls[0].Name);
+                    OnUpdateOwnImage(myPanelOwn.Controls[0].Name);
                     myLabel6.Focus();
                 }
             }
@@ -636,9 +631,9 @@ namespace Soldevex.Note
                 base.AppDataSet.Tables["aop_itemnote"].Rows.Add(newRow);
                 // The record's body mirrors the body of the newest note.
                 base.AppDataSet.Tables[0].Rows[0]["item_body"] = newRow["item_body"].ToString();
-                if (ny != null)
+                if (OnWinAddComments != null)
                 {
-                    ny(base.AppDataSet);//更新笔记
+                    OnWinAddComments(base.AppDataSet);//更新笔记
                 }
 
                 // Accepted without an ItemDataSet call, so later saves from this panel do not send

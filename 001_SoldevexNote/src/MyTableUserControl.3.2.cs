@@ -576,7 +576,7 @@ namespace Soldevex.Note
                 // AcceptChanges comes after the save so the pending changes are written first.
                 // After it, the rows count as unchanged.
                 base.AppDataSet.AcceptChanges();
-                this.nx(this.myPanelOwn.Controls[0].Name);
+                this.OnUpdateOwnImage(this.myPanelOwn.Controls[0].Name);
             }
             catch (Exception ex)
             {

@@ -139,10 +139,10 @@ namespace Soldevex.Note
 
             #region 同步.--__通知呼叫自动投放进来
             // The callback gets the dataset before AcceptChanges, so the new aop_itemnote row is
-            // still in the Added state when ny sees it.
-            if (ny != null)
+            // still in the Added state when OnWinAddComments sees it.
+            if (OnWinAddComments != null)
             {
-                ny.Invoke(this.AppDataSet);
+                OnWinAddComments.Invoke(this.AppDataSet);
             }
             #endregion
 

@@ -19,11 +19,8 @@ namespace Soldevex.Note
         private string strLastItemID = string.Empty;
         public Control owner;
 
-        public delegate void UpdateOwnImage(string nameID);
         public event UpdateOwnImage OnUpdateOwnImage;
-        public delegate void WinAddComments(DataSet ds);
         public event WinAddComments OnWinAddComments;
-        public delegate void WinMoveCust(DataSet ds);
         public event WinMoveCust OnWinMoveCust;
         public string LastBlog = "";
 

@@ -10,9 +10,7 @@ using System.Timers;
 using Soldevex.Common;
 using Soldevex.Win;
 using Soldevex.Note.Properties;
-using Soldevex.XmlData;
 using Soldevex.PendingItems;
-using Soldevex.WorkCenter.Plugin;
 
 
 namespace Soldevex.Note

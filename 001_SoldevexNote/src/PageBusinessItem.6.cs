@@ -1,7 +1,4 @@
-using Soldevex.Common.WebService;
-using Soldevex.Note.Unitity;
 using Soldevex.Win;
-using Soldevex.Win.BizForm;
 using System;
 using System.Data;
 using System.Drawing;
@@ -12,8 +9,6 @@ using System.Reflection;
 using System.Collections.Generic;
 using System.Linq;
 using Soldevex.Note.Properties;
-using Soldevex.Win.WorkForm;
-using Soldevex.Win.CaldForm;
 using Newtonsoft.Json;
 namespace Soldevex.Note
 {
@@ -136,8 +131,8 @@ namespace Soldevex.Note
             this.mypan_DotoList.Controls.Clear();
             // Shared static state on PageCustNote2 is cleared before the new note controls are
             // created.
-            PageCustNote2.PCNMonthMaxObj = (Control)null;
-            PageCustNote2.PCNFirstIndexObj = (Control)null;
+            PageCustNote2.PCNMonthMaxObj = null;
+            PageCustNote2.PCNFirstIndexObj = null;
             // Non-reminder notes are listed newest first. The "more" link appears once there are
             // 10 or more.
             DataRow[] dataRowArray1 = this.AppDataSet.Tables["aop_itemnote"].Select("item_warn <> '1' or item_warn is null", "item_lastdate desc");

@@ -37,7 +37,11 @@ namespace Soldevex.Note
             /// <summary>
             /// 编辑
             /// </summary>
-            Edit
+            Edit,
+            /// <summary>
+            /// 查看（只读）
+            /// </summary>
+            View
         }
         #endregion
     }

@@ -93,7 +93,6 @@ namespace Soldevex.Note
         /// </summary>
         /// <param name="ParentID">父节点ID</param>
         /// <param name="innerID">节点关键字</param>
-        public delegate void WinAddComments(string ParentID, string innerID);
 
         #region 添加事件
 
@@ -123,7 +122,6 @@ namespace Soldevex.Note
         }
         #endregion
 
-        public delegate void UpdateOwnImage(string ParentID, string innerID);
 
         #region 添加事件
 

@@ -10,7 +10,7 @@ namespace Soldevex.Note
     public class PageChildBlog : MyControlChild
     {
         private int intBoxWidth;
-        public PageChildBlog(string itemName, string itemUser, DateTime itemDate, int intParentBoxWidth, string strType)
+        public PageChildBlog(string itemName, string itemUser, DateTime itemDate, int intParentBoxWidth, string strType = "1")
         {
             InitializeComponent();
             // Line breaks are removed so wrapping depends only on the measured width.

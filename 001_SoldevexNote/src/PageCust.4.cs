@@ -567,6 +567,18 @@ namespace Soldevex.Note
             }
         }
 
+        /// <summary>
+        /// 保存目录：合并到缓存后提交
+        /// </summary>
+        private void BackSet()
+        {
+            this.Cursor = Cursors.WaitCursor;
+            WinSrv.ItemCache.Merge(AppDataSet.Tables["aop_item"], false, MissingSchemaAction.Ignore);
+            WinSrv.ItemDataSet("B11", AppDataSet, true);
+            WinSrv.ItemCache.AcceptChanges();
+            this.Cursor = Cursors.Default;
+        }
+
         private void mtvRoot_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             // Selecting on any button lets right-click actions work on the clicked node.

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Soldevex.SQLiteClient;
 using Soldevex.PendingItems;
 using Soldevex.Win;
-using Soldevex.DataItem;
 using Soldevex.Common;
 using System.Drawing;
 

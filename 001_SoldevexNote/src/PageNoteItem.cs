@@ -7,10 +7,8 @@ using Soldevex.Win;
 using Soldevex.Common;
 using System.ComponentModel;
 using Soldevex.Note.Properties;
-using Soldevex.Dataform;
 using Soldevex.PendingItems;
 using System.Threading;
-using Hao.Entity;
 
 namespace Soldevex.Note
 {

@@ -118,7 +118,7 @@ namespace Soldevex.Note
         private DataGridViewTextBoxColumn strend;
         private ToolStripMenuItem tsmRename;
         private BackgroundWorker bgwBook;
-        private FormSetWorkType formtype;
+        private FormSet formtype;
 
         public PageProject()
         {

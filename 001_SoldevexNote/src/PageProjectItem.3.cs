@@ -2,7 +2,6 @@ using Soldevex.Win;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data.SQLite;
 using System.Drawing;
 using System.Windows.Forms;
 namespace Soldevex.Note

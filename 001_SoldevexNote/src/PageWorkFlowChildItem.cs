@@ -1,4 +1,3 @@
-using Soldevex.Build;
 using Soldevex.Common;
 using Soldevex.Note.Properties;
 using Soldevex.Win;

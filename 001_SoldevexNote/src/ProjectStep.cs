@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using Soldevex.Win;
 using System.Windows.Forms;
-using SQLiteORM.dao;
 using Soldevex.Common;
 
 namespace Soldevex.Note

@@ -161,7 +161,7 @@ namespace Soldevex.Note
                 i = queryStep;
             }
 
-            FlowSetp FormOBJ = new FlowSetp(flowSetpid, AppID, i);
+            ProjectStep FormOBJ = new ProjectStep(flowSetpid, AppID, i);
             //如果为增，复制流程表的结构
             if (string.IsNullOrEmpty(flowSetpid))
             {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Soldevex.Common;
 using Soldevex.Win;
 using SQLiteORM;
-using HDOC;
 
 namespace Soldevex.Note
 {

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using Soldevex.Win;
-using Soldevex.ComponentService;
 using Soldevex.Note.SettingProperty;
 
 

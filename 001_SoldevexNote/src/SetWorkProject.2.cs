@@ -3,8 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Common;
-using Soldevex.Note.Controllers;
 using Soldevex.Note.SettingProperty;
 using Soldevex.Win;
 using SQLiteORM;

@@ -1,15 +1,12 @@
 using System;
 using System.Windows.Forms;
 using Soldevex.Common;
-using Soldevex.SQLiteDataAccess;
 using Soldevex.Win;
 using System.Data;
 using System.Collections.Generic;
 using System.Drawing;
-using Soldevex.Win.Data;
 using Soldevex.Note.SettingProperty;
 using System.Text.RegularExpressions;
-using Soldevex.Note.Internal;
 namespace Soldevex.Note
 {
 

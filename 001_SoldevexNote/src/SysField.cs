@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using Soldevex.Win;
-using DbORM;
 using Soldevex.Common;
 
 

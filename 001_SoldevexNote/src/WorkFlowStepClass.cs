@@ -1,4 +1,3 @@
-using Soldevex.Net;
 using Soldevex.Note;
 using Soldevex.Win;
 using System;

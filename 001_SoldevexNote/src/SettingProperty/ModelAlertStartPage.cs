@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Soldevex.Model;
-using Soldevex.Global;
 using System.Timers;
 using Soldevex.Common;
-using Soldevex.Component;
 using Newtonsoft.Json;
-using Soldevex.DB;
 using Soldevex.Win;
 namespace Soldevex.Note.SettingProperty
 {

@@ -26,6 +26,12 @@ namespace Soldevex.PendingItems
         private DateTime Time_Select = System.DateTime.Now;
 
         /// <summary>
+        /// Set by the callers that open it as FormTask: the item a new entry belongs to, the
+        /// project step it starts in, and (after saving) the participants' names.
+        /// </summary>
+        public string strRoot = "", stepid = "", strOwns = "";
+
+        /// <summary>
         /// Opens an existing entry for editing by its id.
         /// </summary>
         public AddTodoPage(string strAppID)
@@ -365,6 +371,9 @@ namespace Soldevex.PendingItems
                     drNew["item_root"] = string.Empty;
                 }
 
+                if (IsNew && strRoot != "") drNew["item_root"] = strRoot;
+                if (stepid != "") drNew["item_flowto"] = stepid;
+
                 drNew["item_del"] = "0";
 
                 if (rad_State1.Checked) drNew["item_warn"] = "1";
@@ -407,6 +416,9 @@ namespace Soldevex.PendingItems
                         }
                     }
                 }
+
+                strOwns = "";
+                foreach (Control c in this.txt_JoinMan.Controls) strOwns += (strOwns == "" ? "" : "、") + c.Text.Trim();
 
                 // The third argument is true only for a row created in this call.
                 if (IsNew)
