@@ -19,26 +19,16 @@ namespace Soldevex.Tests
     [Collection("WinSrv")]
     public class ServerTests : IDisposable
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "soldevex-server-" + Guid.NewGuid().ToString("N"));
-
-        public ServerTests()
-        {
-            Server.Start(0, 0, dir);
-            WinSrv.LogSrvSite = "127.0.0.1:" + Server.HttpPort;
-            // The log-in's IP-location lookup goes to the stand-in (which has no such page) instead of the outside site.
-            typeof(WinSrv).GetField("ipAddressUrl", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Server.BaseUrl + "/iplookup");
-            WinSrv.IsChange = true;
-        }
+        readonly Stand stand = new Stand();
 
         public void Dispose()
         {
-            Server.Stop();
-            Directory.Delete(dir, true);
+            stand.Dispose();
         }
 
-        static void LogIn(string user, string pwd)
+        void LogIn(string user, string pwd)
         {
-            WinSrv.GodLogIn(user, CommonSrv.Encryptor(pwd, WinSrv.GodPwdGetKey(user), "SALT_PH1"), "0");
+            stand.LogIn(user, pwd);
         }
 
         static DataSet NewItem(string type, string parent, string name, DateTime last)

@@ -1,0 +1,74 @@
+extern alias server;
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Soldevex.Common;
+using Soldevex.Win;
+
+namespace Soldevex.Tests
+{
+    /// <summary>
+    /// What the job tests share: the server stand-in on free loopback ports with a new database, log-in through WinSrv as
+    /// the program does, and the message boxes the program shows, closed and kept so that a test can read them.
+    /// </summary>
+    public sealed class Stand : IDisposable
+    {
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "soldevex-server-" + Guid.NewGuid().ToString("N"));
+        /// <summary>The texts of the message boxes shown since the stand started, in order.</summary>
+        public readonly List<string> Messages = new List<string>();
+        readonly Timer closer = new Timer { Interval = 100 };
+
+        public Stand()
+        {
+            server::SoldevexServer.Server.Start(0, 0, Dir);
+            WinSrv.LogSrvSite = "127.0.0.1:" + server::SoldevexServer.Server.HttpPort;
+            // The setting through which FormLogIn finds the login site (the exe's app.config gives it to the program), put
+            // into the configuration this process has loaded (Mono's ClientConfigurationSystem).
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            KeyValueConfigurationCollection settings = ((Configuration)system.GetType()
+                .GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system)).AppSettings.Settings;
+            settings.Remove("LogSrvSite");
+            settings.Add("LogSrvSite", WinSrv.LogSrvSite);
+            // The log-in's IP-location lookup goes to the stand-in (which has no such page) instead of the outside site.
+            typeof(WinSrv).GetField("ipAddressUrl", BindingFlags.NonPublic | BindingFlags.Static)
+                .SetValue(null, server::SoldevexServer.Server.BaseUrl + "/iplookup");
+            WinSrv.IsChange = true;
+            // A modal box runs its own message loop, in which this timer ticks: keep the text, press the default button.
+            FieldInfo text = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
+                .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            closer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    Messages.Add((string)text.GetValue(f));
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            closer.Start();
+        }
+
+        public void LogIn(string user = "admin", string pwd = "admin123")
+        {
+            WinSrv.GodLogIn(user, CommonSrv.Encryptor(pwd, WinSrv.GodPwdGetKey(user), "SALT_PH1"), "0");
+        }
+
+        /// <summary>Runs the WinForms messages until cond holds or the time is up.</summary>
+        public static bool Until(Func<bool> cond, int ms = 5000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!cond() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            return cond();
+        }
+
+        public void Dispose()
+        {
+            closer.Dispose();
+            server::SoldevexServer.Server.Stop();
+            try { Directory.Delete(Dir, true); } catch (IOException) { }
+        }
+    }
+}
