@@ -85,6 +85,14 @@ namespace Soldevex.Note
                 this.Cursor = Cursors.WaitCursor;
                 DataSet ds = WinSrv.ItemSubDetailGet(FolderId, "", "CONVERT(CHAR(20),T1.item_lastdate ,121) DESC,T1.ITEM_ID DESC", "", "", "1=1",
                     "1900-01-01 00:00:00", "2900-01-01 00:00:00", "T1.item_lastdate");
+                // 目录本身也会随其内容返回，只列生意
+                foreach (DataRow row in ds.Tables[0].Select())
+                {
+                    if (DirectoryDataSet.Tables[0].Select("item_id='" + row["item_id"].ToString().Replace("'", "''") + "'").Length > 0)
+                    {
+                        ds.Tables[0].Rows.Remove(row);
+                    }
+                }
                 this.dgvData.DataSource = ds.Tables[0];
             }
             catch (WebException ex)
