@@ -500,7 +500,9 @@ namespace Soldevex.Note
 
                                     //保存用户头像
                                     string path = WinSrv.BaseDirectory + @"Data\" + WinSrv.SessionUserID + @"\" + uPhotoName + ".PNG";
-                                    WinSrv.ItemCacheUserPic(WinSrv.SessionUserID).Save(path, System.Drawing.Imaging.ImageFormat.Png);
+                                    // into a stream: GDI+ (Mono's libgdiplus) would take the backslashes of the path literally
+                                    using (FileStream photo = File.Create(path))
+                                        WinSrv.ItemCacheUserPic(WinSrv.SessionUserID).Save(photo, System.Drawing.Imaging.ImageFormat.Png);
                                     if (WinSrv.SessionOrgType == "1")
                                     {
                                         System.IO.File.Delete(WinSrv.BaseDirectory + "\\Logo.png");
@@ -582,7 +584,8 @@ namespace Soldevex.Note
         public string GetCPUSerialNumber()
         {
             string cpuInfo = String.Empty;
-
+            try
+            {
             System.Management.ManagementClass cimobject = new System.Management.ManagementClass("Win32_Processor");
             System.Management.ManagementObjectCollection moc = cimobject.GetInstances();
 
@@ -594,6 +597,12 @@ namespace Soldevex.Note
 
             cimobject.Dispose();
             moc.Dispose();
+            }
+            catch (NotImplementedException)
+            {
+                // no WMI (Mono): the machine name stands for the processor id
+                cpuInfo = Environment.MachineName;
+            }
 
             return cpuInfo;
         }

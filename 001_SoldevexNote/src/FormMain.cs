@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.IO;
+using System.Net;
 using System.Windows.Forms;
 using System.Xml;
 using Soldevex.Common;
@@ -14,7 +17,7 @@ namespace Soldevex.Note
     /// 主窗口：消息列表和工作台，底部是快捷模块栏。
     /// 关闭时退出登录并结束程序；身份失效（ReLogin/Offline）时以 DialogResult.OK 关闭，回到登录窗口
     /// </summary>
-    public partial class FormMain : MyForm
+    public partial class FormMain : MyForm, IFrame
     {
         private PageWorkbenchItem bench;
         private ModelOperation MP = new ModelOperation();
@@ -34,6 +37,7 @@ namespace Soldevex.Note
             Text = WinSrv.SessionUserName;
             myHeadControl1.Tittle = "简记 - " + WinSrv.SessionUserName;
             MP.OnWinModelClick += new ModelOperation.WinModelClick(MP_OnWinModelClick);
+            WinSrv.AppFrame = this;
         }
 
         private void FormMain_Load(object sender, EventArgs e)
@@ -174,6 +178,48 @@ namespace Soldevex.Note
             }
         }
 
+        #region 传输
+        /// <summary>
+        /// 传输 FileUpDownStart 放行的文件（file_sta "1"）：上传按文件大小分块发往 Web 服务器；
+        /// 下载（file_updown "2x"）从 Web 服务器的 /data 取到 file_path，完成为 "3"，失败为 "4"
+        /// </summary>
+        public void FileUpDownAsync()
+        {
+            foreach (DataRow r in WinSrv.AppFileTable.Select("file_sta='1'"))
+            {
+                string fileID = r["file_id"].ToString();
+                if (!r["file_updown"].ToString().StartsWith("2"))
+                {
+                    lock (WinSrv.AppFileTable)
+                    {
+                        r["file_size"] = new FileInfo(r["file_path"].ToString()).Length;
+                        r.AcceptChanges();
+                    }
+                    WinSrv.UploadFileAsync(fileID);
+                    continue;
+                }
+                lock (WinSrv.AppFileTable)
+                {
+                    r["file_sta"] = "2";
+                    r.AcceptChanges();
+                }
+                WebClient wc = new WebClient();
+                wc.DownloadFileCompleted += delegate(object sender, AsyncCompletedEventArgs e)
+                {
+                    lock (WinSrv.AppFileTable)
+                    {
+                        r["file_sta"] = e.Error == null ? "3" : "4";
+                        r["file_desc"] = e.Error == null ? "" : e.Error.Message;
+                        r.AcceptChanges();
+                    }
+                    wc.Dispose();
+                };
+                wc.DownloadFileAsync(new Uri("http://" + WinSrv.WebSrvSite + "/data/" + WinSrv.SessionOrg + "/" + fileID + "/"
+                    + Uri.EscapeDataString(r["file_name"].ToString())), r["file_path"].ToString());
+            }
+        }
+        #endregion
+
         #region 推送
         private void TransJson_RecNewMsg(ReceiveMsg msg)
         {
@@ -225,11 +271,11 @@ namespace Soldevex.Note
         }
 
         /// <summary>
-        /// 关闭主窗口也关闭它打开的窗口；不是回到登录时退出登录（Web 与消息服务器）。
-        /// 然后断开消息连接，下次登录重新连接
+        /// 关闭主窗口也关闭它打开的窗口。不是回到登录时退出登录（Web 与消息服务器）并断开消息连接，程序结束
         /// </summary>
         private void FormMain_FormClosed(object sender, FormClosedEventArgs e)
         {
+            Client.Instance.ReLogin -= new ReLoginDelegate(Client_ReLogin);
             if (!FormWorkbenchPlat.IsNull)
                 FormWorkbenchPlat.Instance().Close();
             if (pop != null)
@@ -244,8 +290,8 @@ namespace Soldevex.Note
                 {
                     LogHelper.Write(ex);
                 }
+                Client.Instance.Dispose();
             }
-            Client.Instance.Dispose();
         }
     }
 }

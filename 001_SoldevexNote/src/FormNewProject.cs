@@ -79,6 +79,8 @@ namespace Soldevex.Note
                     dr["item_sta"] = "1";
                     dr["item_del"] = "0";
                     dr["item_flowto"] = GetSteps();
+                    dr["item_firstuser"] = WinSrv.SessionUserName;
+                    dr["item_firstdate"] = DateTime.Now;
                     AppDataSet.Tables[0].Rows.Add(dr);
                 }
                 else
@@ -88,6 +90,8 @@ namespace Soldevex.Note
                 dr["item_name"] = txtName.Text.Trim();
                 dr["item_warndate"] = dtpStart.Value.ToString("yyyy-MM-dd HH:mm:00");
                 dr["item_warnenddate"] = dtpEnd.Value.ToString("yyyy-MM-dd HH:mm:00");
+                dr["item_lastuser"] = WinSrv.SessionUserName;
+                dr["item_lastdate"] = DateTime.Now;
                 WinSrv.ItemDataSet("B62", AppDataSet, isNew);
                 FormReasult = true;
                 Close();
@@ -103,8 +107,7 @@ namespace Soldevex.Note
         }
 
         /// <summary>
-        /// The steps of the project type in their order. A type without steps gives the two
-        /// steps every project needs (the last one holds the finished tasks).
+        /// The steps of the project type in their order (the last one holds the finished tasks).
         /// </summary>
         private string GetSteps()
         {
@@ -114,10 +117,6 @@ namespace Soldevex.Note
             for (int i = 0; i < rows.Length; i++)
             {
                 steps += rows[i]["typeflow_id"].ToString() + "#" + i + "#" + rows[i]["typeflow_name"].ToString() + ";";
-            }
-            if (rows.Length < 2)
-            {
-                steps = WinSrv.NewGuid + "#0#进行中;" + WinSrv.NewGuid + "#1#已完成;";
             }
             return steps;
         }

@@ -35,6 +35,20 @@ namespace Soldevex.Note
             this.myLabel6 = new Soldevex.Win.MyLabel();
             this.DbGodPwd2 = new Soldevex.Win.MyTextBox();
             this.btnPwd = new System.Windows.Forms.Button();
+            this.myLabel7 = new Soldevex.Win.MyLabel();
+            this.DbEmaAccount = new Soldevex.Win.MyTextBox();
+            this.myLabel8 = new Soldevex.Win.MyLabel();
+            this.DbEmaName = new Soldevex.Win.MyTextBox();
+            this.myLabel9 = new Soldevex.Win.MyLabel();
+            this.DbEmaSmtpSrv = new Soldevex.Win.MyTextBox();
+            this.myLabel10 = new Soldevex.Win.MyLabel();
+            this.DbEmaSmtpPort = new Soldevex.Win.MyTextBox();
+            this.myLabel11 = new Soldevex.Win.MyLabel();
+            this.DbEmaUser = new Soldevex.Win.MyTextBox();
+            this.myLabel12 = new Soldevex.Win.MyLabel();
+            this.DbEmaPwd = new Soldevex.Win.MyTextBox();
+            this.cbEmaSsl = new System.Windows.Forms.CheckBox();
+            this.btnEma = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // myHeadControl1
@@ -174,12 +188,128 @@ namespace Soldevex.Note
             this.btnPwd.Text = "修改密码";
             this.btnPwd.Click += new System.EventHandler(this.btnPwd_Click);
             // 
+            // myLabel7
+            // 
+            this.myLabel7.AutoSize = true;
+            this.myLabel7.Location = new System.Drawing.Point(120, 250);
+            this.myLabel7.Name = "myLabel7";
+            this.myLabel7.Text = "邮件账户:";
+            // 
+            // DbEmaAccount
+            // 
+            this.DbEmaAccount.Location = new System.Drawing.Point(190, 247);
+            this.DbEmaAccount.Name = "DbEmaAccount";
+            this.DbEmaAccount.Size = new System.Drawing.Size(149, 21);
+            this.DbEmaAccount.TabIndex = 9;
+            // 
+            // myLabel8
+            // 
+            this.myLabel8.AutoSize = true;
+            this.myLabel8.Location = new System.Drawing.Point(120, 280);
+            this.myLabel8.Name = "myLabel8";
+            this.myLabel8.Text = "发件人名称:";
+            // 
+            // DbEmaName
+            // 
+            this.DbEmaName.Location = new System.Drawing.Point(190, 277);
+            this.DbEmaName.Name = "DbEmaName";
+            this.DbEmaName.Size = new System.Drawing.Size(149, 21);
+            this.DbEmaName.TabIndex = 10;
+            // 
+            // myLabel9
+            // 
+            this.myLabel9.AutoSize = true;
+            this.myLabel9.Location = new System.Drawing.Point(120, 310);
+            this.myLabel9.Name = "myLabel9";
+            this.myLabel9.Text = "SMTP服务器:";
+            // 
+            // DbEmaSmtpSrv
+            // 
+            this.DbEmaSmtpSrv.Location = new System.Drawing.Point(190, 307);
+            this.DbEmaSmtpSrv.Name = "DbEmaSmtpSrv";
+            this.DbEmaSmtpSrv.Size = new System.Drawing.Size(149, 21);
+            this.DbEmaSmtpSrv.TabIndex = 11;
+            // 
+            // myLabel10
+            // 
+            this.myLabel10.AutoSize = true;
+            this.myLabel10.Location = new System.Drawing.Point(120, 340);
+            this.myLabel10.Name = "myLabel10";
+            this.myLabel10.Text = "端口:";
+            // 
+            // DbEmaSmtpPort
+            // 
+            this.DbEmaSmtpPort.Location = new System.Drawing.Point(190, 337);
+            this.DbEmaSmtpPort.Name = "DbEmaSmtpPort";
+            this.DbEmaSmtpPort.Size = new System.Drawing.Size(60, 21);
+            this.DbEmaSmtpPort.TabIndex = 12;
+            // 
+            // cbEmaSsl
+            // 
+            this.cbEmaSsl.AutoSize = true;
+            this.cbEmaSsl.Location = new System.Drawing.Point(260, 339);
+            this.cbEmaSsl.Name = "cbEmaSsl";
+            this.cbEmaSsl.TabIndex = 13;
+            this.cbEmaSsl.Text = "SSL";
+            // 
+            // myLabel11
+            // 
+            this.myLabel11.AutoSize = true;
+            this.myLabel11.Location = new System.Drawing.Point(120, 370);
+            this.myLabel11.Name = "myLabel11";
+            this.myLabel11.Text = "用户名:";
+            // 
+            // DbEmaUser
+            // 
+            this.DbEmaUser.Location = new System.Drawing.Point(190, 367);
+            this.DbEmaUser.Name = "DbEmaUser";
+            this.DbEmaUser.Size = new System.Drawing.Size(149, 21);
+            this.DbEmaUser.TabIndex = 14;
+            // 
+            // myLabel12
+            // 
+            this.myLabel12.AutoSize = true;
+            this.myLabel12.Location = new System.Drawing.Point(120, 400);
+            this.myLabel12.Name = "myLabel12";
+            this.myLabel12.Text = "密码:";
+            // 
+            // DbEmaPwd
+            // 
+            this.DbEmaPwd.Location = new System.Drawing.Point(190, 397);
+            this.DbEmaPwd.Name = "DbEmaPwd";
+            this.DbEmaPwd.Size = new System.Drawing.Size(149, 21);
+            this.DbEmaPwd.PasswordChar = '*';
+            this.DbEmaPwd.TabIndex = 15;
+            // 
+            // btnEma
+            // 
+            this.btnEma.Location = new System.Drawing.Point(345, 396);
+            this.btnEma.Name = "btnEma";
+            this.btnEma.Size = new System.Drawing.Size(75, 23);
+            this.btnEma.TabIndex = 16;
+            this.btnEma.Text = "保存账户";
+            this.btnEma.Click += new System.EventHandler(this.btnEma_Click);
+            // 
             // FormSetOrg
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(440, 250);
+            this.ClientSize = new System.Drawing.Size(440, 440);
+            this.Controls.Add(this.btnEma);
+            this.Controls.Add(this.cbEmaSsl);
+            this.Controls.Add(this.DbEmaAccount);
+            this.Controls.Add(this.myLabel7);
+            this.Controls.Add(this.DbEmaName);
+            this.Controls.Add(this.myLabel8);
+            this.Controls.Add(this.DbEmaSmtpSrv);
+            this.Controls.Add(this.myLabel9);
+            this.Controls.Add(this.DbEmaSmtpPort);
+            this.Controls.Add(this.myLabel10);
+            this.Controls.Add(this.DbEmaUser);
+            this.Controls.Add(this.myLabel11);
+            this.Controls.Add(this.DbEmaPwd);
+            this.Controls.Add(this.myLabel12);
             this.Controls.Add(this.btnPwd);
             this.Controls.Add(this.DbGodPwd2);
             this.Controls.Add(this.myLabel6);
@@ -222,5 +352,19 @@ namespace Soldevex.Note
         private MyLabel myLabel6;
         private MyTextBox DbGodPwd2;
         private Button btnPwd;
+        private MyLabel myLabel7;
+        private MyTextBox DbEmaAccount;
+        private MyLabel myLabel8;
+        private MyTextBox DbEmaName;
+        private MyLabel myLabel9;
+        private MyTextBox DbEmaSmtpSrv;
+        private MyLabel myLabel10;
+        private MyTextBox DbEmaSmtpPort;
+        private MyLabel myLabel11;
+        private MyTextBox DbEmaUser;
+        private MyLabel myLabel12;
+        private MyTextBox DbEmaPwd;
+        private CheckBox cbEmaSsl;
+        private Button btnEma;
     }
 }

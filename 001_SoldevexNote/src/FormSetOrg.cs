@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
@@ -7,17 +8,23 @@ using Soldevex.Win;
 namespace Soldevex.Note
 {
     /// <summary>
-    /// 个人设置：头像（FormSetPic）、名称、绑定的手机/邮箱（FormBindPhone）、密码。
+    /// 个人设置：头像（FormSetPic）、名称、绑定的手机/邮箱（FormBindPhone）、密码，以及发送邮件的账户（aop_ema，FormMail 读取）。
     /// 有修改时关闭返回 DialogResult.OK。
     /// </summary>
     public partial class FormSetOrg : MyForm
     {
         private bool changed;
+        private bool isMail;
+        /// <summary>
+        /// 邮件账户：已有的第一个，没有时新建一行
+        /// </summary>
+        private DataSet emaSet;
 
-        /// <param name="isMail">从邮件窗口打开（true）或从工作台打开（false）；页面相同</param>
+        /// <param name="isMail">从邮件窗口打开（true，光标在邮件账户）或从工作台打开（false）</param>
         public FormSetOrg(bool isMail)
         {
             InitializeComponent();
+            this.isMail = isMail;
         }
 
         private void FormSetOrg_Load(object sender, EventArgs e)
@@ -26,6 +33,7 @@ namespace Soldevex.Note
             {
                 DbItemPhoto.Image = WinSrv.ItemCacheUserPic(WinSrv.SessionUserID);
                 LoadProperty();
+                LoadEma();
             }
             catch (Exception ex)
             {
@@ -42,6 +50,64 @@ namespace Soldevex.Note
             DbGodName.Text = property[0];
             DbGodPhone.Text = property[1];
             DbGodMail.Text = property[2];
+        }
+
+        private void LoadEma()
+        {
+            DataTable sign = WinSrv.ItemDataGet("aop_emasign").Tables[0];
+            emaSet = WinSrv.ItemDataGet("aop_ema", sign.Rows.Count > 0 ? sign.Rows[0]["ema_id"].ToString() : "");
+            DataTable ema = emaSet.Tables[0];
+            if (ema.Rows.Count == 0)
+            {
+                ema.Rows.Add(ema.NewRow());
+                ema.Rows[0]["ema_id"] = WinSrv.NewGuid;
+                ema.Rows[0]["ema_default"] = "1";
+                ema.Rows[0]["ema_smtpport"] = 25;
+            }
+            DataRow r = ema.Rows[0];
+            DbEmaAccount.Text = r["ema_account"].ToString();
+            DbEmaName.Text = r["ema_name"].ToString();
+            DbEmaSmtpSrv.Text = r["ema_smtpsrv"].ToString();
+            DbEmaSmtpPort.Text = r["ema_smtpport"].ToString();
+            cbEmaSsl.Checked = r["ema_smtptcp"].ToString() == "1";
+            DbEmaUser.Text = r["ema_user"].ToString();
+            DbEmaPwd.Text = r["ema_pwd"].ToString();
+            if (isMail)
+                DbEmaAccount.Select();
+        }
+
+        private void btnEma_Click(object sender, EventArgs e)
+        {
+            int port;
+            if (DbEmaAccount.Text.Trim() == "" || DbEmaSmtpSrv.Text.Trim() == "")
+            {
+                NotifyBoxShow("", "【邮件账户】和【SMTP服务器】必须输入！", false);
+                return;
+            }
+            if (!int.TryParse(DbEmaSmtpPort.Text.Trim(), out port))
+            {
+                DbEmaSmtpPort.Focus();
+                NotifyBoxShow("", "【端口】必须是数字！", false);
+                return;
+            }
+            try
+            {
+                DataRow r = emaSet.Tables[0].Rows[0];
+                r["ema_account"] = DbEmaAccount.Text.Trim();
+                r["ema_name"] = DbEmaName.Text.Trim();
+                r["ema_smtpsrv"] = DbEmaSmtpSrv.Text.Trim();
+                r["ema_smtpport"] = port;
+                r["ema_smtptcp"] = cbEmaSsl.Checked ? "1" : "0";
+                r["ema_user"] = DbEmaUser.Text.Trim();
+                r["ema_pwd"] = DbEmaPwd.Text;
+                WinSrv.ItemDataSet("aop_ema", emaSet);
+                changed = true;
+                MessageBoxShow("邮件账户已保存。");
+            }
+            catch (Exception ex)
+            {
+                MessageBoxShow(ex.Message);
+            }
         }
 
         private void DbItemPhoto_Click(object sender, EventArgs e)

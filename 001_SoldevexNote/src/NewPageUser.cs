@@ -445,7 +445,7 @@ namespace Soldevex.Note
             strSch = mySearchType1.Checked ? "131" : (mySearchType2.Checked ? "132" : "")
                 + (mySearchType3.Checked ? "133" : "") + (mySearchType4.Checked ? "134" : "");
             strPtr = mySearchText.Text;
-            strSort += " T1.item_id asc";
+            strSort += ", T1.item_id asc";
             ((MyForm)this.ParentForm).OpenWaitBar("数据读取中,请稍候...", 0);
             // The order of this array is the contract with dgwRun_DoWork, which reads it back by
             // index: 0 node, 1 tag, 2 sort, 3 search type, 4 text, 5 status, 6 page.

@@ -97,7 +97,7 @@ namespace Soldevex.Note
                     dteFirstDate = dteFirstDate.AddDays(-1);
                 }
                 string strItemId = fmt.AppID;
-                if (fmt.AppDataSet.Tables[0].Rows[0].RowState == DataRowState.Deleted)
+                if (fmt.AppDataSet.Tables[0].Rows[0].RowState == DataRowState.Deleted || fmt.AppDataSet.Tables[0].Rows[0]["item_del"].ToString() == "1")
                 {
                     // The offset in days from the grid's first Sunday is the cell index. Dates
                     // outside the six shown weeks fall outside 0 to 41 and are ignored.
@@ -137,7 +137,7 @@ namespace Soldevex.Note
                             }
                         }
                     }
-                    else
+                    if (fmt.Tag == null || Convert.ToDateTime(fmt.Tag.ToString()).Date != Convert.ToDateTime(strWarnDate).Date)
                     {
                         int intnewstep = (Convert.ToDateTime(strWarnDate).Date - dteFirstDate.Date).Days;
                         if (intnewstep >= 0 && intnewstep < 42)

@@ -13,7 +13,7 @@ namespace Soldevex.Note
     public class PagePlan : MyControl
     {
         /// <summary>
-        /// The todos ("WarnList") of the period; null makes RebuildPage load them.
+        /// The todo counts per day ("WarnList") of the period or of the calendar's weeks; null makes RebuildPage load them.
         /// </summary>
         public DataSet DsCount;
         public string UserId = "";
@@ -44,7 +44,13 @@ namespace Soldevex.Note
                 {
                     DsCount = WinSrv.ItemWarnGet("WarnList", strFirst, strLast, UserId);
                 }
-                DataRow[] rows = DsCount.Tables[0].Select("item_warndate>='" + strFirst + "' and item_warndate<'" + strLast + "'", "item_warndate");
+                // The days' counts give the number of todos, which then come in one page of all states.
+                int intCount = 0;
+                foreach (DataRow dr in DsCount.Tables[0].Select("item_warndate>='" + dteFirst.ToString("yyyy-MM-dd") + "' and item_warndate<='" + dteLast.ToString("yyyy-MM-dd") + "'"))
+                {
+                    intCount += Convert.ToInt32(dr["item_warncount"]);
+                }
+                DataRowCollection rows = WinSrv.ItemWarnGet("WarnPeriod", strFirst, strLast, UserId, intCount, 1, "1,2,3").Tables[0].Rows;
                 mplList.Controls.Clear();
                 foreach (DataRow row in rows)
                 {
@@ -56,7 +62,7 @@ namespace Soldevex.Note
                     // To the front so that it docks below the earlier ones.
                     pc.BringToFront();
                 }
-                lblCount.Text = "共" + rows.Length + "项";
+                lblCount.Text = "共" + rows.Count + "项";
             }
             catch (System.Net.WebException wee)
             {

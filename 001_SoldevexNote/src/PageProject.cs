@@ -898,7 +898,9 @@ namespace Soldevex.Note
                 DataGridViewRow row1 = (DataGridViewRow)null;
                 for (int index = 0; index < this.dataGridView1.SelectedRows.Count; ++index)
                 {
-                    if (this.dataGridView1.SelectedRows[index].Cells["strId"].Value.ToString() == formNewProject.AppID)
+                    // Under Mono the empty "加载更多" row (strId null) stays among SelectedRows: RowStateChanged gives the row's whole
+                    // state, so dataGridView1_RowStateChanged doesn't unselect it.
+                    if (Convert.ToString(this.dataGridView1.SelectedRows[index].Cells["strId"].Value) == formNewProject.AppID)
                     {
                         row1 = this.dataGridView1.SelectedRows[index];
                         row1.Cells["strname"].Value = (object) dataRow["item_name"].ToString();
@@ -1031,7 +1033,7 @@ namespace Soldevex.Note
                     this.DelRows(stringList[index], true);
                 this.dataGridView1.Refresh();
                 if (this.dataGridView1.SelectedRows.Count > 0)
-                    this.OpenItemBody(this.dataGridView1.SelectedRows[0].Cells["strId"].Value.ToString());
+                    this.OpenItemBody(Convert.ToString(this.dataGridView1.SelectedRows[0].Cells["strId"].Value));   // null: see fnp_Submited
                 else if (this.dataGridView1.Rows.Count > 1)
                 {
                     this.OpenItemBody(this.dataGridView1.Rows[0].Cells["strId"].Value.ToString());

@@ -63,7 +63,25 @@ namespace Soldevex.Note
             formblog.Dock = DockStyle.Fill;
             myPanel37.Controls.Add(formblog);
             myPanel35.Visible = false;
+            // The Gantt chart and the trail open from links beside 文件 and 设置.
+            AddLink("轨迹", linkLabel2_Click);
+            AddLink("甘特图", lblGant_Click);
             RebuildPage(AppID);
+        }
+
+        private void AddLink(string text, EventHandler click)
+        {
+            LinkLabel lkl = new LinkLabel();
+            lkl.AutoSize = true;
+            lkl.Dock = DockStyle.Right;
+            lkl.Font = linkLabel1.Font;
+            lkl.LinkBehavior = LinkBehavior.NeverUnderline;
+            lkl.LinkColor = linkLabel1.LinkColor;
+            lkl.Padding = new Padding(10, 0, 0, 0);
+            lkl.Text = text;
+            lkl.Click += click;
+            myPanel9.Controls.Add(lkl);
+            myPanel9.Width += lkl.PreferredWidth;
         }
 
         /// <summary>

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using Soldevex.Win;
 
@@ -94,6 +96,28 @@ namespace Soldevex.Note
             AppShareForm.AppCallForm("Select", this);
         }
 
+        /// <summary>
+        /// A double click opens the file: from the cache, or first downloaded into it (FormBarFile
+        /// waits for the transfer), as an attachment opens.
+        /// </summary>
+        private void lblName_DoubleClick(object sender, EventArgs e)
+        {
+            try
+            {
+                string path = WinSrv.CachePathGet(FileID) + FileName;
+                if (!File.Exists(path))
+                {
+                    WinSrv.FileDownloadLog("21", FileID, FileName, "", "");
+                    if (new FormBarFile(FileID, FileName).ShowDialog(this) != DialogResult.OK) return;
+                }
+                Process.Start(path);
+            }
+            catch (Exception ex)
+            {
+                MessageBoxShow(ex.Message);
+            }
+        }
+
         #region 组件代码
         private void InitializeComponent()
         {
@@ -110,6 +134,7 @@ namespace Soldevex.Note
             lblName.Font = new Font("微软雅黑", 9.5F);
             lblName.Location = new Point(30, 8);
             lblName.Size = new Size(260, 20);
+            lblName.DoubleClick += new EventHandler(lblName_DoubleClick);
             lblInfo.ForeColor = Color.Gray;
             lblInfo.Location = new Point(295, 11);
             lblInfo.Size = new Size(250, 16);

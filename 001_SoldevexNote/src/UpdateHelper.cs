@@ -55,9 +55,11 @@ namespace Soldevex.Note
             try
             {
                 string exeFullPath = Application.ExecutablePath;
-                string exeName = Path.GetFileNameWithoutExtension(exeFullPath);
+                // with its extension: Mono starts no program by a name without it
+                string exeName = Path.GetFileName(exeFullPath);
                 DirectoryInfo dir = new DirectoryInfo(Path.GetDirectoryName(exeFullPath));
-                if (dir.Attributes == (FileAttributes.Hidden | FileAttributes.Directory))
+                // Mono keeps no hidden flag on a folder: there the temp folder is known by its name
+                if (dir.Attributes == (FileAttributes.Hidden | FileAttributes.Directory) || dir.Name == tempFolderName)
                 {
                     tempDirPath = Path.GetDirectoryName(exeFullPath);
                     mainDirPath = dir.Parent.FullName;

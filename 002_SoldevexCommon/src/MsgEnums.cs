@@ -64,19 +64,21 @@ namespace Soldevex.Common
     {
         SessionList = 1,
         Area,
-        Dept,
-        SubDept,
+        // Callers pass Dept, Normal and custom_group to GroupSet.CreateGroup, which tests DeptGroup, NormalGroup
+        // and CustomerGroup: each pair is one value. The department group is stored with group_type 7 (PageMessageItem).
+        Dept = 7,
+        SubDept = 3,
         Biz,
         CallIn,
         CustomerGroup,
-        DeptGroup,
-        Emloyee,
+        DeptGroup = Dept,
+        Emloyee = 8,
         GroupChat,
         Normal,
-        NormalGroup,
-        Public,
-        custom_group,
-        批量分组
+        NormalGroup = Normal,
+        Public = 11,
+        custom_group = CustomerGroup,
+        批量分组 = 12
     }
 
     /// <summary>会话成员类型（members_type的数值，从1起）。</summary>

@@ -27,6 +27,8 @@ namespace Soldevex.Win
             this.DataError += new DataGridViewDataErrorEventHandler(MyDataGridView_DataError);
             this.CellMouseClick += new DataGridViewCellMouseEventHandler(MyDataGridView_CellMouseClick);
             this.ColumnHeaderMouseClick += new DataGridViewCellMouseEventHandler(MyDataGridView_ColumnHeaderMouseClick); 
+            // Mono's grid keeps the row's edit open when it loses the focus (.NET's commits it).
+            this.Validated += delegate { EndRowEdit(); };
             
         }
        
@@ -316,7 +318,9 @@ namespace Soldevex.Win
 
         void MyDataGridView_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.RowIndex > -1 && e.ColumnIndex == Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index
+            // Mono's GetFirstColumn finds no column by the Visible state (null): then no click is a header row's.
+            DataGridViewColumn first = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            if (e.RowIndex > -1 && first != null && e.ColumnIndex == first.Index
                 && this.Rows[e.RowIndex].DataBoundItem is DataRowView)
             {
 
@@ -474,7 +478,8 @@ namespace Soldevex.Win
                       new Rectangle(e.RowBounds.X,
                         e.RowBounds.Y,
                         this.RowHeadersWidth, e.RowBounds.Height);
-                TextRenderer.DrawText(e.Graphics, rowNumber, new Font(e.InheritedRowStyle.Font, FontStyle.Regular), r, Color.Black, tt);
+                // Mono leaves InheritedRowStyle.Font null; the grid's own font stands in.
+                TextRenderer.DrawText(e.Graphics, rowNumber, new Font(e.InheritedRowStyle.Font ?? Font, FontStyle.Regular), r, Color.Black, tt);
             }
 
         }

@@ -140,7 +140,21 @@ namespace Soldevex.Win
             };
             control.DataBindings.Clear();
             control.DataBindings.Add(binding);
+            control.Validated -= EndEdit;
+            control.Validated += EndEdit;
             return binding;
+        }
+
+        /// <summary>
+        /// A value the control has written ends its row's edit when the control is left, so that a save reads it among the
+        /// data set's changes (most forms save without AppEndEdit).
+        /// </summary>
+        static void EndEdit(object sender, EventArgs e)
+        {
+            foreach (Binding binding in ((Control)sender).DataBindings)
+            {
+                if (binding.BindingManagerBase != null) binding.BindingManagerBase.EndCurrentEdit();
+            }
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Soldevex.Win
         public delegate void ItemChangedEventHandler(object sender, CancelEventArgs e);
 
         /// <summary>
-        /// Raised on validation when the text differs from the text on entering.
+        /// Raised on validation when the text differs from the text on entering (the tip is no text).
         /// </summary>
         public event ItemChangedEventHandler ItemChanged;
 
@@ -90,7 +90,7 @@ namespace Soldevex.Win
         protected override void OnValidating(CancelEventArgs e)
         {
             base.OnValidating(e);
-            if (ItemChanged != null && Text != _EnterText) ItemChanged(this, e);
+            if (ItemChanged != null && !_TipShown && Text != _EnterText) ItemChanged(this, e);
         }
         #endregion
 

@@ -1128,9 +1128,10 @@ namespace Soldevex.Win
                             string localPath = dir + @"\" + WinSrv.NewGuid + ".jpg";
                             wc.DownloadFile(uri.Replace("~", "http://" + WinSrv.WebSrvSite), localPath);
 
-                            // Image.FromFile keeps the file locked while the image lives. Images
-                            // stay in UserImageList for the life of the process.
-                            UserImageList.Add(strUserId, System.Drawing.Image.FromFile(localPath));
+                            // The open stream keeps the file locked while the image lives (GDI+ under
+                            // Mono would take the backslash of the path literally). Images stay in
+                            // UserImageList for the life of the process.
+                            UserImageList.Add(strUserId, System.Drawing.Image.FromStream(File.OpenRead(localPath)));
                             return UserImageList[strUserId];
 
                         }
@@ -1462,7 +1463,8 @@ namespace Soldevex.Win
 
                             wc.DownloadFile(uri.Replace("~", "http://" + WinSrv.WebSrvSite), localPath);
 
-                            UserImageList.Add(strKey, System.Drawing.Image.FromFile(localPath));
+                            // from a stream: GDI+ (Mono's libgdiplus) would take the backslash of the path literally
+                            UserImageList.Add(strKey, System.Drawing.Image.FromStream(File.OpenRead(localPath)));
                             return UserImageList[strKey];
 
                         }

@@ -6,13 +6,14 @@
 CREATE TABLE aop_org (org_id varchar(20) PRIMARY KEY, org_name varchar(100), org_type varchar(2) DEFAULT '1',
   org_date DATETIME, org_modules varchar(200));
 CREATE TABLE aop_god (god_id varchar(20) PRIMARY KEY, god_org varchar(20), god_name varchar(100), god_mail varchar(100),
-  god_pwd varchar(64), god_key varchar(24), god_token varchar(50), god_rows int DEFAULT 20, god_sta varchar(2) DEFAULT '1');
+  god_pwd varchar(64), god_key varchar(24), god_token varchar(50), god_rows int DEFAULT 20, god_sta varchar(2) DEFAULT '1',
+  god_mobi varchar(50) DEFAULT '');
 
 CREATE TABLE aop_item (item_id varchar(50) PRIMARY KEY, item_org varchar(20), item_type varchar(50), type1_type varchar(10),
   item_name varchar(200), item_title varchar(200), item_body text, item_parent varchar(50) DEFAULT '', item_root varchar(50),
   item_path varchar(500), item_sta varchar(2) DEFAULT '1', item_del varchar(2) DEFAULT '0', item_no int DEFAULT 10,
   item_warn varchar(2) DEFAULT '0', item_warn123 varchar(2), item_warndate DATETIME, item_warnenddate DATETIME, item_warncycle varchar(20),
-  item_day int, item_own varchar(50), item_god varchar(20), item_token varchar(50), item_sex varchar(10), item_mail varchar(100),
+  item_day DATETIME, item_own varchar(50), item_god varchar(20), item_token varchar(50), item_sex varchar(10), item_mail varchar(100),
   item_mobi varchar(50), item_tel varchar(50), item_qq varchar(50), item_job varchar(50), item_addr varchar(200), item_pic varchar(200),
   item_photo_50 varchar(200) DEFAULT '', item_photo_80 varchar(200) DEFAULT '', item_gpsname varchar(200), item_ispublic varchar(2),
   item_flowto varchar(500), item_flowcc varchar(500), item_flowsta varchar(2) DEFAULT '0', item_flowstep int, item_flowedit varchar(200),
@@ -23,6 +24,9 @@ CREATE TABLE aop_item (item_id varchar(50) PRIMARY KEY, item_org varchar(20), it
   item_int1 int, item_int2 int, item_int3 int, item_int4 int, item_int5 int,
   item_firstuser varchar(50), item_firstdate DATETIME, item_lastuser varchar(50), item_lastdate DATETIME,
   item_loguser varchar(50), item_logdate DATETIME);
+-- An item put in the recycle bin takes the time of its deletion (the bin lists and filters by it).
+CREATE TRIGGER item_binned AFTER UPDATE OF item_del ON aop_item WHEN NEW.item_del='1' AND ifnull(OLD.item_del,'0')<>'1'
+  BEGIN UPDATE aop_item SET item_lastdate=datetime('now','localtime') WHERE item_id=NEW.item_id; END;
 CREATE TABLE aop_itemowns (itemowns_org varchar(20), itemowns_id varchar(50) PRIMARY KEY, itemowns_item varchar(50),
   itemowns_user varchar(50), itemowns_no int, itemowns_username varchar(50), itemowns_path varchar(500));
 CREATE TABLE aop_itemown (itemown_org varchar(20), itemown_item varchar(50), itemown_own varchar(50),

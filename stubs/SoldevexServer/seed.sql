@@ -5,9 +5,9 @@
 
 INSERT INTO aop_org VALUES ('1000', '示例公司', '1', '2020-01-01 00:00:00', 'B1,B2,B3,B4,B5,B6,B7,B8,B9,C2');
 INSERT INTO aop_god VALUES ('10000000', '1000', 'admin', 'admin@example.com',
-  '240be518fabd2724ddb6f04eeb1da5967448d7e831c08c8fa822809f74c720a9', 'K10000000A0000000000000A', '', 20, '1');
+  '240be518fabd2724ddb6f04eeb1da5967448d7e831c08c8fa822809f74c720a9', 'K10000000A0000000000000A', '', 20, '1', '');
 INSERT INTO aop_god VALUES ('10000001', '1000', 'user', 'user@example.com',
-  'e606e38b0d8c19b24cf0ee3808183162ea7cd63ff7912dbb22b5e803286b4446', 'K10000001B0000000000000B', '', 20, '1');
+  'e606e38b0d8c19b24cf0ee3808183162ea7cd63ff7912dbb22b5e803286b4446', 'K10000001B0000000000000B', '', 20, '1', '');
 
 INSERT INTO aop_type1 (type1_org, type1_id, type1_type, type1_name, type1_default, type1_sys, type1_mode, type1_flow, type1_doc, type1_no) VALUES
   ('1000', 'type-B11', 'B11', '笔记目录', '', '1', '1', '0', '0', 1),
@@ -33,6 +33,11 @@ INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_
   ('f-B61', '1000', 'type-B61', 'B61', '全部项目', '', 'f-B61', 1, '1', '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00'),
   ('f-C11', '1000', 'type-C11', 'C11', '全部生意', '', 'f-C11', 1, '1', '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00');
 UPDATE aop_item SET item_god = item_id WHERE type1_type IN ('B31', 'B32');
+-- The organisation's own item (item_id = org id, no parent): FormUser and the members page read its item_type for the
+-- members' own fields.
+INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_no, item_sys, item_own,
+  item_firstuser, item_firstdate, item_lastuser, item_lastdate) VALUES
+  ('1000', '1000', 'type-B31', 'B31', '示例公司', '', '1000', 0, '1', '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00');
 
 -- The ordinary user may open, add, edit, move and delete in the shared folders, not manage them.
 INSERT INTO aop_itemown VALUES
@@ -57,3 +62,15 @@ INSERT INTO aop_typetag VALUES
 
 INSERT INTO aop_model VALUES ('1', '普通'), ('2', '流程');
 INSERT INTO aop_repmenu VALUES ('rep-1', '', '客户统计', ''), ('rep-2', 'rep-1', '客户数量', '');
+
+-- The project type is offered for new projects (type1_sta '0') in the projects folder, with the steps its projects start with.
+UPDATE aop_type1 SET type1_sta='0', type1_dir='f-B61' WHERE type1_id='type-B62';
+INSERT INTO aop_typeflow (typeflow_org, typeflow_id, typeflow_type, typeflow_step, typeflow_name, typeflow_kind) VALUES
+  ('1000', 'flow-B62-1', 'type-B62', 1, '未开始', '1'),
+  ('1000', 'flow-B62-2', 'type-B62', 2, '进行中', '1'),
+  ('1000', 'flow-B62-3', 'type-B62', 3, '已完成', '1');
+
+-- The note types a customer's or deal's panel offers (type1_sta '0'): the follow-up record (type1_default '2') and the todo ('4').
+INSERT INTO aop_type1 (type1_org, type1_id, type1_type, type1_name, type1_default, type1_sta, type1_sys, type1_mode, type1_flow, type1_doc, type1_no) VALUES
+  ('1000', 'type-B12-2', 'B12', '跟进笔记', '2', '0', '1', '1', '0', '0', 2),
+  ('1000', 'type-B12-4', 'B12', '日程待办', '4', '0', '1', '1', '0', '0', 3);

@@ -1,7 +1,6 @@
 extern alias server;
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -26,13 +25,6 @@ namespace Soldevex.Tests
         {
             server::SoldevexServer.Server.Start(0, 0, Dir);
             WinSrv.LogSrvSite = "127.0.0.1:" + server::SoldevexServer.Server.HttpPort;
-            // The setting through which FormLogIn finds the login site (the exe's app.config gives it to the program), put
-            // into the configuration this process has loaded (Mono's ClientConfigurationSystem).
-            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            KeyValueConfigurationCollection settings = ((Configuration)system.GetType()
-                .GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system)).AppSettings.Settings;
-            settings.Remove("LogSrvSite");
-            settings.Add("LogSrvSite", WinSrv.LogSrvSite);
             // The log-in's IP-location lookup goes to the stand-in (which has no such page) instead of the outside site.
             typeof(WinSrv).GetField("ipAddressUrl", BindingFlags.NonPublic | BindingFlags.Static)
                 .SetValue(null, server::SoldevexServer.Server.BaseUrl + "/iplookup");
@@ -49,6 +41,18 @@ namespace Soldevex.Tests
                 }
             };
             closer.Start();
+        }
+
+        /// <summary>
+        /// The log-in window as Program.Main makes it. Its constructor sets the login site from the exe's setting (here
+        /// none: the code's own fixed address), so the site is set back to the stand-in before the window loads.
+        /// </summary>
+        public Soldevex.Note.FormLogIn LogInForm()
+        {
+            string site = WinSrv.LogSrvSite;
+            Soldevex.Note.FormLogIn form = new Soldevex.Note.FormLogIn(false);
+            WinSrv.LogSrvSite = site;
+            return form;
         }
 
         public void LogIn(string user = "admin", string pwd = "admin123")

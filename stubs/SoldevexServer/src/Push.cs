@@ -16,6 +16,8 @@ namespace SoldevexServer
     {
         static TcpListener listener;
         static readonly Dictionary<TcpClient, string> users = new Dictionary<TcpClient, string>();
+        /// <summary>The session each socket registered with.</summary>
+        static readonly Dictionary<TcpClient, string> sids = new Dictionary<TcpClient, string>();
 
         public static int Start(int port)
         {
@@ -66,13 +68,29 @@ namespace SoldevexServer
                     {
                         Session s;
                         lock (Server.Sessions) Server.Sessions.TryGetValue(m.Groups[1].Value, out s);
-                        if (s != null) lock (users) users[c] = s.UserId;
+                        if (s != null) lock (users) { users[c] = s.UserId; sids[c] = s.Sid; }
                     }
                 }
             }
             catch { }
-            lock (users) users.Remove(c);
+            lock (users) { users.Remove(c); sids.Remove(c); }
             c.Close();
+        }
+
+        /// <summary>Sends a frame to the sockets registered with the session.</summary>
+        public static void SendSession(string sid, string frame)
+        {
+            byte[] bytes = Encoding.UTF8.GetBytes(frame);
+            TcpClient[] to;
+            lock (users) to = sids.Where(u => u.Value == sid).Select(u => u.Key).ToArray();
+            foreach (TcpClient c in to)
+            {
+                try
+                {
+                    lock (c) c.GetStream().Write(bytes, 0, bytes.Length);
+                }
+                catch { }
+            }
         }
 
         /// <summary>Sends a frame to every socket the user registered; answers how many got it.</summary>

@@ -176,9 +176,9 @@ namespace SoldevexServer
                             }
                         }
                     }
-                    // A new item takes its module code from its type.
+                    // An item takes its module code from its type (the client may send another in type1_type, which is the type's).
                     using (SQLiteCommand cmd = Command("UPDATE aop_item SET type1_type=(SELECT type1_type FROM aop_type1 WHERE type1_id=aop_item.item_type)"
-                        + " WHERE ifnull(type1_type,'')='' AND item_org=@org", P("org", s.Org)))
+                        + " WHERE (ifnull(type1_type,'')='' OR type1_type<>(SELECT type1_type FROM aop_type1 WHERE type1_id=aop_item.item_type)) AND item_org=@org", P("org", s.Org)))
                     {
                         cmd.Transaction = tx;
                         cmd.ExecuteNonQuery();

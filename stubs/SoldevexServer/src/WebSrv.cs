@@ -5,6 +5,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Soldevex.Common;
@@ -14,7 +17,8 @@ namespace SoldevexServer
 {
     public static class WebSrv
     {
-        const string ItemRead = "aop_item: SELECT T1.*, (SELECT item_name FROM aop_item R WHERE R.item_id=T1.item_root) AS root_name, Y.type1_name,"
+        const string ItemRead = "aop_item: SELECT T1.*, (SELECT item_name FROM aop_item R WHERE R.item_id=T1.item_root) AS root_name,"
+            + " (SELECT item_name FROM aop_item P WHERE P.item_id=T1.item_parent) AS item_parentname, Y.type1_name,"
             + " Y.type1_mode, Y.type1_default, '' AS typeflow_edit FROM aop_item T1 LEFT JOIN aop_type1 Y ON Y.type1_id=T1.item_type WHERE T1.item_id=@arg0";
 
         /// <summary>ItemDataGet by name: "table: SELECT ..." per table. An empty id answers the empty tables with their schema.</summary>
@@ -32,18 +36,45 @@ namespace SoldevexServer
             { "aop_itemB11", new[] { ItemRead, "aop_itemown: SELECT * FROM aop_itemown WHERE itemown_item=@arg0" } },
             { "aop_itemB12", new[] { ItemRead,
                 "aop_itemowns: SELECT * FROM aop_itemowns WHERE itemowns_item=@arg0 ORDER BY itemowns_no",
-                "aop_itemtag: SELECT * FROM aop_itemtag WHERE itemtag_item=@arg0",
+                // The tags in the client's column order (org, id, item, tag, name), the name being the tag's.
+                "aop_itemtag: SELECT itemtag_org, itemtag_id, itemtag_item, itemtag_tag, (SELECT typetag_name FROM aop_typetag WHERE typetag_id=itemtag_tag)"
+                + " AS typetag_name FROM aop_itemtag WHERE itemtag_item=@arg0",
                 "aop_res: SELECT * FROM aop_res WHERE res_item=@arg0" } },
+            // The tasks of a project (arg0): the todos whose item_root it is. item_day (the Gantt chart's finish day) is the last
+            // change of a finished task, else today.
+            { "aop_itemB62", new[] { "aop_item: SELECT item_id, item_org, item_type, type1_type, item_name, item_body, item_parent, item_root,"
+                + " item_flowto, item_warn, item_warn123, item_warndate, item_warnenddate, item_own, item_blogcount, item_sta, item_del, item_firstuser,"
+                + " item_firstdate, item_lastuser, item_lastdate, CASE WHEN item_warn='3' THEN ifnull(item_lastdate, @now) ELSE @now END AS item_day"
+                + " FROM aop_item WHERE item_org=@org AND item_del='0' AND item_root=@arg0 AND type1_type='B12' ORDER BY item_firstdate" } },
+            // The files of an item (arg0); UploadFile makes the rows.
+            { "aop_itemres", new[] { "aop_res: SELECT * FROM aop_res WHERE res_item=@arg0" } },
+            // The trail and comments of an item (arg0), newest first; FormBlog adds rows by position in this column order.
+            { "ItemNoteBlog", new[] { "aop_itemblog: SELECT itemblog_id, itemblog_name, itemblog_item, itemblog_user, itemblog_date, itemblog_type, itemblog_org"
+                + " FROM aop_itemblog WHERE itemblog_item=@arg0 ORDER BY itemblog_date DESC" } },
+            // The user's own member item (FormSetPic; ItemDataSet "ItemGod" saves the photo).
+            { "ItemGod", new[] { "aop_item: SELECT * FROM aop_item WHERE item_id=@uid" } },
+            // The organisation's mail accounts (FormMail's senders; FormSetOrg edits the first), and one account (arg0).
+            { "aop_emasign", new[] { "aop_ema: SELECT ema_id, ema_account, ema_sign, ema_default, ema_name FROM aop_ema WHERE ema_org=@org"
+                + " ORDER BY ema_default DESC, ema_account" } },
+            { "aop_ema", new[] { "aop_ema: SELECT * FROM aop_ema WHERE ema_id=@arg0 AND ema_org=@org" } },
             { "aov_itemuser", new[] { "aov_itemuser: SELECT item_id AS itemuser_id, item_name AS itemuser_name, type1_type AS itemuser_type,"
                 + " item_parent AS itemuser_parent FROM aop_item WHERE item_org=@org AND item_del='0' AND type1_type IN ('B30','B31','B32') ORDER BY item_no" } },
-            // The recycle bin of a module (arg0 "B2" ...), newest deletions first.
-            { "ItemDestroy", new[] { "aop_item: SELECT * FROM aop_item WHERE item_org=@org AND item_del='1' AND type1_type LIKE @arg0 || '_'"
+            // The live members in a department (arg0) and the departments below it.
+            { "aop_userchild", new[] { "aop_item: SELECT item_id, item_path FROM aop_item WHERE item_org=@org AND item_del='0' AND type1_type IN ('B31','B32')"
+                + " AND item_parent IN (" + Below + ")" } },
+            // The rights on a folder (arg0), one row per user or department (FormListRight).
+            { "aop_itemowns", new[] { "aop_itemowns: SELECT * FROM aop_itemown WHERE itemown_item=@arg0 ORDER BY itemuser_name" } },
+            // The recycle bin of a module (arg0 "B2" ...) or of one type ("B12" todos), newest deletions first.
+            { "ItemDestroy", new[] { "aop_item: SELECT * FROM aop_item WHERE item_org=@org AND item_del='1' AND (type1_type=@arg0 OR type1_type LIKE @arg0 || '_')"
                 + " AND item_lastdate >= ifnull(@search_begindate, '1900-01-01') AND item_lastdate < ifnull(@search_enddate, '9999-12-31')"
                 + " AND (ifnull(@search_text, '')='' OR item_name LIKE '%' || @search_text || '%') ORDER BY item_lastdate DESC LIMIT @rows" } },
         };
 
-        /// <summary>Deleted items of a module (arg0 "B2") or one deleted item (arg0 its id).</summary>
-        const string Binned = "item_org=@org AND item_del='1' AND (item_id=@arg0 OR type1_type LIKE @arg0 || '_')";
+        /// <summary>The folder @arg0 and every folder below it (by item_parent).</summary>
+        const string Below = "WITH RECURSIVE below(id) AS (SELECT @arg0 UNION SELECT F.item_id FROM aop_item F JOIN below ON F.item_parent=below.id) SELECT id FROM below";
+
+        /// <summary>Deleted items of a module (arg0 "B2"), of one type ("B12") or one deleted item (arg0 its id).</summary>
+        const string Binned = "item_org=@org AND item_del='1' AND (item_id=@arg0 OR type1_type=@arg0 OR type1_type LIKE @arg0 || '_')";
 
         /// <summary>ItemDataExe by name.</summary>
         public static readonly Dictionary<string, string> Exes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
@@ -51,6 +82,18 @@ namespace SoldevexServer
             { "itemblog_ins", "INSERT INTO aop_itemblog VALUES (@org, @newid, @arg0, @arg1, @uname, @now, @arg2);"
                 + "UPDATE aop_item SET item_blogcount=ifnull(item_blogcount,0)+1 WHERE item_id=@arg0" },
             { "ItemUndo", "UPDATE aop_item SET item_del='0' WHERE " + Binned },
+            // One column of an item (arg1, of those the client sets this way) to arg2.
+            { "ItemColumnUpdate", "UPDATE aop_item SET " + string.Join(", ", new[] { "item_warn", "item_warndate", "item_warnenddate", "item_root", "item_flowto" }
+                .Select(c => c + "=CASE @arg1 WHEN '" + c + "' THEN @arg2 ELSE " + c + " END")) + ", item_lastuser=@uname, item_lastdate=@now WHERE item_id=@arg0 AND item_org=@org" },
+            // An item (arg0) put under another item (arg1: a sub-project under a project, a task into a project).
+            { "ItemRootUpdate", "UPDATE aop_item SET item_root=@arg1, item_lastuser=@uname, item_lastdate=@now WHERE item_id=@arg0 AND item_org=@org" },
+            // The owners of an item (arg0) become the members arg1 ("id,id"); the first is its item_own.
+            { "ItemResetOwns", "DELETE FROM aop_itemowns WHERE itemowns_item=@arg0;"
+                + "INSERT INTO aop_itemowns (itemowns_org, itemowns_id, itemowns_item, itemowns_user, itemowns_no, itemowns_username)"
+                + " SELECT @org, lower(hex(randomblob(16))), @arg0, item_id, instr(',' || @arg1 || ',', ',' || item_id || ','), item_name FROM aop_item"
+                + " WHERE item_org=@org AND type1_type IN ('B31','B32') AND instr(',' || @arg1 || ',', ',' || item_id || ',')>0;"
+                + "UPDATE aop_item SET item_own=substr(@arg1 || ',', 1, instr(@arg1 || ',', ',') - 1), item_lastuser=@uname, item_lastdate=@now"
+                + " WHERE item_id=@arg0 AND item_org=@org" },
             { "ItemDestroy", "DELETE FROM aop_item WHERE " + Binned + ";"
                 + "DELETE FROM aop_itemowns WHERE itemowns_item NOT IN (SELECT item_id FROM aop_item);"
                 + "DELETE FROM aop_itemtag WHERE itemtag_item NOT IN (SELECT item_id FROM aop_item);"
@@ -119,6 +162,15 @@ namespace SoldevexServer
                 + " WHERE G.god_id=@u AND G.god_token=@t AND G.god_token<>''", Store.P("u", uid, "t", token));
             if (god.Rows.Count == 0) throw new Exception("身份验证失败，请重新登录！");
             DataRow g = god.Rows[0];
+            // A new log-in of the account ends its other sessions: their programs get the Offline push (and log in again).
+            string[] old;
+            lock (Server.Sessions) old = Server.Sessions.Values.Where(x => x.UserId == uid).Select(x => x.Sid).ToArray();
+            foreach (string sid in old)
+            {
+                lock (Server.Sessions) Server.Sessions.Remove(sid);
+                Push.SendSession(sid, "{\"messageType\":" + (int)MsgType.Message + ",\"messageSubType\":" + (int)MsgType.Offline
+                    + ",\"messageBody\":\"您的账号已在其他地方登录\",\"messageIsMaster\":\"\"}");
+            }
             Session s = new Session { Sid = Guid.NewGuid().ToString(), UserId = uid, Org = g["god_org"].ToString(), UserName = g["user_name"].ToString(),
                 Rows = Convert.ToInt32(g["god_rows"]) };
             lock (Server.Sessions) Server.Sessions[s.Sid] = s;
@@ -177,9 +229,35 @@ namespace SoldevexServer
         public static int ItemDataSet(ref Msg msg)
         {
             Session s = Server.SessionOf(msg.Sid);
-            Server.Store.Apply(CommonSrv.GZipBytesToDataSet(msg.ByteDataset), s);
+            DataSet ds = CommonSrv.GZipBytesToDataSet(msg.ByteDataset);
+            if (string.Equals(msg.Name, "ItemGod", StringComparison.OrdinalIgnoreCase)) Photo(ds, s);
+            Server.Store.Apply(ds, s);
             msg.ByteDataset = null;
             return 1;
+        }
+
+        /// <summary>
+        /// A new photo of the user (FormSetOrg: a PNG in Base64 in item_pic) becomes the files data/{org}/photo/{id}_{n}_50.png
+        /// and _80.png, whose paths item_photo_50 and item_photo_80 hold (the client fetches them from /data/...).
+        /// </summary>
+        static void Photo(DataSet ds, Session s)
+        {
+            DataTable t = ds.Tables["aop_item"];
+            if (t == null || !t.Columns.Contains("item_pic")) return;
+            foreach (DataRow r in t.Select("item_id='" + s.UserId.Replace("'", "''") + "' AND item_pic<>''"))
+            {
+                string dir = Path.Combine(Server.DataDir, "data", s.Org, "photo"), name = s.UserId + "_" + Guid.NewGuid().ToString("N");
+                Directory.CreateDirectory(dir);
+                using (Image img = Image.FromStream(new MemoryStream(Convert.FromBase64String(r["item_pic"].ToString()))))
+                {
+                    foreach (int size in new[] { 50, 80 })
+                    {
+                        using (Bitmap b = new Bitmap(img, size, size)) b.Save(Path.Combine(dir, name + "_" + size + ".png"), ImageFormat.Png);
+                        r["item_photo_" + size] = "~/data/" + s.Org + "/photo/" + name + "_" + size + ".png";
+                    }
+                }
+                r["item_pic"] = "";
+            }
         }
 
         public static int ItemDataExe(ref Msg msg)
@@ -197,11 +275,30 @@ namespace SoldevexServer
             return 1;
         }
 
-        /// <summary>The folders of a module (item_type "B2": its B20/B21 items).</summary>
+        /// <summary>
+        /// The folders of a module (item_type "B2": its B20/B21 items). A user who is not an administrator doesn't get a folder
+        /// whose nearest read grant (itemown_open, on it or on a folder above it, to the user or the user's department) is "0".
+        /// </summary>
         public static int ItemListGet(ref Msg msg)
         {
-            return Read(msg, "aop_item: SELECT * FROM aop_item WHERE item_org=@org AND item_del='0' AND type1_type IN (@item_type || '0', @item_type || '1')"
-                + " AND type1_type<>'B31' ORDER BY item_no, item_name");
+            Session s = Server.SessionOf(msg.Sid);
+            DataSet ds = Server.Store.Read(Params(s, msg), "aop_item: SELECT * FROM aop_item WHERE item_org=@org AND item_del='0'"
+                + " AND type1_type IN (@item_type || '0', @item_type || '1') AND type1_type<>'B31' ORDER BY item_no, item_name");
+            if (s.UserId.EndsWith("000")) return Answer(msg, ds);
+            Dictionary<string, string> open = new Dictionary<string, string>();
+            // The user's own grants come last, so they win over the department's.
+            foreach (DataRow g in Server.Store.Query("SELECT itemown_item, itemown_open FROM aop_itemown WHERE itemown_own=@uid"
+                + " OR itemown_own=(SELECT item_parent FROM aop_item WHERE item_id=@uid) ORDER BY itemown_own=@uid", Store.P("uid", s.UserId)).Rows)
+                open[g[0].ToString()] = g[1].ToString();
+            DataTable t = ds.Tables[0];
+            foreach (DataRow r in t.Select())
+            {
+                string flag = null;
+                for (DataRow f = r; f != null && !open.TryGetValue(f["item_id"].ToString(), out flag); f = t.Rows.Find(f["item_parent"])) { }
+                if (flag == "0") r.Delete();
+            }
+            ds.AcceptChanges();
+            return Answer(msg, ds);
         }
 
         public static int ItemTypeGet(ref Msg msg)
@@ -318,7 +415,12 @@ namespace SoldevexServer
             Session s = Server.SessionOf(msg.Sid);
             Dictionary<string, object> p = Params(s, msg);
             string type = S(msg, "search_type"), text = S(msg, "search_text"), tag = S(msg, "search_tag");
-            string sql = "SELECT T1.* FROM aop_item T1 WHERE T1.item_org=@org AND T1.item_del='0'";
+            // root_name: the name of item_root, for a member the name of the department (one subquery of item_name, so that the
+            // column is text as in the item reads, which the client merges these rows into).
+            string sql = "SELECT T1.*, (SELECT R.item_name FROM aop_item R WHERE R.item_id=CASE WHEN T1.type1_type IN ('B31','B32') AND ifnull(T1.item_root,'')=''"
+                + " THEN T1.item_parent ELSE T1.item_root END) AS root_name FROM aop_item T1 WHERE T1.item_org=@org AND T1.item_del='0'";
+            // The customer picker (CustomerListPage) asks with "21".
+            if (type == "21") sql += " AND T1.type1_type='B22'";
             if (Regex.IsMatch(type, @"^1\d\d$"))
             {
                 p["module"] = "B" + type[1];
@@ -329,7 +431,13 @@ namespace SoldevexServer
                     sql += " AND " + cols[Math.Min(Math.Max(type[2] - '1', 0), 3)] + " LIKE '%' || @search_text || '%'";
                 }
             }
-            if (S(msg, "search_note") != "") sql += " AND (T1.item_parent=@search_note OR ';' || T1.item_path || ';' LIKE '%;' || @search_note || ';%')";
+            // The pick list (CustomerListPage): "21" customers, "61" the projects (their sub-projects come in the second table).
+            else if (Regex.IsMatch(type, @"^\d1$"))
+            {
+                p["module"] = "B" + type[0];
+                sql += " AND T1.type1_type=@module || '2'" + (type == "61" ? " AND T1.item_flowsta='0'" : "");
+            }
+            if (S(msg, "search_note") != "") sql += " AND (T1.item_parent IN (" + Below.Replace("@arg0", "@search_note") + ") OR ';' || T1.item_path || ';' LIKE '%;' || @search_note || ';%')";
             if (tag != "")
             {
                 p["tag"] = tag.Substring(tag.IndexOf(';') + 1);
@@ -341,32 +449,85 @@ namespace SoldevexServer
             if (S(msg, "search_where").Trim() != "") sql += " AND (" + Store.Translate(S(msg, "search_where")) + ")";
             sql += " ORDER BY " + (S(msg, "search_sort").Trim() != "" ? Store.Translate(S(msg, "search_sort")) : "T1.item_lastdate DESC");
             p["skip"] = (Math.Max(Convert.ToInt32(V(msg, "search_pages") ?? 1), 1) - 1) * s.Rows;
-            return Answer(msg, Server.Store.Read(p, "aop_item: " + sql + " LIMIT @rows OFFSET @skip"));
+            string page = sql + " LIMIT @rows OFFSET @skip";
+            // Projects: the second table holds the sub-projects (item_flowsta '1') of the projects of the page.
+            if (p.ContainsKey("module") && Equals(p["module"], "B6"))
+                return Answer(msg, Server.Store.Read(p, "aop_item: " + page, "aop_itemsub: SELECT T2.* FROM aop_item T2 WHERE T2.item_del='0'"
+                    + " AND T2.item_flowsta='1' AND T2.item_root IN (SELECT item_id FROM (" + page + "))"));
+            return Answer(msg, Server.Store.Read(p, "aop_item: " + page));
         }
 
-        /// <summary>Reminders (item_warndate) of one owner: WarnUpdate, WarnList, WarnCount (per day) and WarnPeriod (a page).</summary>
+        /// <summary>
+        /// Todos (item_warndate) of warnOwn ("" the user, else member ids "a,b") as owner or participant; another member's show
+        /// when public, shared with the user, or to an administrator. WarnUpdate sets a todo's state; WarnCount gives each day's
+        /// first maxRows todos (open ones first) up to warnDate2's day; WarnList each day's count (item_warndate "yyyy-MM-dd",
+        /// item_warncount); WarnPeriod a page of the todos in the states item_warn ("1,2,3") with their customer's name and type.
+        /// </summary>
         public static int ItemWarnGet(ref Msg msg)
         {
+            const string owns = "',' || ifnull(nullif(@warnOwn,''),@uid) || ','";
             const string mine = " FROM aop_item T1 WHERE T1.item_org=@org AND T1.item_del='0' AND T1.item_warndate>=@warnDate1 AND T1.item_warndate<@warnDate2"
-                + " AND (T1.item_own=@warnOwn OR EXISTS (SELECT 1 FROM aop_itemowns WHERE itemowns_item=T1.item_id AND itemowns_user=@warnOwn))";
+                + " AND (instr(" + owns + ", ',' || T1.item_own || ',')>0"
+                + " OR EXISTS (SELECT 1 FROM aop_itemowns WHERE itemowns_item=T1.item_id AND instr(" + owns + ", ',' || itemowns_user || ',')>0))"
+                + " AND (@uid LIKE '%000' OR T1.item_ispublic='1' OR T1.item_own=@uid"
+                + " OR EXISTS (SELECT 1 FROM aop_itemowns WHERE itemowns_item=T1.item_id AND itemowns_user=@uid))";
             switch (msg.Name)
             {
                 case "WarnUpdate":
                     Exec(msg, "UPDATE aop_item SET item_warn=@itemWarn, item_lastuser=@uname, item_lastdate=@now WHERE item_id=@itemID AND item_org=@org");
                     return Answer(msg, new DataSet());
                 case "WarnList":
-                    return Read(msg, "aop_item: SELECT T1.*" + mine + " ORDER BY T1.item_warndate");
-                case "WarnCount":
                     return Read(msg, "aop_item: SELECT date(T1.item_warndate) AS item_warndate, count(*) AS item_warncount" + mine + " GROUP BY date(T1.item_warndate)");
+                case "WarnCount":
+                    return Read(msg, "aop_item: SELECT * FROM (SELECT T1.*, row_number() OVER (PARTITION BY date(T1.item_warndate) ORDER BY T1.item_warn, T1.item_warndate) AS n"
+                        + mine.Replace("<@warnDate2", "<date(@warnDate2,'+1 day')") + ") WHERE n<=@maxRows ORDER BY item_warn, item_warndate");
                 case "WarnPeriod":
                     Session s = Server.SessionOf(msg.Sid);
                     Dictionary<string, object> p = Params(s, msg);
                     p["skip"] = (Math.Max(Convert.ToInt32(V(msg, "pageNum") ?? 1), 1) - 1) * Convert.ToInt32(V(msg, "pageRows") ?? s.Rows);
-                    return Answer(msg, Server.Store.Read(p, "aop_item: SELECT T1.*" + mine
+                    return Answer(msg, Server.Store.Read(p, "aop_item: SELECT T1.*, R.item_name AS root_name, R.item_type AS root_itemtype"
+                        + mine.Replace(" T1 WHERE", " T1 LEFT JOIN aop_item R ON R.item_id=T1.item_root WHERE")
                         + " AND instr(',' || @item_warn || ',', ',' || T1.item_warn || ',')>0 ORDER BY T1.item_warndate LIMIT @pageRows OFFSET @skip"));
                 default:
                     throw new Exception("未提供的数据: " + msg.Name);
             }
+        }
+        #endregion
+
+        #region files
+        /// <summary>
+        /// A file of an item in chunks (WinSrv.UploadFileAsync), kept as data/{org}/{file_id}/{name} (served at /data/...). file_sta
+        /// "1" starts it (an aop_res row of the item file_souce, res_sta '0'); each chunk is written at file_pos, and the last
+        /// (file_sta "0") completes it: res_sta '1' and the file's md5 beside it as {file_id}.txt. Answers 1 for the next chunk, 0 when done.
+        /// </summary>
+        public static int UploadFile(ref Msg msg)
+        {
+            Session s = Server.SessionOf(msg.Sid);
+            Dictionary<string, object> p = Params(s, msg);
+            p["name"] = Path.GetFileName(S(msg, "file_name"));
+            string dir = Path.Combine(Server.DataDir, "data", s.Org, Path.GetFileName(S(msg, "file_id")));
+            string file = Path.Combine(dir, (string)p["name"]);
+            if (S(msg, "file_sta") == "1")
+            {
+                Directory.CreateDirectory(dir);
+                File.WriteAllBytes(file, new byte[0]);
+                Server.Store.Exec("INSERT OR REPLACE INTO aop_res (res_id, res_org, res_god, res_item, res_name, res_size, res_creattime, res_lasttime, res_path,"
+                    + " res_date, res_sta, res_pos, res_clicks, res_lastdate) VALUES (@file_id, @org, @uid, @file_souce, @name, @file_size, @now, @now,"
+                    + " '~/data/' || @org || '/' || @file_id || '/' || @name, @now, '0', 0, 0, @now)", p);
+                return 1;
+            }
+            byte[] data = (byte[])V(msg, "file_data");
+            using (FileStream fs = new FileStream(file, FileMode.Open))
+            {
+                fs.Position = Convert.ToInt64(V(msg, "file_pos"));
+                fs.Write(data, 0, data.Length);
+            }
+            bool last = S(msg, "file_sta") == "0";
+            if (last) File.WriteAllText(Path.Combine(dir, Path.GetFileName(S(msg, "file_id")) + ".txt"), CommonSrv.GetMd5Hash(file));
+            p["pos"] = Convert.ToInt64(V(msg, "file_pos")) + data.Length;
+            p["sta"] = last ? "1" : "0";
+            Server.Store.Exec("UPDATE aop_res SET res_pos=@pos, res_sta=@sta, res_lastdate=@now WHERE res_id=@file_id", p);
+            return last ? 0 : 1;
         }
         #endregion
     }

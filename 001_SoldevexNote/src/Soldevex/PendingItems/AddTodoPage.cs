@@ -68,7 +68,8 @@ namespace Soldevex.PendingItems
                 // Tags are stripped for display, and saving writes this plain text back as the
                 // body.
                 this.txt_ContentText.Text = System.Text.RegularExpressions.Regex.Replace(this.txt_ContentText.Text, @"<[^>]*>", "");
-                this.txt_TXTime.Text = Dr["item_warndate"].ToString();
+                // Value, not Text: Mono's DateTimePicker reads Text only in its custom format.
+                this.txt_TXTime.Value = Convert.ToDateTime(Dr["item_warndate"]);
                 this.txt_AssociatedCust.Text = Dr["root_name"].ToString();
                 this.txt_AssociatedCust.Tag = Dr["item_root"].ToString();
                 this.txt_CreateMan.Text = Dr["item_firstuser"].ToString();
@@ -89,7 +90,7 @@ namespace Soldevex.PendingItems
                 }
                 else
                 {
-                    txt_EndTime.Text = Dr["item_warnenddate"].ToString();
+                    txt_EndTime.Value = Convert.ToDateTime(Dr["item_warnenddate"]);
                     lab_EndTime.Visible = false;
                 }
 
@@ -444,8 +445,9 @@ namespace Soldevex.PendingItems
                 // throws after the data is saved, and the catch shows a failure.
                 this.OnUpdateScrollBody(TM);
 
-                // Setting DialogResult closes the modal dialog.
+                // Setting DialogResult closes the modal dialog; one opened with Show() is closed here.
                 this.DialogResult = DialogResult.OK;
+                if (!this.Modal) this.Close();
             }
             catch (System.Exception ex)
             {
@@ -470,6 +472,7 @@ namespace Soldevex.PendingItems
                 this.OnDeleteSingleTodo();
 
                 this.DialogResult = DialogResult.OK;
+                if (!this.Modal) this.Close();
             }
             catch (System.Exception ex)
             {
@@ -490,6 +493,7 @@ namespace Soldevex.PendingItems
         private void myButtonClose_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
+            if (!this.Modal) this.Close();
         }
 
         private void mypict_QueryCust_Click(object sender, EventArgs e)
