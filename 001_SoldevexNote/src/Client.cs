@@ -394,6 +394,12 @@ namespace Soldevex.Note
 							builder.AppendFormat("{0}", Encoding.UTF8.GetString(buffer, 0, num));
 						}
 						while (this.netStream.DataAvailable);
+						// Nothing read: the server closed the connection, as with the transport failure below.
+						if (num == 0)
+						{
+							this.CloseTcpClient();
+							break;
+						}
 						str = builder.ToString();
 						// Skips empty reads, a fixed server notice and greeting text beginning
 						// "Hi! ::ffff:"; none of these is JSON.
@@ -466,9 +472,16 @@ namespace Soldevex.Note
 			// isWakeUp is set by the network-available handler before it closes the client. This
 			// lets the read thread exit without reconnecting, because that handler performs the
 			// reconnect itself.
-			if (!this.isWakeUp)
+			// Until the server answers again (it may have stopped, losing the session): log in again and reconnect, as
+			// when the network comes back.
+			while (!this.isWakeUp && !this.isExit && this.netStream == null)
 			{
+				this.ReLoginByOnLine();
 				this.ReConnect(false);
+				if (this.netStream == null)
+				{
+					Thread.Sleep(0x1388);
+				}
 			}
 		}
 
@@ -519,7 +532,7 @@ namespace Soldevex.Note
 				string oQUser = Note.Properties.Settings.Default.OQUser;
 				string oQOldPwd = Note.Properties.Settings.Default.OQOldPwd;
 				string str3 = WinSrv.GodPwdGetKey(oQUser);
-				oQOldPwd = CommonSrv.Encryptor(oQOldPwd, str3, "<ENCRYPTION_KEY>");
+				oQOldPwd = CommonSrv.Encryptor(oQOldPwd, str3, "SALT_PH1");
 				// Chooses the login site code from the site name prefix, case-insensitive:
 				// "app1..." gives "1", "app2..." gives "2", anything else "0".
 				string item = WinSrv.LogSrvSite.ToLower().StartsWith("app1") ? "1" : (WinSrv.LogSrvSite.ToLower().StartsWith("app2") ? "2" : "0");
@@ -575,8 +588,11 @@ namespace Soldevex.Note
 					this.onLineThread.Abort();
 				}
 				// Clearing the static instance makes Instance create a new client on the next
-				// access.
-				_instance = null;
+				// access; the finalizer of an old client leaves a newer one in place.
+				if (_instance == this)
+				{
+					_instance = null;
+				}
 			}
 			catch
 			{

@@ -17,10 +17,16 @@ namespace Soldevex.Note
         /// The toolbar button's slot out of 8; the pointer at the top sits at Width * LX / 8.
         /// </summary>
         public int LX = 4;
-        public bool IsClosed = false;
+        /// <summary>
+        /// Not open: true until the caller sets it false to show the pop-up, and again once it closes.
+        /// </summary>
+        public bool IsClosed = true;
         public bool CanEdit = false;
         public bool IsExit = true;
-        public string strType = "";
+        /// <summary>
+        /// The tag type FormLabel's tag dialog offers: the notes' tags ("B1", as FormNoteTag and FormSet name them).
+        /// </summary>
+        public string strType = "B1";
 
         public FormInfo()
         {

@@ -125,6 +125,7 @@ namespace Soldevex.Note
             if (pop == null)
             {
                 pop = new ModelAlertStartPage();
+                pop.AppShareForm = this;
                 pop.OnwinDelete += delegate { pop = null; };
             }
             pop.StartModelFactory(strModelID, strModelName, "", false);
@@ -170,9 +171,12 @@ namespace Soldevex.Note
                     set.ShowDialog(this);
                     break;
                 case "Web":
+                    // the workbench binds its tiles when first shown: show it, then change them
+                    tabControl1.SelectedTab = tabPage2;
                     bench.ReBind((DataRow)callState);
                     break;
                 case "DelWeb":
+                    tabControl1.SelectedTab = tabPage2;
                     bench.DelItem(callState + "");
                     break;
             }

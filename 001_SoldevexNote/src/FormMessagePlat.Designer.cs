@@ -32,6 +32,11 @@ namespace Soldevex.Note
             this.pnlSend = new System.Windows.Forms.Panel();
             this.btnSend = new Soldevex.Win.MyButton();
             this.lblGroupName = new System.Windows.Forms.Label();
+            this.pnlMembers = new System.Windows.Forms.FlowLayoutPanel();
+            this.pnlTool = new System.Windows.Forms.Panel();
+            this.btnEmoji = new Soldevex.Win.MyButton();
+            this.btnFile = new Soldevex.Win.MyButton();
+            this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.pnlChat.SuspendLayout();
             this.pnlInput.SuspendLayout();
             this.pnlSend.SuspendLayout();
@@ -49,6 +54,7 @@ namespace Soldevex.Note
             // 
             this.pnlChat.Controls.Add(this.impMsg);
             this.pnlChat.Controls.Add(this.pnlInput);
+            this.pnlChat.Controls.Add(this.pnlMembers);
             this.pnlChat.Controls.Add(this.lblGroupName);
             this.pnlChat.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlChat.Location = new System.Drawing.Point(258, 0);
@@ -68,6 +74,7 @@ namespace Soldevex.Note
             // 
             this.pnlInput.BackColor = System.Drawing.Color.White;
             this.pnlInput.Controls.Add(this.rtbInput);
+            this.pnlInput.Controls.Add(this.pnlTool);
             this.pnlInput.Controls.Add(this.pnlSend);
             this.pnlInput.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlInput.Location = new System.Drawing.Point(0, 410);
@@ -118,6 +125,43 @@ namespace Soldevex.Note
             this.lblGroupName.TabIndex = 0;
             this.lblGroupName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
+            // pnlMembers
+            // 
+            this.pnlMembers.AutoScroll = true;
+            this.pnlMembers.BackColor = System.Drawing.Color.White;
+            this.pnlMembers.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlMembers.Name = "pnlMembers";
+            this.pnlMembers.Size = new System.Drawing.Size(502, 96);
+            this.pnlMembers.Visible = false;
+            // 
+            // pnlTool
+            // 
+            this.pnlTool.Controls.Add(this.btnFile);
+            this.pnlTool.Controls.Add(this.btnEmoji);
+            this.pnlTool.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlTool.Name = "pnlTool";
+            this.pnlTool.Size = new System.Drawing.Size(486, 30);
+            // 
+            // btnEmoji
+            // 
+            this.btnEmoji.Location = new System.Drawing.Point(0, 0);
+            this.btnEmoji.Name = "btnEmoji";
+            this.btnEmoji.Size = new System.Drawing.Size(60, 26);
+            this.btnEmoji.Text = "表情";
+            this.btnEmoji.Click += new System.EventHandler(this.btnEmoji_Click);
+            // 
+            // btnFile
+            // 
+            this.btnFile.Location = new System.Drawing.Point(66, 0);
+            this.btnFile.Name = "btnFile";
+            this.btnFile.Size = new System.Drawing.Size(80, 26);
+            this.btnFile.Text = "图片/文件";
+            this.btnFile.Click += new System.EventHandler(this.btnFile_Click);
+            // 
+            // openFileDialog
+            // 
+            this.openFileDialog.Multiselect = true;
+            // 
             // FormMessagePlat
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
@@ -147,5 +191,10 @@ namespace Soldevex.Note
         private System.Windows.Forms.Panel pnlSend;
         private Soldevex.Win.MyButton btnSend;
         private System.Windows.Forms.Label lblGroupName;
+        private System.Windows.Forms.FlowLayoutPanel pnlMembers;
+        private System.Windows.Forms.Panel pnlTool;
+        private Soldevex.Win.MyButton btnEmoji;
+        private Soldevex.Win.MyButton btnFile;
+        private System.Windows.Forms.OpenFileDialog openFileDialog;
     }
 }

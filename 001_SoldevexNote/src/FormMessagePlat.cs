@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -26,6 +27,12 @@ namespace Soldevex.Note
         /// 当前会话的消息，IMPanelView 的行都指向它的 DataRow
         /// </summary>
         private DataTable msgTable;
+        /// <summary>
+        /// 当前会话还没有显示的更早的消息（按时间先后），“查看更多消息”每次显示 pageSize 条
+        /// </summary>
+        private List<DataRow> olderRows;
+        private const int pageSize = 20;
+        private ToolStripDropDown emojiDropDown;
 
         /// <summary>
         /// Also called from the socket thread for every incoming message, so the constructor must
@@ -68,13 +75,18 @@ namespace Soldevex.Note
             this.dpvGroup.SetItemTemplate += dpvGroup_SetItemTemplate;
             this.dpvGroup.ItemMouseClick += dpvGroup_ItemMouseClick;
             this.impMsg.SetItemTemplate += impMsg_SetItemTemplate;
+            this.impMsg.LoadMore += impMsg_LoadMore;
             this.rtbInput.SendMsg += btnSend_Click;
             Client.Instance.TransJson.RecNewMsg += TransJson_RecNewMsg;
+            GroupSet.Instance().AddMembers += GroupSet_AddMembers;
+            GroupSet.Instance().DelMembers += GroupSet_DelMembers;
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             Client.Instance.TransJson.RecNewMsg -= TransJson_RecNewMsg;
+            GroupSet.Instance().AddMembers -= GroupSet_AddMembers;
+            GroupSet.Instance().DelMembers -= GroupSet_DelMembers;
             _instance = null;
             base.OnFormClosed(e);
         }
@@ -110,7 +122,7 @@ namespace Soldevex.Note
         }
 
         /// <summary>
-        /// 显示会话的消息（本地库），并把它标为已读
+        /// 显示会话最近的消息（本地库）和群成员，并把它标为已读
         /// </summary>
         private void ShowGroup(DataPanelViewRow item)
         {
@@ -118,9 +130,18 @@ namespace Soldevex.Note
             this.groupId = item.Key;
             this.groupRow = item.DataRow;
             this.lblGroupName.Text = MessageHelper.GetGroupName(this.groupRow);
+            this.ShowMembers();
 
             string id = this.groupId;
-            this.msgTable = BllProvider.Instance.Aog_messageBLL.GetDataTable(t => t.message_groupid == id, t => t.message_firstdate, true);
+            DataTable all = BllProvider.Instance.Aog_messageBLL.GetDataTable(t => t.message_groupid == id, t => t.message_firstdate, true);
+            int first = Math.Max(0, all.Rows.Count - pageSize);
+            this.msgTable = all.Clone();
+            for (int i = first; i < all.Rows.Count; i++)
+            {
+                this.msgTable.ImportRow(all.Rows[i]);
+            }
+            this.olderRows = all.Rows.Cast<DataRow>().Take(first).ToList();
+            this.impMsg.IsShowMore = first > 0;
             this.impMsg.DataSource<IMPanelRow>(this.msgTable);
             if (this.impMsg.Count > 0)
             {
@@ -139,6 +160,160 @@ namespace Soldevex.Note
                 this.dpvGroup.Refresh(item.RowIndex);
                 Client.Instance.TransJson.SetUpdateSessinRead(this.groupRow);
                 Client.Instance.TransJson.SetTaskTrayFlashingStop(this.groupId);
+            }
+        }
+
+        /// <summary>
+        /// 查看更多消息：把更早的 pageSize 条插到最前面
+        /// </summary>
+        private void impMsg_LoadMore(object sender, EventArgs e)
+        {
+            int first = Math.Max(0, this.olderRows.Count - pageSize);
+            for (int i = this.olderRows.Count - 1; i >= first; i--)
+            {
+                DataRow dr = this.msgTable.NewRow();
+                dr.ItemArray = this.olderRows[i].ItemArray;
+                this.msgTable.Rows.InsertAt(dr, 0);
+                this.impMsg.Insert(1, new IMPanelRow() { DataRow = dr }, false);
+            }
+            this.olderRows.RemoveRange(first, this.olderRows.Count - first);
+            this.impMsg.IsShowMore = this.olderRows.Count > 0;
+        }
+
+        /// <summary>
+        /// 群聊（与 PageMessageItem 可改名的群相同）显示群成员，以及加人、删人的按钮
+        /// </summary>
+        private void ShowMembers()
+        {
+            this.pnlMembers.Controls.Clear();
+            this.pnlMembers.Visible = ConvertHelper.ObjectToInt(this.groupRow["group_type"]) == (int)MsgGroupType.GroupChat
+                && this.groupRow.Table.Columns.Contains("group_memberscount") && ConvertHelper.ObjectToInt(this.groupRow["group_memberscount"]) > 2;
+            if (!this.pnlMembers.Visible)
+            {
+                return;
+            }
+            string members = WinSrv.JsonGroupSet("queryMembers", JSONHelper.Serialize(new { groupId = this.groupId }));
+            foreach (DataRow row in JSONHelper.JSONToDataTable(JArray.Parse(members), "aog_members").Rows)
+            {
+                this.AddMemberButton(row, 0);
+            }
+            this.AddMemberButton(null, 1);
+            this.AddMemberButton(null, 2);
+        }
+
+        private void AddMemberButton(DataRow row, int btnType)
+        {
+            MsgUserButton button = new MsgUserButton(row, btnType);
+            button.ClickItem += memberButton_ClickItem;
+            button.Close += memberButton_Close;
+            // 成员在加人、删人按钮之前
+            this.pnlMembers.Controls.Add(button);
+            this.pnlMembers.Controls.SetChildIndex(button, this.pnlMembers.Controls.OfType<MsgUserButton>().Count(t => t.BtnType == 0) - (btnType == 0 ? 1 : 0));
+        }
+
+        /// <summary>
+        /// 加人：在 FormUserTree 中勾选同事（GroupSet.AddMember）；删人：成员头像显示删除标记，点它退出该成员
+        /// </summary>
+        private void memberButton_ClickItem(DataRow row, int btnType)
+        {
+            List<MsgUserButton> members = this.pnlMembers.Controls.OfType<MsgUserButton>().Where(t => t.BtnType == 0).ToList();
+            if (btnType == 1)
+            {
+                new FormUserTree(this.groupRow, members.Select(t => ((DataRow)t.Tag)["members_user"].ToString()).ToList()).ShowDialog(this);
+            }
+            else if (btnType == 2)
+            {
+                // 刚加入的成员要从服务器取到 members_id
+                this.ShowMembers();
+                foreach (MsgUserButton button in this.pnlMembers.Controls.OfType<MsgUserButton>().Where(t => t.BtnType == 0))
+                {
+                    button.IsShowClose = ((DataRow)button.Tag)["members_user"].ToString() != WinSrv.SessionUserID;
+                }
+            }
+        }
+
+        private void memberButton_Close(object sender, EventArgs e)
+        {
+            GroupSet.Instance().DelMember(this.groupRow, ((DataRow)((MsgUserButton)sender).Tag)["members_id"].ToString());
+        }
+
+        /// <summary>
+        /// 加入的同事（FormUserTree 的用户行）显示为成员
+        /// </summary>
+        private void GroupSet_AddMembers(DataRow groupRow, List<DataRow> dataRowList)
+        {
+            if (groupRow["group_id"].ToString() != this.groupId)
+            {
+                return;
+            }
+            DataTable dt = new DataTable();
+            foreach (string name in new[] { "members_id", "members_user", "members_name", "members_type" })
+            {
+                dt.Columns.Add(name);
+            }
+            foreach (DataRow dr in dataRowList)
+            {
+                this.AddMemberButton(dt.Rows.Add("", dr["item_id"], dr["item_name"], (int)MsgUserType.Invite), 0);
+            }
+        }
+
+        /// <summary>
+        /// Raised on a pool thread once the server has removed the member.
+        /// </summary>
+        private void GroupSet_DelMembers(DataRow groupRow, string membersId)
+        {
+            this.BeginInvoke((MethodInvoker)(() =>
+            {
+                foreach (MsgUserButton button in this.pnlMembers.Controls.OfType<MsgUserButton>().Where(t => t.BtnType == 0 && ((DataRow)t.Tag)["members_id"].ToString() == membersId).ToList())
+                {
+                    button.Dispose();
+                }
+            }));
+        }
+
+        /// <summary>
+        /// 表情：本地表情库（Ios_emoji）的表情，点选后插入输入框
+        /// </summary>
+        private void btnEmoji_Click(object sender, EventArgs e)
+        {
+            if (this.emojiDropDown == null)
+            {
+                FlowLayoutPanel panel = new FlowLayoutPanel() { Size = new Size(11 * 30 + 20, 210), AutoScroll = true, BackColor = Color.White };
+                foreach (DataRow row in EmojiHelper.GetEmojiData.Rows)
+                {
+                    // 没有表情图片时显示表情字符
+                    string text = string.Concat(row["unicode"].ToString().Split(' ').Select(t => char.ConvertFromUtf32(Convert.ToInt32(t.Substring(2), 16))));
+                    Label emoji = new Label() { Size = new Size(26, 26), Margin = new Padding(2), Image = EmojiHelper.GetEmojiPic(row["image"].ToString()), Text = text, Tag = row };
+                    emoji.Click += emoji_Click;
+                    panel.Controls.Add(emoji);
+                }
+                this.emojiDropDown = new ToolStripDropDown();
+                this.emojiDropDown.Items.Add(new ToolStripControlHost(panel));
+            }
+            this.emojiDropDown.Show(this.btnEmoji, new Point(0, -this.emojiDropDown.Height));
+        }
+
+        private void emoji_Click(object sender, EventArgs e)
+        {
+            DataRow row = (DataRow)((Control)sender).Tag;
+            string pic = row["image"].ToString();
+            this.rtbInput.InsertImageUseGifBox(EmojiHelper.GetEmojiPic(pic), pic, EmojiHelper.CombinationUnicode(row["unicode"].ToString()));
+            this.emojiDropDown.Close();
+            this.rtbInput.Focus();
+        }
+
+        /// <summary>
+        /// 图片、文件插入输入框，发送时上传
+        /// </summary>
+        private void btnFile_Click(object sender, EventArgs e)
+        {
+            if (this.openFileDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                foreach (string fileName in this.openFileDialog.FileNames)
+                {
+                    this.rtbInput.InsertFile(fileName);
+                }
+                this.rtbInput.Focus();
             }
         }
 

@@ -463,6 +463,8 @@ namespace Soldevex.Note
                 {
                     string type1_id = tpc.Tag.ToString();
                     sflow = new SetWorkFlow(type1_id);
+                    // the editor works on the type (aop_type1, aop_typeown, aop_typecol; empty for a new type)
+                    sflow.AppDataSet = WinSrv.ItemType1Get(type1_id);
                     sflow._totalWorkInfo = DsProject;
                     // ischanged is set when the editor opens, whether or not anything is saved
                     // later.
@@ -562,6 +564,7 @@ namespace Soldevex.Note
                 // Each click opens a new note editor, with no single-instance guard.
                 string type1_id = tpc.Tag.ToString();
                 SetWorkNote setF = new SetWorkNote(type1_id);
+                setF.AppDataSet = WinSrv.ItemType1Get(type1_id);
                 ischanged = true;
                 setF._totalWorkInfo = DsNote;
                 setF.Tag = tpc;
@@ -651,8 +654,9 @@ namespace Soldevex.Note
                     string type1_id = tpc.Tag.ToString();
                     // A WebException from this lookup stops the editor from opening and is
                     // reported as a network fault.
-                    Soldevex.Win.WinSrv.ItemType1Get(type1_id);
+                    DataSet type1 = Soldevex.Win.WinSrv.ItemType1Get(type1_id);
                     pflow = new SetWorkProject(type1_id);
+                    pflow.AppDataSet = type1;
                     pflow._totalWorkInfo = DsProject;
                     pflow.Submited += pflow_Submited;
                     pflow.Tag = tpc;

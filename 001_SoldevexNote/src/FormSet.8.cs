@@ -61,7 +61,8 @@ namespace Soldevex.Note
             this.button21.TabIndex = 0;
             this.button21.Text = "预览";
             this.button21.UseVisualStyleBackColor = true;
-            this.button21.Visible = false;
+            // 预览 opens the customer fields dialog (FormSetType2), the page's only way to it
+            this.button21.Click += new System.EventHandler(this.tpc_Submited04);
             this.button20.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(208)))), ((int)(((byte)(208)))), ((int)(((byte)(208)))));
             this.button20.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.button20.Location = new System.Drawing.Point(555, 6);

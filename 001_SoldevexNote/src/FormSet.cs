@@ -723,6 +723,11 @@ namespace Soldevex.Note
                 {
                     myLabel16_Click(null, null);
                 }
+                // the projects' tags (PageProject asks for "Label-B62")
+                else if (FirstPage.Contains("B62"))
+                {
+                    myLabel17_Click(null, null);
+                }
             }
             else if (FirstPage == "Web")
             {

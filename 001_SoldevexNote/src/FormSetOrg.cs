@@ -57,14 +57,14 @@ namespace Soldevex.Note
             DataTable sign = WinSrv.ItemDataGet("aop_emasign").Tables[0];
             emaSet = WinSrv.ItemDataGet("aop_ema", sign.Rows.Count > 0 ? sign.Rows[0]["ema_id"].ToString() : "");
             DataTable ema = emaSet.Tables[0];
+            DataRow r = ema.Rows.Count > 0 ? ema.Rows[0] : ema.NewRow();
             if (ema.Rows.Count == 0)
             {
-                ema.Rows.Add(ema.NewRow());
-                ema.Rows[0]["ema_id"] = WinSrv.NewGuid;
-                ema.Rows[0]["ema_default"] = "1";
-                ema.Rows[0]["ema_smtpport"] = 25;
+                r["ema_id"] = WinSrv.NewGuid;
+                r["ema_default"] = "1";
+                r["ema_smtpport"] = 25;
+                ema.Rows.Add(r);
             }
-            DataRow r = ema.Rows[0];
             DbEmaAccount.Text = r["ema_account"].ToString();
             DbEmaName.Text = r["ema_name"].ToString();
             DbEmaSmtpSrv.Text = r["ema_smtpsrv"].ToString();

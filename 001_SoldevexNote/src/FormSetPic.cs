@@ -137,6 +137,10 @@ namespace Soldevex.Note
                 // The 144×144 size matches mlpPic, so only the visible framed part is captured.
                 Bitmap img = new Bitmap(144, 144);
                 mlpPic.DrawToBitmap(img, new Rectangle(0, 0,144, 144));
+                // Mono's DrawToBitmap paints no child control: there the picture is drawn where mplImg shows it.
+                if (Type.GetType("Mono.Runtime") != null && mplImg.BackgroundImage != null)
+                    using (Graphics g = Graphics.FromImage(img))
+                        g.DrawImage(mplImg.BackgroundImage, mplImg.Bounds);
                 MyPht = img;
                 // This is set before Close because FormClosing calls OnSubmited.
                 FormReasult = true;

@@ -438,7 +438,14 @@ namespace Soldevex.Note {
 			return this.isFileInUseAgain(fileFullName);
 		}
 		public bool isFileInUseAgain(String fileFullName) {
-			IntPtr vHandle = _lopen(fileFullName, OF_READWRITE | OF_SHARE_DENY_NONE);
+			IntPtr vHandle;
+			try {
+				vHandle = _lopen(fileFullName, OF_READWRITE | OF_SHARE_DENY_NONE);
+			} catch (EntryPointNotFoundException) { // no kernel32 (Mono): the file system keeps no such lock
+				return false;
+			} catch (DllNotFoundException) {
+				return false;
+			}
 			if (vHandle == HFILE_ERROR)
 				return true;
 			CloseHandle(vHandle);

@@ -64,6 +64,10 @@ namespace Soldevex.Note
                     }
                     Directory.CreateDirectory(dirPath);
                     img.Save(filePath);
+                    // Under Mono, GDI+ takes the path as written while File.Exists (which Image.FromFile asks
+                    // first) reads the backslashes as folders: the icon is written under both.
+                    if (Path.DirectorySeparatorChar == '/')
+                        img.Save(filePath.Replace('\\', '/'));
                     img.Dispose();
                 }
             }

@@ -183,10 +183,15 @@ namespace Soldevex.Note
             // edited.
             this.AppDataSet.Tables[0].Rows[0]["typeflow_step"] = typeflow_step;
             this.AppDataSet.Tables[0].Rows[0]["typeflow_name"] = this.tbSetpName.Text.Trim();
+            // the step's approvers and copy recipients as the approval reads them ("id;id;")
+            this.AppDataSet.Tables[0].Rows[0]["typeflow_to"] = GetDgvToItemID();
+            this.AppDataSet.Tables[0].Rows[0]["typeflow_cc"] = GetDgvCCItemID();
 
             // Set before Close, because Close raises FormClosing and the result must already be in
             // place by then.
             this.FormReasult = true;
+            // the callers (SetWorkFlow, SetWorkProject) take the step only when ShowDialog answers OK
+            this.DialogResult = DialogResult.OK;
 
             this.Close();
 

@@ -26,6 +26,8 @@ namespace Soldevex.Note
             InitializeComponent();
 
             this.AppID = appid;
+            // FormSet shows the editor modeless and takes the result from Submited, on every close
+            this.FormClosed += delegate { OnSubmited(); };
         }
 
         public bool HasTpye = true;
@@ -460,7 +462,9 @@ namespace Soldevex.Note
                 WinSrv.ItemDataSet("", AppDataSet);
                 WinSrv.ItemDataSet("", dtGetflowSetp);
 
+                this.FormReasult = true;
                 this.DialogResult = DialogResult.OK;
+                this.Close();
             }
             catch (Exception ex)
             {

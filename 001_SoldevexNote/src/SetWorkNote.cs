@@ -154,6 +154,8 @@ namespace Soldevex.Note
         {
             InitializeComponent();
             this.AppID = appid;
+            // FormSet shows the editor modeless and takes the result from Submited, on every close
+            this.FormClosed += delegate { OnSubmited(); };
         }
 
         private void PanelBackground_MouseDown(object sender, MouseEventArgs e)
@@ -260,7 +262,9 @@ namespace Soldevex.Note
                 WinSrv.ItemDataSet("", AppDataSet);
                 WinSrv.IsChange = true;
                 CloseWaitBar();
+                this.FormReasult = true;
                 this.DialogResult = DialogResult.OK;
+                this.Close();
             }
             catch (Exception ex)
             {

@@ -18,6 +18,8 @@ namespace Soldevex.Note
         {
             InitializeComponent();
             this.AppID = appid;
+            // FormSet shows the editor modeless and takes the result from Submited, on every close
+            this.FormClosed += delegate { OnSubmited(); };
         }
 
         DataSet dtGetflowSetp;//步骤信息
@@ -451,7 +453,9 @@ namespace Soldevex.Note
                 // Step rows are written separately from the project data set. If this call throws,
                 // the project row may already be stored without its steps.
                 WinSrv.ItemDataSet("", dtGetflowSetp);
+                this.FormReasult = true;
                 this.DialogResult = DialogResult.OK;
+                this.Close();
             }
             catch (Exception ex)
             {

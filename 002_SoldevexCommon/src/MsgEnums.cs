@@ -2,6 +2,8 @@ namespace Soldevex.Common
 {
     /// <summary>
     /// 消息类型。按数值与服务器往来（msgType、message_type）；已知：Text=1，Pic=2，文件=5。
+    /// 提醒卡片的七种（IMPanelRowControl：日程安排…业务卡片）就是计未读并弹出提醒的七种（ClientTransmissionJson：SpAction…MyCollection，
+    /// 按两处列出的次序对应），弹出的提醒（FormMessageNotice）按打开的窗口用卡片的另一名字：WorkPlan、Task、Customer、Notice、ChangeWorkflowStatus。
     /// </summary>
     public enum MsgType
     {
@@ -27,25 +29,25 @@ namespace Soldevex.Common
         SysNtfAudit = 20,
         UserReplay = 21,
         MDcust = 22,
-        MyCollection = 23,
+        MyCollection = 业务卡片,
         Item_Assignee = 24,
         PendingActivities_SHARE = 25,
-        ShakingWindow = 26,
-        SpAction = 27,
-        ApiBusiness = 28,
-        ApiBusinessControll = 29,
-        ClusterBusiness = 30,
-        ClusterBusinessControll = 31,
+        ShakingWindow = 工作审批,
+        SpAction = 日程安排,
+        ApiBusiness = 任务,
+        ApiBusinessControll = 客户卡片,
+        ClusterBusiness = 计划安排,
+        ClusterBusinessControll = 签到提醒,
         _MsgBaseActionShareData = 32,
         application = 33,
         schedule = 34,
         视频留言 = 35,
-        计划安排 = 36,
+        计划安排 = Notice,
         业务卡片 = 37,
-        任务 = 38,
-        客户卡片 = 39,
-        工作审批 = 40,
-        日程安排 = 41,
+        任务 = Task,
+        客户卡片 = Customer,
+        工作审批 = ChangeWorkflowStatus,
+        日程安排 = WorkPlan,
         有审批待处理 = 42,
         笔记 = 43,
         签到提醒 = 44,
@@ -74,11 +76,13 @@ namespace Soldevex.Common
         DeptGroup = Dept,
         Emloyee = 8,
         GroupChat,
-        Normal,
+        // the groups FormUserTree creates (Normal) are the group chats PageMessageItem lets rename (GroupChat)
+        Normal = GroupChat,
         NormalGroup = Normal,
         Public = 11,
         custom_group = CustomerGroup,
-        批量分组 = 12
+        // the kept customer detail (MyTableUserControl.4.2.cs) passes this where its other version passes custom_group
+        批量分组 = CustomerGroup
     }
 
     /// <summary>会话成员类型（members_type的数值，从1起）。</summary>

@@ -29,6 +29,8 @@ namespace Soldevex.Win
             this.ColumnHeaderMouseClick += new DataGridViewCellMouseEventHandler(MyDataGridView_ColumnHeaderMouseClick); 
             // Mono's grid keeps the row's edit open when it loses the focus (.NET's commits it).
             this.Validated += delegate { EndRowEdit(); };
+            this.CellBeginEdit += delegate(object sender, DataGridViewCellCancelEventArgs e) { _MonoOld = this[e.ColumnIndex, e.RowIndex].Value; };
+            this.CellValueChanged += new DataGridViewCellEventHandler(MonoCellValueChanged);
             
         }
        
@@ -896,6 +898,14 @@ namespace Soldevex.Win
             {
             }
 
+            object shown = MonoCell(dc, e.Value, true);
+            if (shown != null)
+            {
+                e.Value = shown;
+                e.FormattingApplied = true;
+                return;
+            }
+
             if (dc is MyDataGridViewImageColumn)
             {
                 if (e.Value is Image || e.Value is Icon) return;
@@ -960,6 +970,42 @@ namespace Soldevex.Win
                 e.ParsingApplied = true;
             }
 
+        }
+
+        /// <summary>
+        /// Mono's combo cells neither show the text of a stored value nor store the value of a picked text (.NET's do): the
+        /// column's list (ValueMember, DisplayMember) maps them here. shown: value to text, else text to value. Null when
+        /// there is nothing to map.
+        /// </summary>
+        static object MonoCell(DataGridViewColumn column, object value, bool shown)
+        {
+            DataGridViewComboBoxColumn combo = column as DataGridViewComboBoxColumn;
+            if (Type.GetType("Mono.Runtime") == null || value == null || combo == null || combo.DataSource == null || combo.ValueMember == "") return null;
+            foreach (object item in (IList)ListBindingHelper.GetList(combo.DataSource))
+            {
+                PropertyDescriptorCollection p = TypeDescriptor.GetProperties(item);
+                if (Convert.ToString(p[shown ? combo.ValueMember : combo.DisplayMember].GetValue(item)) == Convert.ToString(value))
+                    return p[shown ? combo.DisplayMember : combo.ValueMember].GetValue(item);
+            }
+            return null;
+        }
+
+        private object _MonoOld;
+
+        /// <summary>
+        /// Mono's check and combo cells store what they show (True or False, the item's text): a check column with
+        /// TrueValue/FalseValue gets the other of the value it had when the edit began, a combo column its list's value.
+        /// </summary>
+        void MonoCellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            DataGridViewCell cell = this[e.ColumnIndex, e.RowIndex];
+            DataGridViewCheckBoxColumn check = Columns[e.ColumnIndex] as DataGridViewCheckBoxColumn;
+            bool shown;
+            object value = check != null && check.TrueValue != null && bool.TryParse(Convert.ToString(cell.Value), out shown) && Type.GetType("Mono.Runtime") != null
+                ? (Equals(Convert.ToString(_MonoOld), Convert.ToString(check.TrueValue)) ? check.FalseValue : check.TrueValue)
+                : MonoCell(Columns[e.ColumnIndex], cell.Value, false);
+            if (value != null) cell.Value = value;
         }
 
         /// <summary>

@@ -68,7 +68,8 @@ namespace Soldevex.Win
                 {
                     File.Delete(path.Substring(0, path.Length - 1));
                 }
-                Directory.CreateDirectory(path);
+                // Under Mono, MONO_IOMAP maps the backslashes in a file's path but not in a new directory's: made with '/'.
+                Directory.CreateDirectory(path.Replace('\\', Path.DirectorySeparatorChar));
             }
             return path;
 

@@ -1256,7 +1256,8 @@ namespace Soldevex.Win
                 wc.DownloadFile(filePath.Replace("~", MsgFileUploadSite), fileName);
             }
             localPath = fileName;
-            return System.Drawing.Image.FromFile(fileName);
+            // from a stream: GDI+ under Mono would take the backslashes of the cache path literally
+            return System.Drawing.Image.FromStream(File.OpenRead(fileName));
         }
 
         /// <summary>

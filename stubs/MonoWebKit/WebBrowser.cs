@@ -96,8 +96,11 @@ namespace Mono.WebKit {
 		public void Go(int index) { }
 		public void Go(int index, bool relative) { }
 		public void Home() => Go("about:blank");
-		public void Reload() => Go(doc.url);
-		public void Reload(ReloadOption option) => Go(doc.url);
+		// Mono's WinForms reloads (WebBrowser.Refresh) whenever a parent's Enabled changes, i.e. at every modal dialog, which
+		// .NET doesn't: a reload would drop what the program wrote into the page (an editor's unsaved text), so it loads the
+		// document as it stands.
+		public void Reload() => Open(doc.url, ((Element)doc.DocumentElement)?.OuterHTML ?? Blank);
+		public void Reload(ReloadOption option) => Reload();
 		public void Stop() { }
 		public bool Back() => false;
 		public bool Forward() => false;

@@ -28,7 +28,7 @@ CREATE TABLE aop_item (item_id varchar(50) PRIMARY KEY, item_org varchar(20), it
 CREATE TRIGGER item_binned AFTER UPDATE OF item_del ON aop_item WHEN NEW.item_del='1' AND ifnull(OLD.item_del,'0')<>'1'
   BEGIN UPDATE aop_item SET item_lastdate=datetime('now','localtime') WHERE item_id=NEW.item_id; END;
 CREATE TABLE aop_itemowns (itemowns_org varchar(20), itemowns_id varchar(50) PRIMARY KEY, itemowns_item varchar(50),
-  itemowns_user varchar(50), itemowns_no int, itemowns_username varchar(50), itemowns_path varchar(500));
+  itemowns_user varchar(50), itemowns_no int, itemowns_username varchar(50));
 CREATE TABLE aop_itemown (itemown_org varchar(20), itemown_item varchar(50), itemown_own varchar(50),
   itemown_open varchar(2), itemown_new varchar(2), itemown_edit varchar(2), itemown_move varchar(2), itemown_delete varchar(2),
   itemown_share varchar(2), itemown_admin varchar(2), itemown_audit varchar(2), itemuser_name varchar(50),
@@ -96,3 +96,16 @@ CREATE TABLE aog_message (message_id varchar(50) PRIMARY KEY, message_from varch
   message_groupid varchar(50), message_to varchar(500), message_totype varchar(10), message_toorg varchar(20),
   message_firstdate DATETIME, message_lastdate DATETIME, message_sta int DEFAULT 1, message_stamp varchar(30),
   message_websrv varchar(200), notice_id varchar(50));
+-- Sales targets (FormSet 生意设置 → 目标): one row per member or department (salesplan_itemid), year and kind (saletype 1
+-- signing, 2 payment), the amounts by year, half, quarter and month.
+CREATE TABLE aop_salesplan (salesplan_id varchar(50) PRIMARY KEY, salesplan_org varchar(20), salesplan_itemid varchar(50),
+  salesplan_year varchar(4), salesplan_saletype varchar(2), salesplan_fullyear decimal(18,2), salesplan_fisthalf decimal(18,2),
+  salesplan_secondhalf decimal(18,2), salesplan_onequarter decimal(18,2), salesplan_twoquarter decimal(18,2),
+  salesplan_threequarter decimal(18,2), salesplan_fourquarter decimal(18,2), salesplan_January decimal(18,2),
+  salesplan_february decimal(18,2), salesplan_March decimal(18,2), salesplan_April decimal(18,2), salesplan_May decimal(18,2),
+  salesplan_June decimal(18,2), salesplan_July decimal(18,2), salesplan_August decimal(18,2), salesplan_September decimal(18,2),
+  salesplan_October decimal(18,2), salesplan_November decimal(18,2), salesplan_December decimal(18,2));
+-- The approvers (aop_itemto) and copy recipients (aop_itemcc) of a flow step (ProjectStep's lists; the step keeps their ids
+-- "id;id;" in typeflow_to and typeflow_cc). The client adds rows by position: step, member id, name.
+CREATE TABLE aop_itemto (typeflow_id varchar(50), item_id varchar(50), item_name varchar(100), PRIMARY KEY (typeflow_id, item_id));
+CREATE TABLE aop_itemcc (typeflow_id varchar(50), item_id varchar(50), item_name varchar(100), PRIMARY KEY (typeflow_id, item_id));

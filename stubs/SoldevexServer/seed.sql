@@ -58,7 +58,9 @@ INSERT INTO aop_typecol (typecol_org, typecol_id, typecol_type, typecol_name, ty
 INSERT INTO aop_typetag VALUES
   ('1000', 'tag-B2', 'B2', '1', '客户标签', '客户标签', '', '', 10, '管理员', '2020-01-01 00:00:00'),
   ('1000', 'tag-B2-1', 'B2', '0', '重要客户', '客户标签;重要客户', 'tag-B2', '', 10, '管理员', '2020-01-01 00:00:00'),
-  ('1000', 'tag-B3', 'B3', '1', '成员标签', '成员标签', '', '', 10, '管理员', '2020-01-01 00:00:00');
+  ('1000', 'tag-B3', 'B3', '1', '成员标签', '成员标签', '', '', 10, '管理员', '2020-01-01 00:00:00'),
+  ('1000', 'tag-B1', 'B1', '1', '笔记标签', '笔记标签', '', '', 10, '管理员', '2020-01-01 00:00:00'),
+  ('1000', 'tag-B1-1', 'B1', '1', '重要', '笔记标签;重要', 'tag-B1', '', 10, '管理员', '2020-01-01 00:00:00');
 
 INSERT INTO aop_model VALUES ('1', '普通'), ('2', '流程');
 INSERT INTO aop_repmenu VALUES ('rep-1', '', '客户统计', ''), ('rep-2', 'rep-1', '客户数量', '');
@@ -74,3 +76,33 @@ INSERT INTO aop_typeflow (typeflow_org, typeflow_id, typeflow_type, typeflow_ste
 INSERT INTO aop_type1 (type1_org, type1_id, type1_type, type1_name, type1_default, type1_sta, type1_sys, type1_mode, type1_flow, type1_doc, type1_no) VALUES
   ('1000', 'type-B12-2', 'B12', '跟进笔记', '2', '0', '1', '1', '0', '0', 2),
   ('1000', 'type-B12-4', 'B12', '日程待办', '4', '0', '1', '1', '0', '0', 3);
+
+-- type1_doc is a type's body template (HTML, FormNote/FormWorkNote put it into a new item's body): the seeded types have none.
+UPDATE aop_type1 SET type1_doc='';
+
+-- The customer type's duplicate checks (FormSet 客户设置): names and contact numbers may repeat ('0').
+UPDATE aop_type1 SET type1_dup='0', type1_dupman='0' WHERE type1_id='type-B22';
+
+-- The deal stages (FormSet 生意设置, the deal's stage bar MyBusinessFlow): folders of type C11 under the root 所有生意, the
+-- organisation's own (item_sys '0', numbered 10 apart) and the system ones (item_sys '1', item_no = MyBusinessFlow.BusinessStatu).
+UPDATE aop_item SET item_name='所有生意' WHERE item_id='f-C11';
+INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_no, item_sys, item_own,
+  item_firstuser, item_firstdate, item_lastuser, item_lastdate) VALUES
+  ('st-C11-1', '1000', 'type-C11', 'C11', '初步接洽', 'f-C11', 'f-C11;st-C11-1', 10, '0', '1000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00'),
+  ('st-C11-2', '1000', 'type-C11', 'C11', '需求确定', 'f-C11', 'f-C11;st-C11-2', 20, '0', '1000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00'),
+  ('st-C11-3', '1000', 'type-C11', 'C11', '方案报价', 'f-C11', 'f-C11;st-C11-3', 30, '0', '1000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00'),
+  ('st-C11-1000', '1000', 'type-C11', 'C11', '签单', 'f-C11', 'f-C11;st-C11-1000', 1000, '1', '1000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00'),
+  ('st-C11-1100', '1000', 'type-C11', 'C11', '已结款', 'f-C11', 'f-C11;st-C11-1100', 1100, '1', '1000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00'),
+  ('st-C11-1200', '1000', 'type-C11', 'C11', '丢单', 'f-C11', 'f-C11;st-C11-1200', 1200, '1', '1000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00'),
+  ('st-C11-1300', '1000', 'type-C11', 'C11', '放弃', 'f-C11', 'f-C11;st-C11-1300', 1300, '1', '1000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00');
+
+-- The todo type keeps its items in its own folder under the notes (type1_dir; FormListGroup, FormSet and SetWorkNote leave
+-- the folders of the todo and notice types out of the notes' folder lists).
+INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_no, item_sys, item_own,
+  item_firstuser, item_firstdate, item_lastuser, item_lastdate) VALUES
+  ('f-B11-4', '1000', 'type-B11', 'B11', '日程待办', 'f-B11', 'f-B11;f-B11-4', 2, '1', '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00');
+UPDATE aop_type1 SET type1_dir='f-B11-4' WHERE type1_id='type-B12-4';
+
+-- The root tag of the projects (FormSet 标签设置 keeps each type's tags under its root).
+INSERT INTO aop_typetag VALUES
+  ('1000', 'tag-B6', 'B6', '1', '项目标签', '项目标签', '', '', 10, '管理员', '2020-01-01 00:00:00');

@@ -22,6 +22,8 @@ namespace Soldevex.Tests
         {
             this.output = output;
             stand.LogIn();
+            // as under Application.Run: the page's background reads end on this thread
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             WinSrv.BaseDirectory = stand.Dir + @"\";
             // the user's folder, which log-in makes (FormLogIn), holds the saved search plans
             System.IO.Directory.CreateDirectory(stand.Dir + "/Data/" + WinSrv.SessionUserID);

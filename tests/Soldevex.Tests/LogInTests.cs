@@ -22,6 +22,11 @@ namespace Soldevex.Tests
 
         public void Dispose()
         {
+            // as when the program ends: the push connection a log-in opened closes
+            Client.Instance.Dispose();
+            // the dialogs the code showed and left undisposed (Mono's finalizer of an owned form fails at exit)
+            foreach (Form f in shown) f.Dispose();
+            shown.Clear();
             stand.Dispose();
         }
 
@@ -32,6 +37,8 @@ namespace Soldevex.Tests
             m.Invoke(form, new object[] { null, m.GetParameters()[1].ParameterType.IsInstanceOfType(EventArgs.Empty) ? EventArgs.Empty : null });
         }
 
+        static readonly List<Form> shown = new List<Form>();
+
         /// <summary>Runs act once on the first shown form of type T: a dialog the code opens modally runs a loop where this timer ticks.</summary>
         internal static void OnShown<T>(Action<T> act) where T : Form
         {
@@ -41,6 +48,7 @@ namespace Soldevex.Tests
                 T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
                 if (form == null) return;
                 timer.Dispose();
+                shown.Add(form);
                 act(form);
             };
             timer.Start();

@@ -170,8 +170,8 @@ namespace Soldevex.Tests
                 Call(f, "bOk_Click");
             });
             Call(page, "cmsNoteProperty_Click");
-            Assert.True("销售一部" == page.UC.SelectedNode.NodeText, string.Join("\n", stand.Messages));
-            Assert.True("销售一部" == Query("SELECT item_name FROM aop_item WHERE item_id=@id", "id", sales).Rows[0][0].ToString(), string.Join("\n", stand.Messages));
+            Assert.Equal("销售一部", page.UC.SelectedNode.NodeText);
+            Assert.Equal("销售一部", Query("SELECT item_name FROM aop_item WHERE item_id=@id", "id", sales).Rows[0][0]);
 
             // The root can't be deleted or moved; deleting a department closes the members in it and below it.
             Select(page, "示例公司");
@@ -269,10 +269,19 @@ namespace Soldevex.Tests
                 MyTreeView tree = F<MyTreeView>(f, "mytreeCust");
                 tree.SelectedNode = Nodes(tree.Nodes).First(n => n.Text == "VIP客户");
                 Call(f, "myPictureBox2_Click");
-                f.AppDataSet.Tables["aop_itemown"].Select("itemown_own='10000001'").Single()["itemown_open"] = "0";
+                // In the new row: read 无 and no write, picked as Mono's cells store a pick (the item's text, True).
+                MyDataGridView grid = F<MyDataGridView>(f, "dgvItem");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["itemuser_name"].Value.ToString() == "普通用户");
+                row.Cells["itemown_open"].Value = "无";
+                grid.CurrentCell = row.Cells["itemown_new"];
+                grid.BeginEdit(false);
+                row.Cells["itemown_new"].Value = true;
+                grid.EndEdit();
+                Leave(grid);
                 Call(f, "bOk_Click");
             });
             Call(page, "Tsmi05_Click");
+            Assert.Equal(new object[] { "0", "0" }, Query("SELECT itemown_open, itemown_new FROM aop_itemown WHERE itemown_item='f-vip' AND itemown_own='10000001'").Rows[0].ItemArray);
             using (FormListRight list = new FormListRight("f-vip", "VIP客户"))
             {
                 list.Show();

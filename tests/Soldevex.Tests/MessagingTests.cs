@@ -1,9 +1,16 @@
 extern alias server;
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
+using System.Windows.Forms;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Soldevex.Common;
 using Soldevex.Note;
 using Soldevex.Win;
@@ -13,8 +20,10 @@ using SrvStore = server::SoldevexServer.Store;
 namespace Soldevex.Tests
 {
     /// <summary>
-    /// Chat: the chat window (FormMessagePlat) sends what is typed through the row controls' push, emoji as their codes,
-    /// and shows what the push channel brings for the open conversation.
+    /// Instant messages against the server stand-in, logged in as the administrator while "the user" (10000001) acts through
+    /// the stand-in's MsgSrv as their own program would: the conversation list (PageMessageItem), the chat window
+    /// (FormMessagePlat) with its row controls, groups (FormUserTree, GroupSet, FormUpdateGroupName), pushed notices
+    /// (FormMain's popup FormMessageNotice) and the push connection (Client) across a restart of the server.
     /// </summary>
     [Collection("WinSrv")]
     public class MessagingTests : IDisposable
@@ -26,48 +35,169 @@ namespace Soldevex.Tests
             stand.LogIn();
             WinSrv.BaseDirectory = stand.Dir + @"\";
             typeof(FormMessagePlat).Assembly.GetType("Soldevex.Note.Program").GetMethod("InitDatabase", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            lock (server::SoldevexServer.Server.Sessions)
+                server::SoldevexServer.Server.Sessions["sid-user"] = new server::SoldevexServer.Session { Sid = "sid-user", UserId = "10000001", Org = WinSrv.SessionOrg, UserName = "普通用户" };
         }
 
         public void Dispose()
         {
-            if (!FormMessagePlat.IsNull) FormMessagePlat.Instance().Close();
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is FormMessagePlat || f is FormMessageNotice || f is FormUserTree || f is FormTask || f is FormMain).ToList()) f.Close();
             Client.Instance.Dispose();
             stand.Dispose();
         }
 
-        /// <summary>A group of the admin and the user, on the server and in the local cache as GroupSet leaves it.</summary>
-        static DataRow Group(string id)
+        static SrvStore Store { get { return server::SoldevexServer.Server.Store; } }
+
+        /// <summary>A group chat of the admin and the user on the server; with local, also in the local cache as GroupSet leaves it.</summary>
+        static DataRow Group(string id, bool local = true)
         {
-            server::SoldevexServer.Server.Store.Exec("INSERT INTO aog_group (group_id, group_name, group_type) VALUES (@id, '销售群', @type)",
-                SrvStore.P("id", id, "type", (int)MsgGroupType.GroupChat));
+            Store.Exec("INSERT INTO aog_group (group_id, group_name, group_type) VALUES (@id, '销售群', @type)", SrvStore.P("id", id, "type", (int)MsgGroupType.GroupChat));
             foreach (string user in new[] { "10000000", "10000001" })
-                server::SoldevexServer.Server.Store.Exec("INSERT INTO aog_members (members_id, members_user, members_groupid, members_type) VALUES (@m, @u, @g, 3)",
+                Store.Exec("INSERT INTO aog_members (members_id, members_user, members_groupid, members_name, members_type) VALUES (@m, @u, @g, @u, 3)",
                     SrvStore.P("m", Guid.NewGuid().ToString(), "u", user, "g", id));
+            if (!local) return null;
             BllProvider.Instance.Aog_groupBLL.Insert(new Aog_groupEx { group_id = id, group_name = "销售群", group_type = (int)MsgGroupType.GroupChat, group_memberscount = 2 });
             return BllProvider.Instance.Aog_groupBLL.GetDataTable(t => t.group_id == id, t => t.group_id, true).Rows[0];
         }
 
+        /// <summary>The user's program sends to a group through the stand-in's MsgSrv.</summary>
+        static void UserSends(string groupId, string text)
+        {
+            server::SoldevexServer.MsgSrv.JsonPushMessage("sid-user", CommonSrv.GZipStringToBase64String(JsonConvert.SerializeObject(
+                new { extTxt = "", groupID = groupId, important = 0, msgTxt = text, msgType = (int)MsgType.Text, userID = "" })));
+        }
+
+        static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        static DataTable Query(string sql, params object[] p)
+        {
+            return Store.Query(sql, SrvStore.P(p));
+        }
+
         [Fact]
-        public void TextAndEmojiTypedInTheChatWindowGoOutAsOneTextWithTheEmojiCode()
+        public void TheConversationListShowsWhatCameWithUnreadCountsFindsByNameAndDeletes()
+        {
+            Group("g-list", false);
+            UserSends("g-list", "第一条");
+            System.Threading.Thread.Sleep(1000);   // the list takes the latest by its time, to the second
+            UserSends("g-list", "明天开会");
+
+            PageMessageItem page = new PageMessageItem { Dock = DockStyle.Fill };
+            Form host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            DataPanelView list = LogInTests.Field<DataPanelView>(page, "dpvMsg");
+            Assert.True(Stand.Until(() => list.Rows.Count == 2, 10000), string.Join("\n", stand.Messages));
+            // the department's conversation stays first, then what came (JsonMsgDataGet), kept locally
+            Assert.Equal("d1000", list.Rows[0].Key);
+            DataRow row = list.Rows[1].DataRow;
+            Assert.Equal("g-list", list.Rows[1].Key);
+            Assert.Equal("2", row["group_unreadcount"].ToString());
+            Assert.Equal("明天开会", row["group_lastmessage"]);
+            Assert.Equal(2, BllProvider.Instance.Aog_messageBLL.GetCount(t => t.message_groupid == "g-list"));
+
+            LogInTests.Click(page, "txtSearch_GotFocus");
+            LogInTests.Field<TextBox>(page, "txtSearch").Text = "销售";
+            Assert.Equal(new[] { "g-list" }, LogInTests.Field<DataPanelView>(page, "dpvSearch").Rows.Select(r => r.Key));
+            Call(page, "picSearch_MouseClick", null, null);
+
+            list.SetRowSelected(1);
+            ToolStripMenuItem delete = LogInTests.Field<ToolStripMenuItem>(page, "tsmDel");
+            delete.Tag = "g-list";
+            Call(page, "cmsOperator_ItemClicked", null, new ToolStripItemClickedEventArgs(delete));
+            Assert.True(Stand.Until(() => list.Rows.All(r => r.Key != "g-list")));
+            Assert.Equal(0, BllProvider.Instance.Aog_groupBLL.GetCount(t => t.group_id == "g-list"));
+            host.Close();
+        }
+
+        [Fact]
+        public void TextAndEmojiGoOutAsOneTextWithTheEmojiCodeAndAFailedSendIsSentAgain()
         {
             FormMessagePlat plat = FormMessagePlat.Instance();
             plat.OpenForm("g-out", Group("g-out"), false);
             Assert.True(plat.GroupDiaList.Single(t => t.Key == "g-out").IsSelected);
+
+            // the server does not know the session for a moment: the send fails
+            server::SoldevexServer.Session session = server::SoldevexServer.Server.SessionOf(WinSrv.SessionID);
+            lock (server::SoldevexServer.Server.Sessions) server::SoldevexServer.Server.Sessions.Remove(WinSrv.SessionID);
 
             ChatRichTextBox input = LogInTests.Field<ChatRichTextBox>(plat, "rtbInput");
             input.AppendText("你好 ");
             string pic = EmojiHelper.GetEmojiPicName("U+1F604", true);
             input.InsertImageUseGifBox(EmojiHelper.GetEmojiPic(pic), pic, EmojiHelper.CombinationUnicode("U+1F604"));
             LogInTests.Click(plat, "btnSend_Click");
-
-            IMPanelRow row = (IMPanelRow)LogInTests.Field<IMPanelView>(plat, "impMsg").Rows.Last();
-            Assert.True(Stand.Until(() => row.MsgStatus == IMPanelRow.EMsgStatus.Send, 10000), row.MsgStatus + " " + string.Join("\n", stand.Messages));
-            DataTable sent = server::SoldevexServer.Server.Store.Query("SELECT message_body, message_type FROM aog_message WHERE message_groupid='g-out'", SrvStore.P());
-            Assert.Equal("你好 [U+1F604]", sent.Rows[0]["message_body"]);
-            Assert.Equal(((int)MsgType.Text).ToString(), sent.Rows[0]["message_type"].ToString());
             Assert.Equal("", input.Text);
+
+            IMPanelView panel = LogInTests.Field<IMPanelView>(plat, "impMsg");
+            IMPanelRow row = (IMPanelRow)panel.Rows.Last();
+            Assert.True(Stand.Until(() => row.MsgStatus == IMPanelRow.EMsgStatus.SendFailed, 10000), row.MsgStatus.ToString());
+
+            // sent again from the row's status icon
+            lock (server::SoldevexServer.Server.Sessions) server::SoldevexServer.Server.Sessions[WinSrv.SessionID] = session;
+            IMPanelRowControl control = All<IMPanelRowControl>(panel).First(c => c.DataPanelRow == row);
+            Call(control, "PicStatus_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Assert.True(Stand.Until(() => row.MsgStatus == IMPanelRow.EMsgStatus.Send, 10000), row.MsgStatus + " " + string.Join("\n", stand.Messages));
+            DataTable sent = Query("SELECT message_body, message_type FROM aog_message WHERE message_groupid='g-out'");
+            Assert.Equal("你好 [U+1F604]", sent.Rows.Cast<DataRow>().Single()["message_body"]);
+            Assert.Equal(((int)MsgType.Text).ToString(), sent.Rows[0]["message_type"].ToString());
             // kept locally, so the conversation shows it when opened again
             Assert.Equal(1, BllProvider.Instance.Aog_messageBLL.GetCount(t => t.message_groupid == "g-out"));
+        }
+
+        static IEnumerable<T> All<T>(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c is T) yield return (T)(object)c;
+                foreach (T t in All<T>(c)) yield return t;
+            }
+        }
+
+        [Fact]
+        public void APictureAndAFileAreUploadedAndTheOtherSideCanFetchThem()
+        {
+            FormMessagePlat plat = FormMessagePlat.Instance();
+            plat.OpenForm("g-file", Group("g-file"), false);
+            string photo = Path.Combine(stand.Dir, "photo.png"), doc = Path.Combine(stand.Dir, "plan.txt");
+            new Bitmap(40, 30).Save(photo, ImageFormat.Png);
+            File.WriteAllText(doc, "计划");
+            ChatRichTextBox input = LogInTests.Field<ChatRichTextBox>(plat, "rtbInput");
+            input.InsertFile(photo);
+            input.InsertFile(doc);
+            LogInTests.Click(plat, "btnSend_Click");
+
+            DataTable sent = null;
+            Assert.True(Stand.Until(() => (sent = Query("SELECT * FROM aog_message WHERE message_groupid='g-file' ORDER BY message_stamp")).Rows.Count == 2, 15000),
+                string.Join("\n", stand.Messages));
+            DataRow picture = sent.Select("message_type='" + (int)MsgType.Pic + "'").Single();
+            JObject file = JObject.Parse(sent.Select("message_type='" + (int)MsgType.文件 + "'").Single()["message_body"].ToString());
+            Assert.Equal("plan.txt", file["fileName"]);
+
+            // the receiving rows: the picture from its message_ext (IMPanelPictureControl), the file from its filePath (IMPanelFileControl)
+            string local;
+            Assert.Equal(new Size(40, 30), WinSrv.ItemCacheMsgPhoto(picture["message_ext"].ToString(), out local).Size);
+            Assert.Equal("计划", new WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(file["filePath"].ToString().Replace("~", WinSrv.MsgFileUploadSite)));
+        }
+
+        [Fact]
+        public void OlderMessagesLoadOnDemand()
+        {
+            DataRow group = Group("g-more");
+            for (int i = 1; i <= 25; i++)
+                BllProvider.Instance.Aog_messageBLL.Insert(new Aog_message { message_id = "m" + i, message_groupid = "g-more", message_from = "10000001", message_body = "消息 " + i,
+                    message_type = "1", message_firstdate = new DateTime(2024, 1, 1).AddMinutes(i * 10).ToString("yyyy-MM-dd HH:mm:ss") });
+            FormMessagePlat plat = FormMessagePlat.Instance();
+            plat.OpenForm("g-more", group, false);
+            IMPanelView panel = LogInTests.Field<IMPanelView>(plat, "impMsg");
+            Assert.Equal(21, panel.Rows.Count);
+            Assert.Equal(DataPanelRowType.加载更多, panel.Rows[0].RowType);
+            Assert.Equal("消息 6", panel.Rows[1].DataRow["message_body"]);
+
+            Call(panel, "childItem_LoadMore", null, EventArgs.Empty);
+            Assert.Equal(Enumerable.Range(1, 25).Select(i => "消息 " + i), panel.Rows.Select(r => r.DataRow["message_body"].ToString()));
         }
 
         [Fact]
@@ -79,12 +209,7 @@ namespace Soldevex.Tests
             plat.OpenForm("g-in", Group("g-in"), false);
             Stand.Until(() => false, 1000);   // the registration reaches the stand-in
 
-            // the other member sends through the stand-in's MsgSrv, as their client would
-            lock (server::SoldevexServer.Server.Sessions)
-                server::SoldevexServer.Server.Sessions["sid-user"] = new server::SoldevexServer.Session { Sid = "sid-user", UserId = "10000001", Org = WinSrv.SessionOrg, UserName = "用户" };
-            server::SoldevexServer.MsgSrv.JsonPushMessage("sid-user", CommonSrv.GZipStringToBase64String(JsonConvert.SerializeObject(
-                new { extTxt = "", groupID = "g-in", important = 0, msgTxt = "明天见 [U+1F60A]", msgType = (int)MsgType.Text, userID = "" })));
-
+            UserSends("g-in", "明天见 [U+1F60A]");
             IMPanelView panel = LogInTests.Field<IMPanelView>(plat, "impMsg");
             Assert.True(Stand.Until(() => panel.Rows.Count == 1, 10000), string.Join("\n", stand.Messages));
             Assert.Equal("明天见 [U+1F60A]", panel.Rows[0].DataRow["message_body"]);

@@ -119,6 +119,7 @@ namespace Soldevex.Tests
             OnOpen<FormTask>(f =>
             {
                 F<Control>(f, "txt_Title").Text = title;
+                F<Control>(f, "txt_ContentText").Text = title + "。";
                 Call(f, "menuStripSave_Click");
             });
             Call(list, "btnAdd_Click");
@@ -265,7 +266,7 @@ namespace Soldevex.Tests
             PageProjectItem item = Open(id);
             TaskLink task = AddTask(Steps(item)[0], "写文案");
 
-            Call(item, "btnSet_MouseClick");                          // 设置
+            Call(item, "btnSet_MouseClick", null, null);              // 设置
             FormProjectSet set = Application.OpenForms.OfType<FormProjectSet>().Single();
             MyPanel firstRow = F<List<MyPanel>>(set, "ItemArry")[0];
             Call(set, "mlbAdd_MouseClick", firstRow.Controls.Cast<Control>().Single(c => c.Left == 190), null);
@@ -313,7 +314,6 @@ namespace Soldevex.Tests
                 card = Cards(Files(Open(id))).Single();
                 Assert.Equal("方案.txt", card.FileName);
                 Call(card, "lblName_DoubleClick");                    // downloaded, then opened
-                Assert.True(false, string.Join("\n", stand.Messages) + string.Join("|", WinSrv.AppFileTable.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => string.Join(",", r.ItemArray))));
                 Assert.Equal(File.ReadAllBytes(path), File.ReadAllBytes(WinSrv.CachePathGet(card.FileID) + card.FileName));
             }
         }

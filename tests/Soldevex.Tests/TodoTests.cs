@@ -33,6 +33,7 @@ namespace Soldevex.Tests
 
         public void Dispose()
         {
+            Assert.Null(failed);
             host.Dispose();
             stand.Dispose();
         }
@@ -54,8 +55,10 @@ namespace Soldevex.Tests
             return (T)t.GetField(name, All | BindingFlags.DeclaredOnly).GetValue(o);
         }
 
-        /// <summary>Runs act on the window of type T once it is open (a modal one runs its own message loop).</summary>
-        static void OnOpen<T>(Action<T> act) where T : Form
+        Exception failed;
+
+        /// <summary>Runs act on the window of type T once it is open (a modal one runs its own message loop); a failure closes it.</summary>
+        void OnOpen<T>(Action<T> act) where T : Form
         {
             Timer t = new Timer { Interval = 100 };
             t.Tick += delegate
@@ -63,7 +66,8 @@ namespace Soldevex.Tests
                 T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
                 if (f == null) return;
                 t.Dispose();
-                act(f);
+                try { act(f); }
+                catch (Exception e) { failed = failed ?? e; f.Close(); }
             };
             t.Start();
         }
@@ -191,12 +195,11 @@ namespace Soldevex.Tests
                 {
                     Assert.True(Stand.Until(() => c.dataGridView1.Rows.Count == 1));
                     Call(c, "btnSure_Click");
-                    Console.WriteLine("DBG pick [" + c.strResult + "] " + c.dataGridView1.Rows.Count + " " + (c.dataGridView1.CurrentRow == null) + " " + string.Join("|", stand.Messages));
                 });
                 Call(f, "mypict_QueryCust_Click");
-                Console.WriteLine("DBG after pick [" + F<Control>(f, "txt_AssociatedCust").Text + "]");
                 OnOpen<FormListGod>(g =>
                 {
+                    Stand.Until(() => F<TreeView>(g, "tvUser").Nodes.Count == 1); Console.WriteLine("DBG " + F<TreeView>(g, "tvUser").Nodes.Count + " " + string.Join("/", Nodes(F<TreeView>(g, "tvUser").Nodes).Select(n => n.Text)) + " " + string.Join("|", stand.Messages));
                     foreach (TreeNode n in F<TreeView>(g, "tvUser").Nodes[0].Nodes) n.Checked = n.Text == "普通用户";
                     Call(g, "bOk_Click");
                 });

@@ -104,11 +104,20 @@ namespace Soldevex.Note.SettingProperty
             tp.Text = strModelName;
             StartModellist[strModelID].Parent = this;
             tp.Controls.Add(StartModellist[strModelID]);
-            myTabControl1.SelectedTab = tp;
             // The title follows the newly opened tab. For example, the name "Notes" gives "简记 -
             // Notes应用".
             this.Text = "简记 - " + tp.Text + "应用";
             myTabControl1.TabPages.Add(tp);
+            // selected once it is in the window (a page not yet added can't be selected)
+            myTabControl1.SelectedTab = tp;
+        }
+
+        /// <summary>
+        /// The module pages' requests (the settings: "Set") go to the main window, as in FormWorkbenchPlat
+        /// </summary>
+        public override void AppCallForm(string callMethod, object callState)
+        {
+            AppShareForm.AppCallForm(callMethod, callState);
         }
 
         /// <summary>

@@ -270,7 +270,8 @@ namespace SoldevexServer
 
         #region upload and files
         /// <summary>
-        /// POST /upload.aspx?sid=&amp;fid=: stores the posted file under data/msg/{fid}/ and answers ["{fid}:~/data/msg/{fid}/{name}:{ext}"],
+        /// POST /upload.aspx?sid=&amp;fid=: stores the posted file under data/msg/{fid}/ and answers ["{fid}:~/data/msg/{fid}/{name}:~/data/msg/{fid}/{name}"]
+        /// (the stored path, then the picture's thumbnail path, which the chat shows from message_ext: here the file itself),
         /// or "[]" when the session is unknown or no file came.
         /// </summary>
         static void Upload(HttpListenerContext ctx)
@@ -304,7 +305,7 @@ namespace SoldevexServer
                     byte[] data = new byte[end - head - 4];
                     Array.Copy(body, head + 4, data, 0, data.Length);
                     File.WriteAllBytes(Path.Combine(dir, name), data);
-                    answer = "[\"" + fid + ":~/data/msg/" + fid + "/" + name + ":" + Path.GetExtension(name).TrimStart('.') + "\"]";
+                    answer = "[\"" + fid + ":~/data/msg/" + fid + "/" + name + ":~/data/msg/" + fid + "/" + name + "\"]";
                 }
             }
             Reply(ctx, 200, "text/plain; charset=utf-8", Encoding.UTF8.GetBytes(answer));

@@ -114,6 +114,9 @@ namespace SoldevexServer
                 if (HasTable(t.TableName) && keys[t.TableName].Length > 0 && keys[t.TableName].All(k => t.Columns.Contains(k)))
                 {
                     t.PrimaryKey = keys[t.TableName].Select(k => t.Columns[k]).ToArray();
+                    // A new row's text key starts as "" (not null): the client adds rows to these tables before it sets their key
+                    // (FormSet's new web app is then found by type1_id='', a new tag gets its id after Rows.Add).
+                    foreach (DataColumn k in t.PrimaryKey) if (k.DataType == typeof(string)) k.DefaultValue = "";
                     stored.Add(t.TableName);
                 }
                 ds.Tables.Add(t);
@@ -125,7 +128,8 @@ namespace SoldevexServer
 
         /// <summary>
         /// Applies the Added, Modified and Deleted rows of each stored table by primary key, in one transaction. Columns the
-        /// table doesn't store are left out; an added row without its organisation gets the session's.
+        /// table doesn't store are left out, and so are those a modified row didn't change; an added row without its
+        /// organisation gets the session's.
         /// </summary>
         public void Apply(DataSet changes, Session s)
         {
@@ -137,7 +141,8 @@ namespace SoldevexServer
                     {
                         if (!HasTable(t.TableName) || keys[t.TableName].Length == 0) continue;
                         string[] pk = keys[t.TableName];
-                        string[] cols = columns[t.TableName].Where(c => t.Columns.Contains(c)).ToArray();
+                        // The comment count is the server's (itemblog_ins): a saved item doesn't set it back to what it had when read.
+                        string[] cols = columns[t.TableName].Where(c => t.Columns.Contains(c) && c != "item_blogcount").ToArray();
                         string org = columns[t.TableName].FirstOrDefault(c => c.EndsWith("_org"));
                         foreach (DataRow r in t.Rows)
                         {
@@ -163,7 +168,9 @@ namespace SoldevexServer
                             {
                                 foreach (string c in cols) p[c] = r[c];
                                 foreach (string k in pk) p["k_" + k] = r[k, DataRowVersion.Original];
-                                string[] set = cols.Where(c => !pk.Contains(c) || !Equals(r[c], r[c, DataRowVersion.Original])).ToArray();
+                                // Only the columns the row changed (as DataSetSrv.GetChanges sends them): a stale value read before
+                                // another save doesn't undo it.
+                                string[] set = cols.Where(c => !Equals(r[c], r[c, DataRowVersion.Original])).ToArray();
                                 if (set.Length == 0) continue;
                                 sql = "UPDATE " + t.TableName + " SET " + string.Join(",", set.Select(c => c + "=@" + c))
                                     + " WHERE " + string.Join(" AND ", pk.Select(k => k + "=@k_" + k));

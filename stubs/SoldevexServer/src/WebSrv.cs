@@ -33,7 +33,16 @@ namespace SoldevexServer
                 "aop_type1: SELECT * FROM aop_type1 WHERE type1_id=@arg0",
                 "aop_typecol: SELECT * FROM aop_typecol WHERE typecol_type=@arg0 ORDER BY typecol_no" } },
             { "aop_typecol", new[] { "aop_typecol: SELECT * FROM aop_typecol WHERE typecol_type=@arg0 ORDER BY typecol_no" } },
-            { "aop_itemB11", new[] { ItemRead, "aop_itemown: SELECT * FROM aop_itemown WHERE itemown_item=@arg0" } },
+            // The web apps (arg0 "A10"): types of that kind, type1_item1/2 their PC and mobile links (ItemDataSet "A10" saves them).
+            { "aop_webapp", new[] { "aop_type1: SELECT * FROM aop_type1 WHERE type1_org=@org AND type1_type=@arg0 ORDER BY type1_no" } },
+            // The items in a folder (arg0), those in the recycle bin too: a deal stage holding any can't be removed (BusCard).
+            { "dir_count", new[] { "dir_count: SELECT count(*) AS parent_count FROM aop_item WHERE item_parent=@arg0" } },
+            // The sales targets of the members and departments arg0 ("id,id") for the year arg1 and kind arg2.
+            { "sales_plan", new[] { "aop_salesplan: SELECT * FROM aop_salesplan WHERE salesplan_org=@org AND instr(',' || @arg0 || ',', ',' || salesplan_itemid || ',')>0"
+                + " AND salesplan_year=@arg1 AND salesplan_saletype=@arg2" } },
+            // A folder, or several ("id,id": FormSet's deal stages).
+            { "aop_itemB11", new[] { ItemRead.Replace("T1.item_id=@arg0", "instr(',' || @arg0 || ',', ',' || T1.item_id || ',')>0"),
+                "aop_itemown: SELECT * FROM aop_itemown WHERE itemown_item=@arg0" } },
             { "aop_itemB12", new[] { ItemRead,
                 "aop_itemowns: SELECT * FROM aop_itemowns WHERE itemowns_item=@arg0 ORDER BY itemowns_no",
                 // The tags in the client's column order (org, id, item, tag, name), the name being the tag's.
@@ -62,6 +71,11 @@ namespace SoldevexServer
             // The live members in a department (arg0) and the departments below it.
             { "aop_userchild", new[] { "aop_item: SELECT item_id, item_path FROM aop_item WHERE item_org=@org AND item_del='0' AND type1_type IN ('B31','B32')"
                 + " AND item_parent IN (" + Below + ")" } },
+            // The live members of a department (arg0) and the members whose name holds the text (arg0), for picking colleagues (FormUserTree).
+            { "aop_userlist", new[] { "aop_item: SELECT item_id, item_name, item_photo_50, item_parent FROM aop_item WHERE item_org=@org AND item_del='0'"
+                + " AND type1_type IN ('B31','B32') AND item_parent=@arg0 ORDER BY item_no" } },
+            { "aop_usersearch", new[] { "aop_item: SELECT item_id, item_name, item_photo_50, item_parent FROM aop_item WHERE item_org=@org AND item_del='0'"
+                + " AND type1_type IN ('B31','B32') AND item_name LIKE '%' || @arg0 || '%' ORDER BY item_no" } },
             // The rights on a folder (arg0), one row per user or department (FormListRight).
             { "aop_itemowns", new[] { "aop_itemowns: SELECT * FROM aop_itemown WHERE itemown_item=@arg0 ORDER BY itemuser_name" } },
             // The recycle bin of a module (arg0 "B2" ...) or of one type ("B12" todos), newest deletions first.
@@ -106,6 +120,10 @@ namespace SoldevexServer
         public static readonly Dictionary<string, string> Scalars = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
             { "ItemBody", "SELECT item_body FROM aop_item WHERE item_id=@arg0" },
+            // The mail addresses (arg1 "itemman_mail") or mobile numbers ("itemman_mobi") of the contacts of the items arg0 ("id|id").
+            { "itemman", "SELECT group_concat(CASE @arg1 WHEN 'itemman_mobi' THEN itemman_mobi ELSE itemman_mail END, ';') FROM aop_itemman"
+                + " WHERE itemman_org=@org AND instr('|' || @arg0 || '|', '|' || itemman_item || '|')>0"
+                + " AND ifnull(CASE @arg1 WHEN 'itemman_mobi' THEN itemman_mobi ELSE itemman_mail END, '')<>''" },
         };
 
         static object V(Msg msg, string key)
@@ -194,6 +212,18 @@ namespace SoldevexServer
 
         public static void WebSrvCheck()
         {
+        }
+
+        /// <summary>
+        /// The departments the user can open a department conversation of (FormUserTree): GZip'ed JSON {"one":[...], "two":[...],
+        /// "three":[...]} of {item_id,item_name}; here "one" holds the user's own department, the other lists stay empty.
+        /// </summary>
+        public static string JsonMsgDeptGet(string sid)
+        {
+            Session s = Server.SessionOf(sid);
+            DataTable one = Server.Store.Query("SELECT item_id, item_name FROM aop_item WHERE item_id=(SELECT item_parent FROM aop_item WHERE item_id=@uid)"
+                + " AND type1_type='B30'", Store.P("uid", s.UserId));
+            return CommonSrv.GZipStringToBase64String(Newtonsoft.Json.JsonConvert.SerializeObject(new { one = one, two = new object[0], three = new object[0] }));
         }
 
         /// <summary>The offered client version (settings upgrade_ver), or "" when none is offered.</summary>
@@ -308,12 +338,17 @@ namespace SoldevexServer
 
         public static int ItemType1Get(ref Msg msg)
         {
-            return Read(msg, "aop_type1: SELECT * FROM aop_type1 WHERE type1_id=@type1_id");
+            // with its users and fields: FormSet's type editors (SetWorkNote, SetWorkFlow, SetWorkProject) work on all three
+            return Read(msg, "aop_type1: SELECT * FROM aop_type1 WHERE type1_id=@type1_id",
+                "aop_typeown: SELECT * FROM aop_typeown WHERE typeown_type=@type1_id",
+                "aop_typecol: SELECT * FROM aop_typecol WHERE typecol_type=@type1_id ORDER BY typecol_no");
         }
 
         public static int ItemTypeDel(ref Msg msg)
         {
             return Exec(msg, "DELETE FROM aop_type1 WHERE type1_id=@type1_id AND type1_org=@org; DELETE FROM aop_typecol WHERE typecol_type=@type1_id;"
+                + "DELETE FROM aop_itemto WHERE typeflow_id IN (SELECT typeflow_id FROM aop_typeflow WHERE typeflow_type=@type1_id);"
+                + "DELETE FROM aop_itemcc WHERE typeflow_id IN (SELECT typeflow_id FROM aop_typeflow WHERE typeflow_type=@type1_id);"
                 + "DELETE FROM aop_typeflow WHERE typeflow_type=@type1_id; DELETE FROM aop_typeown WHERE typeown_type=@type1_id");
         }
 
@@ -322,11 +357,12 @@ namespace SoldevexServer
             return Read(msg, "aop_typetag: SELECT * FROM aop_typetag WHERE typetag_org=@org AND typetag_type=@tag_type ORDER BY typetag_no, typetag_name");
         }
 
+        /// <summary>All steps of a type (first table: WorkFlowStepClass, the type editors), with their approvers and copy recipients.</summary>
         public static int ItemFlowGet(ref Msg msg)
         {
-            return Read(msg, "aop_type1: SELECT * FROM aop_type1 WHERE type1_id=@type1_id",
-                "aop_typeown: SELECT * FROM aop_typeown WHERE typeown_type=@type1_id",
-                "aop_typeflow: SELECT * FROM aop_typeflow WHERE typeflow_type=@type1_id ORDER BY typeflow_step");
+            return Read(msg, "aop_typeflow: SELECT * FROM aop_typeflow WHERE typeflow_type=@type1_id ORDER BY typeflow_step",
+                "aop_itemto: SELECT T.* FROM aop_itemto T JOIN aop_typeflow F ON F.typeflow_id=T.typeflow_id WHERE F.typeflow_type=@type1_id",
+                "aop_itemcc: SELECT C.* FROM aop_itemcc C JOIN aop_typeflow F ON F.typeflow_id=C.typeflow_id WHERE F.typeflow_type=@type1_id");
         }
 
         public static int ItemFlowStepGet(ref Msg msg)
@@ -454,6 +490,21 @@ namespace SoldevexServer
             if (p.ContainsKey("module") && Equals(p["module"], "B6"))
                 return Answer(msg, Server.Store.Read(p, "aop_item: " + page, "aop_itemsub: SELECT T2.* FROM aop_item T2 WHERE T2.item_del='0'"
                     + " AND T2.item_flowsta='1' AND T2.item_root IN (SELECT item_id FROM (" + page + "))"));
+            // Notes (PageNote's rows): the latest comment (item_notebbs), the files (item_file), the body as the row's text (item_note)
+            // and the tag ids (item_tag "id;id").
+            if (p.ContainsKey("module") && Equals(p["module"], "B1"))
+            {
+                DataSet notes = Server.Store.Read(p, "aop_item: " + page.Replace(" AS root_name FROM", " AS root_name, (SELECT itemblog_name FROM aop_itemblog"
+                    + " WHERE itemblog_item=T1.item_id ORDER BY itemblog_date DESC LIMIT 1) AS item_notebbs, (SELECT group_concat(res_name, ';') FROM aop_res"
+                    + " WHERE res_item=T1.item_id) AS item_file FROM"));
+                foreach (DataRow r in notes.Tables[0].Rows)
+                {
+                    r["item_note"] = r["item_body"];
+                    r["item_tag"] = Server.Store.Scalar("SELECT group_concat(itemtag_tag, ';') FROM aop_itemtag WHERE itemtag_item=@id", Store.P("id", r["item_id"]));
+                }
+                notes.AcceptChanges();
+                return Answer(msg, notes);
+            }
             return Answer(msg, Server.Store.Read(p, "aop_item: " + page));
         }
 
