@@ -107,7 +107,7 @@ namespace Soldevex.Note
         private void InitializeComponent()
         {
             lblDay = new Label();
-            lblCount = new LinkLabel();
+            lblCount = new Label();
             lblAdd = new Label();
             mplItems = new Panel();
             SuspendLayout();
@@ -118,8 +118,10 @@ namespace Soldevex.Note
             lblDay.Click += new EventHandler(lblDay_Click);
             lblCount.Location = new Point(100, 4);
             lblCount.Size = new Size(60, 16);
+            // A Label: Mono draws no right-aligned LinkLabel text.
             lblCount.TextAlign = ContentAlignment.TopRight;
-            lblCount.LinkBehavior = LinkBehavior.HoverUnderline;
+            lblCount.ForeColor = Color.FromArgb(72, 86, 123);
+            lblCount.Cursor = Cursors.Hand;
             lblCount.Click += new EventHandler(lblDay_Click);
             lblAdd.Font = new Font("微软雅黑", 10F, FontStyle.Bold);
             lblAdd.ForeColor = Color.FromArgb(255, 157, 69);
@@ -143,7 +145,7 @@ namespace Soldevex.Note
             ResumeLayout(false);
         }
         private Label lblDay;
-        private LinkLabel lblCount;
+        private Label lblCount;
         private Label lblAdd;
         private Panel mplItems;
         #endregion

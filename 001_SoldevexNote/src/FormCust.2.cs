@@ -574,7 +574,7 @@ namespace Soldevex.Note
                 // AcceptChanges commits every pending change in AppDataSet, including tag and
                 // owner edits made in this window, so HasChanges is false afterwards and deleted
                 // contact rows leave the table.
-                new SrvItemData(WinSrv.SessionOrg, WinSrv.SessionUserID, WinSrv.SessionOrgPath).GetDataList("C12", false, AppDataSet);
+                new SrvItemData(WinSrv.SessionOrg, WinSrv.SessionUserID, WinSrv.SessionOrgPath).GetDataList("B22", false, AppDataSet);
                 AppDataSet.AcceptChanges();
                 if (myDataListContract.Controls.Count == AppDataSet.Tables["aop_itemman"].Rows.Count)
                 {

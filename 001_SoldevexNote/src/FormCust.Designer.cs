@@ -25,6 +25,7 @@ namespace Soldevex.Note
             this.myPanel10 = new Soldevex.Win.MyPanel();
             this.txt_CustomerName = new Soldevex.Win.MyTextBox();
             this.myLabel11 = new Soldevex.Win.MyLabel();
+            this.mylab_GJJL = new Soldevex.Win.MyLabel();
             this.myLabel9 = new Soldevex.Win.MyLabel();
             this.myBorder1 = new Soldevex.Win.MyBorder();
             this.mypan_Bottom = new Soldevex.Win.MyPanel();
@@ -716,6 +717,7 @@ namespace Soldevex.Note
             this.mypan_TodoBox.Dock = System.Windows.Forms.DockStyle.Top;
             this.mypan_TodoBox.Size = new System.Drawing.Size(516, 112);
             this.mypan_TodoBox.Controls.Add(this.bBlog);
+            this.mypan_TodoBox.Controls.Add(this.mylab_GJJL);
             this.mypan_TodoBox.Controls.Add(this.myPanel31);
             this.mypan_TodoBox.Controls.Add(this.myPanel18);
             this.mypan_TodoBox.Controls.Add(this.myPanelReply1);
@@ -796,6 +798,17 @@ namespace Soldevex.Note
             this.bBlog.Text = "确 定";
             this.bBlog.Name = "bBlog";
             this.bBlog.MouseUp += new System.Windows.Forms.MouseEventHandler(this.bBlog_MouseUp);
+            // 
+            // mylab_GJJL
+            // 
+            this.mylab_GJJL.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.mylab_GJJL.AutoSize = true;
+            this.mylab_GJJL.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.mylab_GJJL.ForeColor = System.Drawing.Color.FromArgb(0, 102, 204);
+            this.mylab_GJJL.Location = new System.Drawing.Point(360, 82);
+            this.mylab_GJJL.Text = "详细编辑";
+            this.mylab_GJJL.Name = "mylab_GJJL";
+            this.mylab_GJJL.Click += new System.EventHandler(this.mylab_GJJL_Click);
             // 
             // myPanel2
             // 

@@ -23,6 +23,7 @@ namespace Soldevex.Note
         private MyPanel myPanelFollowUp;
         private MyPanel mypan_TodoBox;
         private MyButton bBlog;
+        private MyLabel mylab_GJJL;
         private MyTextBox txt_ReplyMess;
         private MyPanel mypan_CustNameBox;
         private MyLabel lbName;

@@ -77,9 +77,17 @@ namespace Soldevex.Note
             this.impMsg.SetItemTemplate += impMsg_SetItemTemplate;
             this.impMsg.LoadMore += impMsg_LoadMore;
             this.rtbInput.SendMsg += btnSend_Click;
+        }
+
+        /// <summary>
+        /// Listens only while shown: an instance the socket thread made (Instance) may never be shown.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
             Client.Instance.TransJson.RecNewMsg += TransJson_RecNewMsg;
             GroupSet.Instance().AddMembers += GroupSet_AddMembers;
             GroupSet.Instance().DelMembers += GroupSet_DelMembers;
+            base.OnLoad(e);
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
@@ -203,7 +211,7 @@ namespace Soldevex.Note
 
         private void AddMemberButton(DataRow row, int btnType)
         {
-            MsgUserButton button = new MsgUserButton(row, btnType);
+            MsgUserButton button = new MsgUserButton(row, btnType) { IsShowClose = false };
             button.ClickItem += memberButton_ClickItem;
             button.Close += memberButton_Close;
             // 成员在加人、删人按钮之前
@@ -262,6 +270,10 @@ namespace Soldevex.Note
         /// </summary>
         private void GroupSet_DelMembers(DataRow groupRow, string membersId)
         {
+            if (!this.IsHandleCreated)
+            {
+                return;
+            }
             this.BeginInvoke((MethodInvoker)(() =>
             {
                 foreach (MsgUserButton button in this.pnlMembers.Controls.OfType<MsgUserButton>().Where(t => t.BtnType == 0 && ((DataRow)t.Tag)["members_id"].ToString() == membersId).ToList())

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.IO;
 
 namespace Soldevex.Note
 {
@@ -179,7 +180,8 @@ namespace Soldevex.Note
                     // For a direct group the picture is the other user's cached photo, saved as
                     // JPEG instead of a combined image.
                     var itemImgUrl = WinSrv.ItemCacheUserPhoto(userId);
-                    itemImgUrl.Save(imgPath, ImageFormat.Jpeg);
+                    // through a stream: GDI+ under Mono would take the backslashes of the cache path literally
+                    using (FileStream fs = File.Create(imgPath)) itemImgUrl.Save(fs, ImageFormat.Jpeg);
 
                     string url = WinSrv.MsgFileUploadSite + "/upload.aspx?sid=" + WinSrv.SessionID + "&fid=" + groupGuid + "&websrv=" + CommonSrv.GZipStringToBase64String(WinSrv.MsgSrvSite);
                     string furl = HttpWebResponseHelper.UploadFile(url, imgPath);
@@ -283,7 +285,7 @@ namespace Soldevex.Note
                 // The combined picture is saved as PNG next to a cache folder named by groupGuid,
                 // which is also sent as the upload fid.
                 var groupImg = CreateGroupImage(imgList);
-                groupImg.Save(imgPath, ImageFormat.Png);
+                using (FileStream fs = File.Create(imgPath)) groupImg.Save(fs, ImageFormat.Png);
 
                 string url = WinSrv.MsgFileUploadSite + "/upload.aspx?sid=" + WinSrv.SessionID + "&fid=" + groupGuid + "&websrv=" + CommonSrv.GZipStringToBase64String(WinSrv.MsgSrvSite);
                 string furl = HttpWebResponseHelper.UploadFile(url, imgPath);

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Net;
 using System.Text;
 
@@ -10,23 +9,13 @@ namespace Soldevex.Note
     public static class HttpWebResponseHelper
     {
         /// <summary>
-        /// 把文件以 POST 正文（application/octet-stream）上传到 url，返回服务器的应答文本
+        /// 把文件上传到 url（upload.aspx，与聊天的图片、文件一样以表单文件上传），返回服务器的应答文本
         /// </summary>
         public static string UploadFile(string url, string filePath)
         {
-            byte[] data = File.ReadAllBytes(filePath);
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-            request.Method = "POST";
-            request.ContentType = "application/octet-stream";
-            request.ContentLength = data.Length;
-            using (Stream stream = request.GetRequestStream())
+            using (WebClient wc = new WebClient())
             {
-                stream.Write(data, 0, data.Length);
-            }
-            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
-            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-            {
-                return reader.ReadToEnd();
+                return Encoding.UTF8.GetString(wc.UploadFile(url, filePath));
             }
         }
     }

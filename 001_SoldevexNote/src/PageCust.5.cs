@@ -133,6 +133,8 @@ namespace Soldevex.Note
                                     dvc.DefaultCellStyle.Font = new System.Drawing.Font("宋体", 11F);
                                     dvc.DataPropertyName = colName;
                                     dvc.Frozen = true;
+                                    // in the grid before its link look is set (Mono's column passes that on to the grid's rows)
+                                    this.dgvData.Columns.Insert(1, dvc);
                                     dvc.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
                                     dvc.ActiveLinkColor = System.Drawing.Color.FromArgb(0, 0, 0);
                                     dvc.LinkColor = System.Drawing.Color.FromArgb(0, 0, 0);
@@ -140,7 +142,6 @@ namespace Soldevex.Note
                                     dvc.DefaultCellStyle.Padding = new System.Windows.Forms.Padding(0, 16, 40, 0);
                                     dvc.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.TopLeft;
                                     dvc.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-                                    this.dgvData.Columns.Insert(1, dvc);
 
                                     Soldevex.Win.MyDataGridViewTextBoxColumn dvtc = new Soldevex.Win.MyDataGridViewTextBoxColumn();
                                     dvtc.Frozen = true;

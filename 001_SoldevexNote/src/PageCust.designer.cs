@@ -742,7 +742,8 @@ namespace Soldevex.Note
             // 
             // myPanel7
             // 
-            this.myPanel7.AutoSize = true;
+            // kept at its designed width: Mono shrinks an AutoSize panel around a Fill-docked tool strip, hiding the search box
+            this.myPanel7.AutoSize = false;
             this.myPanel7.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(227)))), ((int)(((byte)(228)))), ((int)(((byte)(229)))));
             this.myPanel7.Controls.Add(this.tsMenuSearch);
             this.myPanel7.Dock = System.Windows.Forms.DockStyle.Left;

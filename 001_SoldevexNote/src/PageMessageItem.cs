@@ -559,7 +559,8 @@ namespace Soldevex.Note
                              rowList.Insert(0, pmrDept);
                          }
 
-                         //数据绑定
+                         //数据绑定（页面已关闭时不再绑定）
+                         if (!this.IsHandleCreated) return;
                          this.Invoke((MethodInvoker)(() =>
                          {
                              dpvMsg.DataSource<PageMessageItemChildRow>(rowList);

@@ -1627,7 +1627,7 @@ namespace Soldevex.Note
                     if (this.dataGridView1.SelectedRows.Count == 0)
                         this.OpenItemBody("");
                     else
-                        this.OpenItemBody(this.dataGridView1.SelectedRows[0].Cells["strid"].Value.ToString());
+                        this.OpenItemBody(Convert.ToString(this.dataGridView1.SelectedRows[0].Cells["strid"].Value));   // null: see fnp_Submited
                 }
             }
             catch (WebException ex)

@@ -64,8 +64,8 @@ namespace Soldevex.Note
             myPanel37.Controls.Add(formblog);
             myPanel35.Visible = false;
             // The Gantt chart and the trail open from links beside 文件 and 设置.
-            AddLink("轨迹", linkLabel2_Click);
             AddLink("甘特图", lblGant_Click);
+            AddLink("轨迹", linkLabel2_Click);
             RebuildPage(AppID);
         }
 
@@ -77,10 +77,13 @@ namespace Soldevex.Note
             lkl.Font = linkLabel1.Font;
             lkl.LinkBehavior = LinkBehavior.NeverUnderline;
             lkl.LinkColor = linkLabel1.LinkColor;
-            lkl.Padding = new Padding(10, 0, 0, 0);
+            // The gap is on the right: Mono draws a LinkLabel's left padding over its text.
+            lkl.Padding = new Padding(0, 0, 10, 0);
             lkl.Text = text;
             lkl.Click += click;
             myPanel9.Controls.Add(lkl);
+            // In front of 文件 and 设置, so it is docked left of them.
+            lkl.BringToFront();
             myPanel9.Width += lkl.PreferredWidth;
         }
 

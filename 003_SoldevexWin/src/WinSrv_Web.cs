@@ -589,6 +589,8 @@ namespace Soldevex.Win
             WinSrv.SessionUserToken = reUserToken;
             WinSrv.SessionUserMail = reUserMail;
             WinSrv.SessionOrg = reOrg;
+            // The approval form's read and write (FormWorkNote), as FormWorkApprovalNote reads it.
+            WinSrv.SessionEmr = "aop_itemB12";
 
             WinSrv.SessionOrgName = msgs[7];
             WinSrv.SessionOrgType = reOrgType;

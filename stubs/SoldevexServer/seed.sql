@@ -48,7 +48,7 @@ INSERT INTO aop_itemown VALUES
 
 INSERT INTO aop_typecol (typecol_org, typecol_id, typecol_type, typecol_name, typecol_column, typecol_no, typecol_sta, typecol_sys,
   typecol_box, typecol_width, typecol_grid, typecol_list, typecol_dbtype) VALUES
-  ('1000', 'col-B22-1', 'type-B22', '客户名称', 'item_name', 1, '1', '1', '1', 160, '1', '', '1'),
+  ('1000', 'col-B22-1', 'type-B22', '客户名称', 'item_name', 1, '1', '2', '1', 160, '1', '', '1'),
   ('1000', 'col-B22-2', 'type-B22', '电话', 'item_tel', 2, '1', '1', '1', 100, '1', '', '1'),
   ('1000', 'col-B22-3', 'type-B22', '手机', 'item_mobi', 3, '1', '1', '1', 100, '1', '', '1'),
   ('1000', 'col-B22-4', 'type-B22', '邮箱', 'item_mail', 4, '1', '1', '1', 120, '1', '', '1'),
@@ -63,7 +63,12 @@ INSERT INTO aop_typetag VALUES
   ('1000', 'tag-B1-1', 'B1', '1', '重要', '笔记标签;重要', 'tag-B1', '', 10, '管理员', '2020-01-01 00:00:00');
 
 INSERT INTO aop_model VALUES ('1', '普通'), ('2', '流程');
-INSERT INTO aop_repmenu VALUES ('rep-1', '', '客户统计', ''), ('rep-2', 'rep-1', '客户数量', '');
+-- The report menu: a tree item's children are its tabs; a tab's menu_url the stand-in's page report/{what}-{by} (Server.Report)
+-- or PageAttendance.
+INSERT INTO aop_repmenu VALUES ('rep-1', '', '客户统计', ''), ('rep-2', 'rep-1', '客户数量', ''),
+  ('rep-21', 'rep-2', '按成员', 'report/customers-member'), ('rep-22', 'rep-2', '按月份', 'report/customers-month'),
+  ('rep-3', 'rep-1', '工作统计', ''), ('rep-31', 'rep-3', '记录', 'report/notes-member'), ('rep-32', 'rep-3', '待办', 'report/todos-member'),
+  ('rep-33', 'rep-3', '商机', 'report/deals-month'), ('rep-34', 'rep-3', '考勤', 'PageAttendance');
 
 -- The project type is offered for new projects (type1_sta '0') in the projects folder, with the steps its projects start with.
 UPDATE aop_type1 SET type1_sta='0', type1_dir='f-B61' WHERE type1_id='type-B62';
@@ -106,3 +111,29 @@ UPDATE aop_type1 SET type1_dir='f-B11-4' WHERE type1_id='type-B12-4';
 -- The root tag of the projects (FormSet 标签设置 keeps each type's tags under its root).
 INSERT INTO aop_typetag VALUES
   ('1000', 'tag-B6', 'B6', '1', '项目标签', '项目标签', '', '', 10, '管理员', '2020-01-01 00:00:00');
+
+-- Approvals (Model4): the folders of the approvals (B51; FormWorkNote files a saved one under 未提交 item_no 1 and a submitted
+-- one under 审批中 item_no 3), and one approval type offered for new approvals (type1_sta '0') with one step to the administrator.
+INSERT INTO aop_type1 (type1_org, type1_id, type1_type, type1_name, type1_default, type1_sys, type1_mode, type1_flow, type1_doc, type1_no) VALUES
+  ('1000', 'type-B51', 'B51', '审批目录', '', '1', '1', '0', '', 1),
+  ('1000', 'type-B52-1', 'B52', '请假', '', '0', '1', '1', '', 2);
+UPDATE aop_type1 SET type1_sta='0' WHERE type1_id='type-B52-1';
+INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_no, item_sys, item_own,
+  item_firstuser, item_firstdate, item_lastuser, item_lastdate) VALUES
+  ('f-B51-1', '1000', 'type-B51', 'B51', '未提交', '', 'f-B51-1', 1, '1', '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00'),
+  ('f-B51-3', '1000', 'type-B51', 'B51', '审批中', '', 'f-B51-3', 3, '1', '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00');
+INSERT INTO aop_typeflow (typeflow_org, typeflow_id, typeflow_type, typeflow_step, typeflow_name, typeflow_to, typeflow_cc, typeflow_asso, typeflow_edit, typeflow_kind) VALUES
+  ('1000', 'flow-B52-1-1', 'type-B52-1', 1, '主管审批', '10000000;', '', '0', '0', '1');
+INSERT INTO aop_itemto VALUES ('flow-B52-1-1', '10000000', '管理员');
+
+-- Notices (Model10): the notice type (B12, type1_default '5'), which FormNotice and PageNotice find in the type cache, with its
+-- own folder under the notes (type1_dir; FormNotice files new notices there, FormListGroup leaves it out of the notes' folders).
+INSERT INTO aop_type1 (type1_org, type1_id, type1_type, type1_name, type1_default, type1_sys, type1_mode, type1_flow, type1_doc, type1_no) VALUES
+  ('1000', 'type-B12-5', 'B12', '公告', '5', '1', '1', '0', '', 4);
+INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_no, item_sys, item_own,
+  item_firstuser, item_firstdate, item_lastuser, item_lastdate) VALUES
+  ('f-B11-5', '1000', 'type-B11', 'B11', '公告', 'f-B11', 'f-B11;f-B11-5', 3, '1', '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00');
+UPDATE aop_type1 SET type1_dir='f-B11-5' WHERE type1_id='type-B12-5';
+
+-- The attendance hours (PageAttendance: a check-in after WorkStart is late, a sign-out before WorkEnd early).
+INSERT INTO aop_parameters VALUES ('1000', 'WorkStart', '09:00:00'), ('1000', 'WorkEnd', '18:00:00');

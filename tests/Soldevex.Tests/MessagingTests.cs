@@ -110,6 +110,11 @@ namespace Soldevex.Tests
             Call(page, "cmsOperator_ItemClicked", null, new ToolStripItemClickedEventArgs(delete));
             Assert.True(Stand.Until(() => list.Rows.All(r => r.Key != "g-list")));
             Assert.Equal(0, BllProvider.Instance.Aog_groupBLL.GetCount(t => t.group_id == "g-list"));
+
+            // the department's conversation opens (GroupSet makes it, with the department as its member)
+            Call(page, "dpvMsg_ItemMouseDoubleClick", list.Rows[0], new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+            Assert.True(FormMessagePlat.Instance().GroupDiaList.Single(r => r.Key == "d1000").IsSelected, string.Join("\n", stand.Messages));
+            Assert.Equal("d1000", Members("d1000").Rows[0]["members_user"]);
             host.Close();
         }
 
@@ -198,6 +203,135 @@ namespace Soldevex.Tests
 
             Call(panel, "childItem_LoadMore", null, EventArgs.Empty);
             Assert.Equal(Enumerable.Range(1, 25).Select(i => "消息 " + i), panel.Rows.Select(r => r.DataRow["message_body"].ToString()));
+        }
+
+        /// <summary>Clicks a node of FormUserTree's organisation tree as the mouse would.</summary>
+        static void ClickNode(FormUserTree tree, TreeNode node)
+        {
+            Call(tree, "treeView1_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+        }
+
+        static string IdOf(TreeNode node)
+        {
+            return (string)node.Tag.GetType().GetProperty("Id").GetValue(node.Tag);
+        }
+
+        /// <summary>In the colleague picker: opens the department and ticks the colleagues.</summary>
+        static void Pick(FormUserTree tree, params string[] users)
+        {
+            TreeNode dept = LogInTests.Field<TreeView>(tree, "treeView1").Nodes[0].Nodes.Cast<TreeNode>().Single(n => IdOf(n) == "d1000");
+            ClickNode(tree, dept);
+            foreach (string user in users) ClickNode(tree, dept.Nodes.Cast<TreeNode>().Single(n => IdOf(n) == user));
+            Call(tree, "btnSure_Click", null, EventArgs.Empty);
+        }
+
+        static DataTable Members(string groupId)
+        {
+            return Query("SELECT members_id, members_user FROM aog_members WHERE members_groupid=@g ORDER BY members_user", "g", groupId);
+        }
+
+        [Fact]
+        public void AGroupIsMadeFromChosenColleaguesRenamedAndItsMembersChanged()
+        {
+            Store.Exec("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_no) VALUES ('10000002', '1000', 'type-B32', 'B32', '王五', 'd1000', 3)", null);
+            FormUserTree tree = new FormUserTree();
+            tree.Show();
+            Pick(tree, "10000001", "10000002");
+            FormMessagePlat plat = FormMessagePlat.Instance();
+            string groupId = plat.GroupDiaList.Single(r => r.IsSelected).Key;
+            Assert.Equal(new[] { "10000000", "10000001", "10000002" }, Members(groupId).Rows.Cast<DataRow>().Select(r => r["members_user"].ToString()));
+            Assert.Equal("普通用户 王五", Query("SELECT group_name FROM aog_group WHERE group_id=@g", "g", groupId).Rows[0][0]);
+
+            // renamed (PageMessageItem's menu on the conversation)
+            FormUpdateGroupName rename = new FormUpdateGroupName(plat.GroupDiaList.Single(r => r.Key == groupId));
+            LogInTests.Field<TextBox>(rename, "txtGroupName").Text = "项目组";
+            LogInTests.Click(rename, "btnSure_Click");
+            Assert.Equal("项目组", Query("SELECT group_name FROM aog_group WHERE group_id=@g", "g", groupId).Rows[0][0]);
+            Assert.Equal("项目组", BllProvider.Instance.Aog_groupBLL.GetModel(t => t.group_id == groupId).group_name);
+
+            // the chat window's members: 王五 removed, then added again through the colleague picker
+            Call(plat, "memberButton_ClickItem", null, 2);
+            MsgUserButton wang = All<MsgUserButton>(plat).Single(b => b.BtnType == 0 && ((DataRow)b.Tag)["members_user"].ToString() == "10000002");
+            Call(plat, "memberButton_Close", wang, EventArgs.Empty);
+            Assert.True(Stand.Until(() => Members(groupId).Rows.Count == 2 && wang.IsDisposed), string.Join("\n", stand.Messages));
+            LogInTests.OnShown<FormUserTree>(f => Pick(f, "10000002"));
+            Call(plat, "memberButton_ClickItem", null, 1);
+            Assert.True(Stand.Until(() => Members(groupId).Rows.Count == 3), string.Join("\n", stand.Messages));
+            Assert.Contains(All<MsgUserButton>(plat), b => b.BtnType == 0 && ((DataRow)b.Tag)["members_user"].ToString() == "10000002");
+
+            // "讨论" on a customer (its detail panel) opens the customer's group, with its owner
+            Store.Exec("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_own) VALUES"
+                + " ('cust-1', '1000', 'type-B22', 'B22', '星辰科技', 'f-B21', '10000001')", null);
+            MyTableUserControl detail = new MyTableUserControl("cust-1") { Dock = DockStyle.Fill };
+            Form host = new Form();
+            host.Controls.Add(detail);
+            host.Show();
+            Call(detail, "lblDcs_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Assert.True(plat.GroupDiaList.Single(r => r.Key == "cust-1").IsSelected, string.Join("\n", stand.Messages));
+            Assert.Equal(new[] { "10000000", "10000001" }, Members("cust-1").Rows.Cast<DataRow>().Select(r => r["members_user"].ToString()));
+            host.Close();
+        }
+
+        [Fact]
+        public void ATaskAssignedToTheAdministratorPopsUpAndOpensWhenClicked()
+        {
+            Store.Exec("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_own, item_warn, item_warndate) VALUES"
+                + " ('todo-1', '1000', 'type-B12', 'B12', '写周报', '10000000', '1', '2024-01-01 09:00:00')", null);
+            // as after log-in: the push channel first, then the main window
+            Client.Instance.BeginConnect();
+            FormMain main = new FormMain();
+            main.Show();
+            Stand.Until(() => false, 1000);   // the registration reaches the stand-in
+
+            // the user's program assigns the task (PageProject.Handle: Item_Assignee)
+            server::SoldevexServer.MsgSrv.JsonPushNotice("sid-user", CommonSrv.GZipStringToBase64String(JsonConvert.SerializeObject(new { itemID = "todo-1",
+                msgTxt = JsonConvert.SerializeObject(new { Subject = "写周报", MessageText = "普通用户指派给您一条任务" }), extTxt = "", msgType = (int)MsgType.Item_Assignee, userID = "10000000" })));
+            FormMessageNotice popup = null;
+            Assert.True(Stand.Until(() => (popup = Application.OpenForms.OfType<FormMessageNotice>().FirstOrDefault()) != null, 10000), string.Join("\n", stand.Messages));
+            Assert.Contains(All<Label>(popup), l => l.Text == "普通用户指派给您一条任务");
+
+            popup.GetType().GetMethod("OpenDetail", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(MouseEventArgs) }, null)
+                .Invoke(popup, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            Assert.True(popup.IsDisposed);
+            Assert.Equal("todo-1", Application.OpenForms.OfType<FormTask>().Single().AppID);
+            string messageId = Query("SELECT message_id FROM aog_message WHERE notice_id='todo-1'").Rows[0][0].ToString();
+            Assert.Equal(1, BllProvider.Instance.Aog_ReadMessageBLL.GetCount(t => t.message_id == messageId));
+        }
+
+        [Fact]
+        public void WhenTheServerIsBackTheClientLogsInAgainReconnectsAndFetchesWhatItMissed()
+        {
+            System.Configuration.ApplicationSettingsBase settings = (System.Configuration.ApplicationSettingsBase)typeof(FormLogIn).Assembly
+                .GetType("Soldevex.Note.Properties.Settings").GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            object user = settings["OQUser"], pwd = settings["OQOldPwd"];
+            // as FormLogIn keeps them
+            settings["OQUser"] = "admin";
+            settings["OQOldPwd"] = "admin123";
+            try
+            {
+                bool back = false;
+                Client.Instance.ReConnected += state => back = state;
+                Client.Instance.BeginConnect();
+                Group("g-back", false);
+                Stand.Until(() => false, 1000);
+
+                int http = server::SoldevexServer.Server.HttpPort, push = server::SoldevexServer.Server.PushPort;
+                server::SoldevexServer.Server.Stop();
+                Stand.Until(() => false, 1500);   // the client finds the connection gone
+                server::SoldevexServer.Server.Start(http, push, stand.Dir);
+                lock (server::SoldevexServer.Server.Sessions)
+                    server::SoldevexServer.Server.Sessions["sid-user"] = new server::SoldevexServer.Session { Sid = "sid-user", UserId = "10000001", Org = WinSrv.SessionOrg, UserName = "普通用户" };
+                UserSends("g-back", "你不在时的消息");
+
+                Assert.True(Stand.Until(() => back && BllProvider.Instance.Aog_messageBLL.GetCount(t => t.message_groupid == "g-back") == 1, 20000), string.Join("\n", stand.Messages));
+                Assert.True(Client.Instance.IsOnline);
+            }
+            finally
+            {
+                settings["OQUser"] = user;
+                settings["OQOldPwd"] = pwd;
+                settings.Save();
+            }
         }
 
         [Fact]

@@ -35,6 +35,9 @@ namespace Soldevex.Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != host).ToList()) f.Dispose();
             host.Dispose();
             WinSrv.AppFrame = null;
+            // The editor's ToolStripComboBox is left to its finalizer, which under Mono fails once the X connection is closed.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             stand.Dispose();
         }
 
@@ -79,7 +82,6 @@ namespace Soldevex.Tests
         {
             PageProject page = new PageProject { Dock = DockStyle.Fill };
             Host(page);
-            host.Show();
             Assert.True(Stand.Until(() => !F<BackgroundWorker>(page, "Bgw").IsBusy && Grid(page).Rows.Count > 0, 10000), string.Join("\n", stand.Messages));
             Application.DoEvents();
             return page;
@@ -123,7 +125,6 @@ namespace Soldevex.Tests
                 Call(f, "menuStripSave_Click");
             });
             Call(list, "btnAdd_Click");
-            Assert.True(list.Items.Any(t => t.Text == title), string.Join("|", list.Items.Select(t => t.Text)) + string.Join("\n", stand.Messages));
             return list.Items.Single(t => t.Text == title);
         }
 
@@ -207,6 +208,7 @@ namespace Soldevex.Tests
             Assert.Contains(id, bin.Tables[0].Rows.Cast<DataRow>().Select(r => r["item_id"]));
             Assert.True(stand.Messages.All(m => m.Contains("确定删除")), string.Join("\n", stand.Messages));
         }
+
         [Fact]
         public void TasksAddedToTheStepsAreTickedMovedAssignedAndDatedAndShowSoAfterARestart()
         {
@@ -235,7 +237,7 @@ namespace Soldevex.Tests
                 all(F<TreeView>(f, "tvUser").Nodes).OfType<MyTreeNode>().Single(n => n.NodeID == "10000001").Checked = true;
                 Call(f, "bOk_Click");
             });
-            Call(item, "cmsActors_Click");                            // 让同事做
+            Call(item, "cmsActors_Click");                                        // 让同事做
             DateTime due = DateTime.Today.AddDays(3).AddHours(18);
             Call(item, "lklFirstDate_MouseUp", F<Control>(item, "lklLastDate"), null);
             FormDate date = Application.OpenForms.OfType<FormDate>().Single();
@@ -266,7 +268,7 @@ namespace Soldevex.Tests
             PageProjectItem item = Open(id);
             TaskLink task = AddTask(Steps(item)[0], "写文案");
 
-            Call(item, "btnSet_MouseClick", null, null);              // 设置
+            Call(item, "btnSet_MouseClick", null, null);                          // 设置
             FormProjectSet set = Application.OpenForms.OfType<FormProjectSet>().Single();
             MyPanel firstRow = F<List<MyPanel>>(set, "ItemArry")[0];
             Call(set, "mlbAdd_MouseClick", firstRow.Controls.Cast<Control>().Single(c => c.Left == 190), null);
@@ -276,10 +278,10 @@ namespace Soldevex.Tests
             Assert.True(Stand.Until(() => !F<BackgroundWorker>(item, "bwkSave").IsBusy));
             Assert.Equal(4, Stored(id)["item_flowto"].ToString().Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Length);
 
-            Call(item, "lblGant_Click");                              // 甘特图: the task's plan and actual rows
+            Call(item, "lblGant_Click");                                          // 甘特图: the task's plan and actual rows
             Assert.Equal(2, F<DataGridView>(Application.OpenForms.OfType<FormGantt>().Single(), "dgvGant").Rows.Count);
 
-            Call(item, "linkLabel2_Click");                           // 轨迹
+            Call(item, "linkLabel2_Click");                                       // 轨迹
             Control trail = F<Control>(Application.OpenForms.OfType<FrmTrail>().Single(), "mplTrail");
             Assert.True(Stand.Until(() => trail.Controls.OfType<PageBlog>().Any()));
             Assert.Contains(trail.Controls.OfType<PageBlog>(), b => b.Row["itemblog_name"].ToString().Contains("新增任务“写文案”"));
@@ -302,7 +304,7 @@ namespace Soldevex.Tests
             {
                 FormFile files = Files(Open(id));
                 Pick(path);
-                Call(files, "button1_Click");                         // 上传
+                Call(files, "button1_Click");                                     // 上传
                 UpLoadCard card = Cards(files).Single();
                 Func<DataTable> res = () => server::SoldevexServer.Server.Store.Query("SELECT * FROM aop_res WHERE res_item=@id", SrvStore.P("id", id));
                 Assert.True(Stand.Until(() => res().Rows.Count == 1 && res().Rows[0]["res_sta"].ToString() == "1", 20000), string.Join("\n", stand.Messages));
@@ -313,7 +315,7 @@ namespace Soldevex.Tests
                 stand.LogIn("user", "user123");
                 card = Cards(Files(Open(id))).Single();
                 Assert.Equal("方案.txt", card.FileName);
-                Call(card, "lblName_DoubleClick");                    // downloaded, then opened
+                Call(card, "lblName_DoubleClick");                                // downloaded, then opened (no opener here)
                 Assert.Equal(File.ReadAllBytes(path), File.ReadAllBytes(WinSrv.CachePathGet(card.FileID) + card.FileName));
             }
         }

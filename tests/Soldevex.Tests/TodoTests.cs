@@ -33,9 +33,9 @@ namespace Soldevex.Tests
 
         public void Dispose()
         {
-            Assert.Null(failed);
             host.Dispose();
             stand.Dispose();
+            Assert.Null(failed);    // a window driven by OnOpen failed
         }
 
         const BindingFlags All = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
@@ -137,11 +137,15 @@ namespace Soldevex.Tests
             Add("拜访", Day.AddHours(2));
             Add("复盘", Day.AddHours(4));
             Add("下月计划", Day.AddMonths(1));
+            DateTime last = Day.AddDays(1 - Day.Day);
+            last = last.AddDays(41 - (int)last.DayOfWeek);        // the grid's last cell: six weeks from the Sunday before the 1st
+            Add("月历最后一天", last);
             PageCalendar cal = Calendar();
 
             DateCard cell = Cell(cal, Day);
             Assert.Equal(3, cell.MsgCount);
             Assert.Equal(new[] { "09:00 周会", "11:00 拜访" }, Links(cell).Select(l => l.Text));   // the first two of the day
+            Assert.Equal("09:00 月历最后一天", Links(Cell(cal, last)).Single().Text);
 
             Call(cal, "myPanel7_MouseDown", null, null);    // next month
             Loaded(cal);
@@ -199,8 +203,8 @@ namespace Soldevex.Tests
                 Call(f, "mypict_QueryCust_Click");
                 OnOpen<FormListGod>(g =>
                 {
-                    Stand.Until(() => F<TreeView>(g, "tvUser").Nodes.Count == 1); Console.WriteLine("DBG " + F<TreeView>(g, "tvUser").Nodes.Count + " " + string.Join("/", Nodes(F<TreeView>(g, "tvUser").Nodes).Select(n => n.Text)) + " " + string.Join("|", stand.Messages));
-                    foreach (TreeNode n in F<TreeView>(g, "tvUser").Nodes[0].Nodes) n.Checked = n.Text == "普通用户";
+                    Application.DoEvents();
+                    foreach (TreeNode n in Nodes(F<TreeView>(g, "tvUser").Nodes)) n.Checked = n.Text == "普通用户";
                     Call(g, "bOk_Click");
                 });
                 Call(f, "pict_AddJoin_Click");

@@ -234,13 +234,11 @@ namespace Soldevex.Note.Document
         private void time_UpLoad_Tick(object sender, EventArgs e)
         {
             int_CurrentState = 2;
-            if (IsFileInUse(_strSavePath))
+            // State 4 (FormProduct's pictures) goes on even when the file is open elsewhere.
+            if (IsFileInUse(_strSavePath) && intState != 4)
             {
                 this.mylab_Over.Visible = true;
                 this.mylab_Over.Text = "文件被占用";
-                return;
-            }
-            if(intState==4){
                 return;
             }
             DataRow dataRowFile = WinSrv.AppFileTable.Rows.Find(_FileID);
@@ -510,7 +508,19 @@ namespace Soldevex.Note.Document
         /// <returns>True：处于打开状态，false：未打开</returns>
         public bool isFileInUseAgain(string fileFullName)
         {
-            IntPtr vHandle = _lopen(fileFullName, OF_READWRITE | OF_SHARE_DENY_NONE);
+            IntPtr vHandle;
+            try
+            {
+                vHandle = _lopen(fileFullName, OF_READWRITE | OF_SHARE_DENY_NONE);
+            }
+            catch (EntryPointNotFoundException) // no kernel32 (Mono): the file system keeps no such lock
+            {
+                return false;
+            }
+            catch (DllNotFoundException)
+            {
+                return false;
+            }
             //打开文件句柄为 -1，即打开文件失败
             if (vHandle == HFILE_ERROR)
             {

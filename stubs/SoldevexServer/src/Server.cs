@@ -129,12 +129,37 @@ namespace SoldevexServer
                 else if (ctx.Request.HttpMethod == "POST" && page == "msgsrv.asmx") Soap(ctx, typeof(MsgSrv));
                 else if (ctx.Request.HttpMethod == "POST" && page == "upload.aspx") Upload(ctx);
                 else if (ctx.Request.HttpMethod == "GET" && (path.StartsWith("/data/") || path.StartsWith("/upgrade/"))) SendFile(ctx, path);
+                else if (ctx.Request.HttpMethod == "GET" && path.StartsWith("/report/")) Report(ctx, page);
                 else Reply(ctx, 404, "text/plain", Encoding.UTF8.GetBytes("not found"));
             }
             catch (Exception ex)
             {
                 try { Reply(ctx, 500, "text/plain", Encoding.UTF8.GetBytes(ex.Message)); } catch { }
             }
+        }
+
+        /// <summary>
+        /// A page of the report menu (menu_url "report/{what}-{by}", opened with the session as sid): the live customers, notes
+        /// (records), todos or deals of the session's organisation counted by member (item_own) or by month (item_firstdate).
+        /// </summary>
+        static void Report(HttpListenerContext ctx, string page)
+        {
+            Session s = SessionOf(ctx.Request.QueryString["sid"]);
+            Dictionary<string, string[]> what = new Dictionary<string, string[]> {
+                { "customers", new[] { "客户", "T1.type1_type='B22'" } },
+                { "notes", new[] { "记录", "T1.type1_type='B12' AND ifnull(T1.item_warndate,'')='' AND ifnull(T1.item_gpsname,'')=''" } },
+                { "todos", new[] { "待办", "T1.type1_type='B12' AND ifnull(T1.item_warndate,'')<>'' AND ifnull(T1.item_gpsname,'')=''" } },
+                { "deals", new[] { "商机", "T1.type1_type='C12'" } } };
+            string[] parts = page.Split('-');
+            bool month = parts[1] == "month";
+            string by = month ? "strftime('%Y-%m', T1.item_firstdate)" : "ifnull((SELECT item_name FROM aop_item U WHERE U.item_id=T1.item_own), '')";
+            System.Data.DataTable t = Store.Query("SELECT " + by + " AS k, count(*) AS n FROM aop_item T1 WHERE T1.item_org=@org AND T1.item_del='0' AND "
+                + what[parts[0]][1] + " GROUP BY k ORDER BY k", Store.P("org", s.Org));
+            StringBuilder html = new StringBuilder("<html><head><meta charset=\"utf-8\"></head><body><h3>" + what[parts[0]][0] + (month ? "（按月份）" : "（按成员）")
+                + "</h3><table border=\"1\"><tr><th>" + (month ? "月份" : "成员") + "</th><th>数量</th></tr>");
+            foreach (System.Data.DataRow r in t.Rows) html.Append("<tr><td>" + WebUtility.HtmlEncode(r["k"].ToString()) + "</td><td>" + r["n"] + "</td></tr>");
+            html.Append("</table></body></html>");
+            Reply(ctx, 200, "text/html; charset=utf-8", Encoding.UTF8.GetBytes(html.ToString()));
         }
 
         static void Reply(HttpListenerContext ctx, int status, string type, byte[] body)

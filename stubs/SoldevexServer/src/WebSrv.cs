@@ -19,13 +19,15 @@ namespace SoldevexServer
     {
         const string ItemRead = "aop_item: SELECT T1.*, (SELECT item_name FROM aop_item R WHERE R.item_id=T1.item_root) AS root_name,"
             + " (SELECT item_name FROM aop_item P WHERE P.item_id=T1.item_parent) AS item_parentname, Y.type1_name,"
-            + " Y.type1_mode, Y.type1_default, '' AS typeflow_edit FROM aop_item T1 LEFT JOIN aop_type1 Y ON Y.type1_id=T1.item_type WHERE T1.item_id=@arg0";
+            + " Y.type1_mode, Y.type1_default, Y.type1_flow, Y.type1_dir, '' AS typeflow_edit FROM aop_item T1 LEFT JOIN aop_type1 Y ON Y.type1_id=T1.item_type WHERE T1.item_id=@arg0";
 
         /// <summary>ItemDataGet by name: "table: SELECT ..." per table. An empty id answers the empty tables with their schema.</summary>
         public static readonly Dictionary<string, string[]> Reads = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase)
         {
             { "aop_typecache", new[] {
-                "aop_item: SELECT * FROM aop_item WHERE item_org=@org AND ((length(type1_type)=3 AND substr(type1_type,3,1) IN ('0','1')) OR type1_type='B32') ORDER BY item_no, item_name",
+                // Not the organisation's own item (its id is the org's): it is no folder, department or member to pick.
+                "aop_item: SELECT * FROM aop_item WHERE item_org=@org AND ((length(type1_type)=3 AND substr(type1_type,3,1) IN ('0','1')) OR type1_type='B32')"
+                + " AND item_id<>@org ORDER BY item_no, item_name",
                 "aop_type1: SELECT * FROM aop_type1 WHERE type1_org=@org ORDER BY type1_type, type1_no",
                 "aop_typetag: SELECT * FROM aop_typetag WHERE typetag_org=@org ORDER BY typetag_no, typetag_name",
                 "aop_typecol: SELECT * FROM aop_typecol WHERE typecol_org=@org ORDER BY typecol_type, typecol_no" } },
@@ -33,6 +35,9 @@ namespace SoldevexServer
                 "aop_type1: SELECT * FROM aop_type1 WHERE type1_id=@arg0",
                 "aop_typecol: SELECT * FROM aop_typecol WHERE typecol_type=@arg0 ORDER BY typecol_no" } },
             { "aop_typecol", new[] { "aop_typecol: SELECT * FROM aop_typecol WHERE typecol_type=@arg0 ORDER BY typecol_no" } },
+            // The option lists of a table's column (arg0 "aop_part", arg1 "part_kind" the product categories, "part_kind1" ...).
+            { "aop_typecol1", new[] { "aop_typecol1: SELECT * FROM aop_typecol1 WHERE typecol1_org=@org AND typecol1_type=@arg0 AND typecol1_column=@arg1"
+                + " ORDER BY typecol1_no, typecol1_name" } },
             // The web apps (arg0 "A10"): types of that kind, type1_item1/2 their PC and mobile links (ItemDataSet "A10" saves them).
             { "aop_webapp", new[] { "aop_type1: SELECT * FROM aop_type1 WHERE type1_org=@org AND type1_type=@arg0 ORDER BY type1_no" } },
             // The items in a folder (arg0), those in the recycle bin too: a deal stage holding any can't be removed (BusCard).
@@ -66,8 +71,34 @@ namespace SoldevexServer
             { "aop_emasign", new[] { "aop_ema: SELECT ema_id, ema_account, ema_sign, ema_default, ema_name FROM aop_ema WHERE ema_org=@org"
                 + " ORDER BY ema_default DESC, ema_account" } },
             { "aop_ema", new[] { "aop_ema: SELECT * FROM aop_ema WHERE ema_id=@arg0 AND ema_org=@org" } },
+            // A customer (arg0): its columns, participants, contacts, latest records and todos (aop_itemnote: the B12 items rooted at
+            // it, kind = item_warn, '1' a todo) and tags in the client's column order (org, id, item, tag, name).
+            { "ItemCust", new[] { ItemRead,
+                "aop_typecol: SELECT * FROM aop_typecol WHERE typecol_type=(SELECT item_type FROM aop_item WHERE item_id=@arg0) ORDER BY typecol_no",
+                "aop_itemowns: SELECT * FROM aop_itemowns WHERE itemowns_item=@arg0 ORDER BY itemowns_no",
+                "aop_itemman: SELECT * FROM aop_itemman WHERE itemman_item=@arg0 ORDER BY itemman_no",
+                "aop_itemnote: SELECT * FROM (" + CustNotes + " AND T1.type1_type='B12' AND ifnull(T1.item_warn,'')<>'1' ORDER BY T1.item_lastdate DESC LIMIT 10)"
+                + " UNION ALL SELECT * FROM (" + CustNotes + " AND T1.item_warn='1' ORDER BY T1.item_warndate LIMIT 10)",
+                "aop_itemtag: SELECT itemtag_org, itemtag_id, itemtag_item, itemtag_tag, (SELECT typetag_name FROM aop_typetag WHERE typetag_id=itemtag_tag)"
+                + " AS typetag_name FROM aop_itemtag WHERE itemtag_item=@arg0" } },
+            // A page (arg2, of arg1 rows) of a customer's (arg0) records of the kinds arg3 ("'0','2','3'" records, "'1'" todos, "'C'" deals).
+            { "ItemCustNote", new[] { "aop_itemnote: " + CustNotes + " AND instr(@arg3, '''' || CASE WHEN T1.type1_type='C12' THEN 'C'"
+                + " ELSE ifnull(nullif(T1.item_warn,''),'0') END || '''')>0 ORDER BY T1.item_lastdate DESC LIMIT @arg1 OFFSET (@arg2 - 1) * @arg1" } },
+            // The customers whose name holds the text arg0 (FormCheckCust).
+            { "aop_searchcust", new[] { "aop_item: SELECT item_id, item_name, item_own, item_firstdate FROM aop_item WHERE item_org=@org AND item_del='0'"
+                + " AND type1_type='B22' AND item_name LIKE '%' || @arg0 || '%' ORDER BY item_firstdate DESC" } },
+            // The departments and members (not the organisation's own item, item_id = the org: no member, nor the root department).
             { "aov_itemuser", new[] { "aov_itemuser: SELECT item_id AS itemuser_id, item_name AS itemuser_name, type1_type AS itemuser_type,"
-                + " item_parent AS itemuser_parent FROM aop_item WHERE item_org=@org AND item_del='0' AND type1_type IN ('B30','B31','B32') ORDER BY item_no" } },
+                + " item_parent AS itemuser_parent, item_no AS itemuser_no FROM aop_item WHERE item_org=@org AND item_del='0' AND item_id<>item_org"
+                + " AND type1_type IN ('B30','B31','B32') ORDER BY item_no" } },
+            // The attendance settings (arg0 "kqqd"): config_code WorkStart / WorkEnd, config_value a time.
+            { "aop_parameters", new[] { "aop_parameters: SELECT * FROM aop_parameters WHERE config_org=@org AND config_code IN ('WorkStart','WorkEnd')" } },
+            // The check-ins (records with a place, item_gpsname; item_warn 0 visit, 1 sign-in, 2 sign-out) of the member arg0 from arg1
+            // to before arg2, with the customer's name and the paths of the pictures ("path;path").
+            { "aop_item_attendance", new[] { "aop_item: SELECT T1.*, (SELECT item_name FROM aop_item R WHERE R.item_id=T1.item_root) AS item_rootname,"
+                + " (SELECT group_concat(res_path, ';') FROM aop_res WHERE res_item=T1.item_id) AS item_respath FROM aop_item T1 WHERE T1.item_org=@org"
+                + " AND T1.item_del='0' AND T1.item_own=@arg0 AND ifnull(T1.item_gpsname,'')<>'' AND T1.item_firstdate>=@arg1 AND T1.item_firstdate<@arg2"
+                + " ORDER BY T1.item_firstdate" } },
             // The live members in a department (arg0) and the departments below it.
             { "aop_userchild", new[] { "aop_item: SELECT item_id, item_path FROM aop_item WHERE item_org=@org AND item_del='0' AND type1_type IN ('B31','B32')"
                 + " AND item_parent IN (" + Below + ")" } },
@@ -83,6 +114,10 @@ namespace SoldevexServer
                 + " AND item_lastdate >= ifnull(@search_begindate, '1900-01-01') AND item_lastdate < ifnull(@search_enddate, '9999-12-31')"
                 + " AND (ifnull(@search_text, '')='' OR item_name LIKE '%' || @search_text || '%') ORDER BY item_lastdate DESC LIMIT @rows" } },
         };
+
+        /// <summary>The live records, todos and deals of the customer @arg0, with the number of its open todos.</summary>
+        const string CustNotes = "SELECT T1.*, (SELECT count(*) FROM aop_item W WHERE W.item_root=T1.item_root AND W.item_del='0' AND W.type1_type='B12'"
+            + " AND W.item_warn='1') AS item_warncount FROM aop_item T1 WHERE T1.item_org=@org AND T1.item_del='0' AND T1.item_root=@arg0 AND T1.type1_type IN ('B12','C12')";
 
         /// <summary>The folder @arg0 and every folder below it (by item_parent).</summary>
         const string Below = "WITH RECURSIVE below(id) AS (SELECT @arg0 UNION SELECT F.item_id FROM aop_item F JOIN below ON F.item_parent=below.id) SELECT id FROM below";
@@ -124,6 +159,10 @@ namespace SoldevexServer
             { "itemman", "SELECT group_concat(CASE @arg1 WHEN 'itemman_mobi' THEN itemman_mobi ELSE itemman_mail END, ';') FROM aop_itemman"
                 + " WHERE itemman_org=@org AND instr('|' || @arg0 || '|', '|' || itemman_item || '|')>0"
                 + " AND ifnull(CASE @arg1 WHEN 'itemman_mobi' THEN itemman_mobi ELSE itemman_mail END, '')<>''" },
+            // The same of the live customers in a book (arg0) and the books below it.
+            { "itemmans", "SELECT group_concat(CASE @arg1 WHEN 'itemman_mobi' THEN M.itemman_mobi ELSE M.itemman_mail END, ';') FROM aop_itemman M"
+                + " JOIN aop_item C ON C.item_id=M.itemman_item WHERE C.item_org=@org AND C.item_del='0' AND C.item_parent IN (" + Below + ")"
+                + " AND ifnull(CASE @arg1 WHEN 'itemman_mobi' THEN M.itemman_mobi ELSE M.itemman_mail END, '')<>''" },
         };
 
         static object V(Msg msg, string key)
@@ -252,8 +291,30 @@ namespace SoldevexServer
         #region generic data operations
         public static int ItemDataGet(ref Msg msg)
         {
+            if (msg.Name == "aop_part") return Part(msg);
             if (!Reads.ContainsKey(msg.Name ?? "")) throw new Exception("未提供的数据: " + msg.Name);
             return Read(msg, Reads[msg.Name]);
+        }
+
+        /// <summary>
+        /// Products: arg0 one product (with its pictures, aop_res), or "" a page (arg1, of the user's page size) sorted by arg3 and
+        /// filtered by arg4 (the client's SQL Server fragments), the text arg5 in name or number; disabled ones (part_sta '0') only when arg6.
+        /// </summary>
+        static int Part(Msg msg)
+        {
+            Session s = Server.SessionOf(msg.Sid);
+            Dictionary<string, object> p = Params(s, msg);
+            string sql = "SELECT * FROM aop_part WHERE part_org=@org";
+            if (S(msg, "arg0") != "") sql += " AND part_id=@arg0";
+            else
+            {
+                if (S(msg, "arg4").Trim() != "") sql += " AND (" + Store.Translate(S(msg, "arg4")) + ")";
+                if (S(msg, "arg5") != "") sql += " AND (part_name LIKE '%' || @arg5 || '%' OR part_no LIKE '%' || @arg5 || '%')";
+                if (!Convert.ToBoolean(V(msg, "arg6") ?? false)) sql += " AND part_sta='1'";
+                p["skip"] = (Math.Max(Convert.ToInt32(V(msg, "arg1") ?? 1), 1) - 1) * s.Rows;
+                sql += " ORDER BY " + (S(msg, "arg3").Trim() != "" ? Store.Translate(S(msg, "arg3")) : "part_lastdate DESC") + " LIMIT @rows OFFSET @skip";
+            }
+            return Answer(msg, Server.Store.Read(p, "aop_part: " + sql, "aop_res: SELECT * FROM aop_res WHERE res_item=@arg0 AND res_sta='1'"));
         }
 
         public static int ItemDataSet(ref Msg msg)
@@ -381,14 +442,14 @@ namespace SoldevexServer
         }
 
         /// <summary>
-        /// 1 when the user holds right item_right ("1" open ... "8", in the order of aop_itemown's flags) on item_list or,
+        /// 1 when the user holds right item_right ("1" open ... "8", in the order of FormListRight's columns: "5" share, "6" delete) on item_list or,
         /// failing a grant there, on the nearest folder above it that has one. Administrators hold every right.
         /// </summary>
         public static int ItemRightGet(ref Msg msg)
         {
             Session s = Server.SessionOf(msg.Sid);
             if (s.UserId.EndsWith("000")) return 1;
-            string[] flags = { "itemown_open", "itemown_new", "itemown_edit", "itemown_move", "itemown_delete", "itemown_share", "itemown_admin", "itemown_audit" };
+            string[] flags = { "itemown_open", "itemown_new", "itemown_edit", "itemown_move", "itemown_share", "itemown_delete", "itemown_admin", "itemown_audit" };
             int right = int.Parse(S(msg, "item_right"));
             string id = S(msg, "item_list");
             for (int depth = 0; depth < 50 && id != ""; depth++)
@@ -412,7 +473,7 @@ namespace SoldevexServer
             return -1;
         }
 
-        /// <summary>0 (with the clashes in ErrText) when a number or address of itemman_list belongs to another contact.</summary>
+        /// <summary>0 (ErrText: the clashing values, one a line; FormItemCard names the first) when a number or address of itemman_list belongs to another contact.</summary>
         public static int ItemManCheck(ref Msg msg)
         {
             Session s = Server.SessionOf(msg.Sid);
@@ -422,7 +483,7 @@ namespace SoldevexServer
                 DataTable t = Server.Store.Query("SELECT itemman_name FROM aop_itemman WHERE itemman_org=@org AND itemman_id<>@id AND (',' || ifnull(itemman_tel,'') || ','"
                     + " || ifnull(itemman_mobi,'') || ',' || ifnull(itemman_mail,'') || ',' || ifnull(itemman_qq,'') || ',') LIKE '%,' || @v || ',%'",
                     Store.P("org", s.Org, "id", S(msg, "itemman_id"), "v", v));
-                if (t.Rows.Count > 0) text += v + " 已被联系人【" + t.Rows[0][0] + "】使用\n";
+                if (t.Rows.Count > 0) text += v + "\n";
             }
             if (text == "") return 1;
             msg.ErrText = text;
@@ -505,6 +566,21 @@ namespace SoldevexServer
                 notes.AcceptChanges();
                 return Answer(msg, notes);
             }
+            // Customers (PageCust's rows) as text, the way the page writes values back into them (AddSubmited, _tabUserControl_Submited),
+            // with the tag ids (item_tag "id;id;").
+            if (p.ContainsKey("module") && Equals(p["module"], "B2"))
+            {
+                DataTable rows = Server.Store.Read(p, "aop_item: " + page).Tables[0], texts = new DataTable("aop_item");
+                foreach (DataColumn c in rows.Columns) texts.Columns.Add(c.ColumnName);
+                foreach (DataRow r in rows.Rows)
+                {
+                    DataRow t = texts.Rows.Add(r.ItemArray.Select(v => v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss") : v).ToArray());
+                    t["item_tag"] = Server.Store.Scalar("SELECT group_concat(itemtag_tag || ';', '') FROM aop_itemtag WHERE itemtag_item=@id", Store.P("id", r["item_id"]));
+                }
+                DataSet customers = new DataSet("NewDataSet");
+                customers.Tables.Add(texts);
+                return Answer(msg, customers);
+            }
             return Answer(msg, Server.Store.Read(p, "aop_item: " + page));
         }
 
@@ -530,7 +606,8 @@ namespace SoldevexServer
                 case "WarnList":
                     return Read(msg, "aop_item: SELECT date(T1.item_warndate) AS item_warndate, count(*) AS item_warncount" + mine + " GROUP BY date(T1.item_warndate)");
                 case "WarnCount":
-                    return Read(msg, "aop_item: SELECT * FROM (SELECT T1.*, row_number() OVER (PARTITION BY date(T1.item_warndate) ORDER BY T1.item_warn, T1.item_warndate) AS n"
+                    // Not named as a stored table: no primary key, so the client's Select keeps this order.
+                    return Read(msg, "aop_warn: SELECT * FROM (SELECT T1.*, row_number() OVER (PARTITION BY date(T1.item_warndate) ORDER BY T1.item_warn, T1.item_warndate) AS n"
                         + mine.Replace("<@warnDate2", "<date(@warnDate2,'+1 day')") + ") WHERE n<=@maxRows ORDER BY item_warn, item_warndate");
                 case "WarnPeriod":
                     Session s = Server.SessionOf(msg.Sid);
