@@ -1,13 +1,23 @@
 #!/bin/bash
-# Builds the solution and runs the xunit tests under Mono and Xvfb.
+# Builds the solution and runs the xunit tests under Mono and Xvfb, a process per test class (WinForms and the
+# static WinSrv session are process-wide).
 set -e
 cd "$(dirname "$0")/.."
 dotnet build Soldevex.sln -c Release -nologo -v q
 export MONO_IOMAP=all MONO_BROWSER_ENGINE=webkit
-set +e
-xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
-  tests/Soldevex.Tests/bin/Release/Soldevex.Tests.dll -noappdomain -parallel none | tee /tmp/soldevex-tests.log
-rc=${PIPESTATUS[0]}
-awk '/Total: [0-9]+/ { gsub(",", ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t = $(i+1); if ($i == "Failed:") f = $(i+1); if ($i == "Errors:") e = $(i+1) } }
-     END { if (t != "") print "Tests: " (t - f - e) " passed, " (f + e) " failed" }' /tmp/soldevex-tests.log
-exit $rc
+dll=tests/Soldevex.Tests/bin/Release/Soldevex.Tests.dll
+pass=0; fail=0
+for class in $(grep -ho 'public class [A-Za-z]*Tests\b' tests/Soldevex.Tests/*.cs | awk '{print $3}' | sort -u); do
+  set +e
+  timeout 900 xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe "$dll" \
+    -noappdomain -parallel none -class "Soldevex.Tests.$class" > /tmp/soldevex-$class.log 2>&1
+  rc=$?
+  set -e
+  cat /tmp/soldevex-$class.log
+  line=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*' /tmp/soldevex-$class.log | tail -1)
+  t=$(echo "$line" | awk '{gsub(",",""); print $2}'); e=$(echo "$line" | awk '{gsub(",",""); print $4}'); f=$(echo "$line" | awk '{gsub(",",""); print $6}')
+  if [ -z "$line" ] || { [ $rc -ne 0 ] && [ "$f" = 0 ] && [ "$e" = 0 ]; }; then echo "$class: the runner ended with $rc"; fail=$((fail+1)); continue; fi
+  pass=$((pass+t-f-e)); fail=$((fail+f+e))
+done
+echo "Tests: $pass passed, $fail failed"
+[ $fail -eq 0 ]

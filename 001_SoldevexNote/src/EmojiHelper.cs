@@ -59,7 +59,7 @@ namespace Soldevex.Note
         }
 
         /// <summary>
-        /// 表情图片（程序目录的 Emoji 文件夹）；没有该文件时为空白图
+        /// 表情图片（程序目录的 Emoji 文件夹）；没有该文件时画出表情的字符
         /// </summary>
         public static Image GetEmojiPic(string fileName)
         {
@@ -68,7 +68,24 @@ namespace Soldevex.Note
             {
                 return Image.FromFile(path);
             }
-            return new Bitmap(24, 24);
+            Bitmap bitmap = new Bitmap(24, 24);
+            DataRow row = GetEmojiData.Rows.Cast<DataRow>().FirstOrDefault(t => t["image"].ToString() == fileName);
+            if (row != null)
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    TextRenderer.DrawText(g, GetEmojiText(row["unicode"].ToString()), SystemFonts.DefaultFont, new Rectangle(0, 0, 24, 24), Color.Black);
+                }
+            }
+            return bitmap;
+        }
+
+        /// <summary>
+        /// 表情的字符，码位如 U+1F604（或两个码位，以空格分开）
+        /// </summary>
+        public static string GetEmojiText(string code)
+        {
+            return string.Concat(code.Split(' ').Select(t => char.ConvertFromUtf32(Convert.ToInt32(t.Substring(2), 16))));
         }
 
         /// <summary>

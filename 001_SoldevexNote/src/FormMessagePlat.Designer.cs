@@ -140,13 +140,13 @@ namespace Soldevex.Note
             this.pnlTool.Controls.Add(this.btnEmoji);
             this.pnlTool.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlTool.Name = "pnlTool";
-            this.pnlTool.Size = new System.Drawing.Size(486, 30);
+            this.pnlTool.Size = new System.Drawing.Size(486, 34);
             // 
             // btnEmoji
             // 
             this.btnEmoji.Location = new System.Drawing.Point(0, 0);
             this.btnEmoji.Name = "btnEmoji";
-            this.btnEmoji.Size = new System.Drawing.Size(60, 26);
+            this.btnEmoji.Size = new System.Drawing.Size(60, 30);
             this.btnEmoji.Text = "表情";
             this.btnEmoji.Click += new System.EventHandler(this.btnEmoji_Click);
             // 
@@ -154,7 +154,7 @@ namespace Soldevex.Note
             // 
             this.btnFile.Location = new System.Drawing.Point(66, 0);
             this.btnFile.Name = "btnFile";
-            this.btnFile.Size = new System.Drawing.Size(80, 26);
+            this.btnFile.Size = new System.Drawing.Size(90, 30);
             this.btnFile.Text = "图片/文件";
             this.btnFile.Click += new System.EventHandler(this.btnFile_Click);
             // 

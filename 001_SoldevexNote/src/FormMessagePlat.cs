@@ -293,14 +293,12 @@ namespace Soldevex.Note
                 FlowLayoutPanel panel = new FlowLayoutPanel() { Size = new Size(11 * 30 + 20, 210), AutoScroll = true, BackColor = Color.White };
                 foreach (DataRow row in EmojiHelper.GetEmojiData.Rows)
                 {
-                    // 没有表情图片时显示表情字符
-                    string text = string.Concat(row["unicode"].ToString().Split(' ').Select(t => char.ConvertFromUtf32(Convert.ToInt32(t.Substring(2), 16))));
-                    Label emoji = new Label() { Size = new Size(26, 26), Margin = new Padding(2), Image = EmojiHelper.GetEmojiPic(row["image"].ToString()), Text = text, Tag = row };
+                    Label emoji = new Label() { Size = new Size(26, 26), Margin = new Padding(2), Image = EmojiHelper.GetEmojiPic(row["image"].ToString()), Tag = row };
                     emoji.Click += emoji_Click;
                     panel.Controls.Add(emoji);
                 }
-                this.emojiDropDown = new ToolStripDropDown();
-                this.emojiDropDown.Items.Add(new ToolStripControlHost(panel));
+                this.emojiDropDown = new ToolStripDropDown() { AutoSize = false, Size = panel.Size + new Size(4, 4) };
+                this.emojiDropDown.Items.Add(new ToolStripControlHost(panel) { AutoSize = false, Size = panel.Size });
             }
             this.emojiDropDown.Show(this.btnEmoji, new Point(0, -this.emojiDropDown.Height));
         }

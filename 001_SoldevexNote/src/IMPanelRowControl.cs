@@ -754,13 +754,14 @@ namespace Soldevex.Note
         private void pnlContant_Paint(object sender, PaintEventArgs e)
         {
             Panel pnl = sender as Panel;
-            using (Graphics g = e.Graphics)
+            // The paint's Graphics belongs to the caller: disposing it here breaks the painting of the
+            // transparent picture and file controls on the panel (and, under Mono, the window).
+            Graphics g = e.Graphics;
             {
                 // The rectangle is 1 px smaller than the panel so the right and bottom border
                 // lines fall inside the panel. The fill is drawn first so the border stays on top.
                 CommonHelper.FillRoundRectangle(g, solidBrush, new Rectangle(new Point(0, 0), new Size(pnl.Width-1, pnl.Height-1)), 2);
                 CommonHelper.DrawRoundRectangle(g, new Pen(borderColor), new Rectangle(new Point(0, 0), new Size(pnl.Width-1, pnl.Height-1)), 2);
-                g.Dispose();
             }
         }
 

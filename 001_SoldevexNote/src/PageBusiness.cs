@@ -126,7 +126,9 @@ namespace Soldevex.Note
             {
                 return;
             }
-            FormBusiness fbn = new FormBusiness(FolderId, true);
+            // 新生意落在某个阶段上：选中的是根目录（所有生意）时用其第一个阶段
+            TreeNode node = this.mtvRoot.SelectedNode;
+            FormBusiness fbn = new FormBusiness(node.Parent == null && node.Nodes.Count > 0 ? ((MyTreeNode)node.Nodes[0]).NodeID : FolderId, true);
             fbn.Submited += new EventHandler(fbn_Submited);
             fbn.ShowDialog();
         }

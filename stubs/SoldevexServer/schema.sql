@@ -109,3 +109,10 @@ CREATE TABLE aop_salesplan (salesplan_id varchar(50) PRIMARY KEY, salesplan_org 
 -- "id;id;" in typeflow_to and typeflow_cc). The client adds rows by position: step, member id, name.
 CREATE TABLE aop_itemto (typeflow_id varchar(50), item_id varchar(50), item_name varchar(100), PRIMARY KEY (typeflow_id, item_id));
 CREATE TABLE aop_itemcc (typeflow_id varchar(50), item_id varchar(50), item_name varchar(100), PRIMARY KEY (typeflow_id, item_id));
+-- SMS (AppSrv GodSmsBalance/GodSmsSend): delivery can't be had, so each message sent is recorded here and lowers the
+-- organisation's balance (one per number).
+CREATE TABLE aop_smsbalance (sms_org varchar(20) PRIMARY KEY, sms_balance int);
+CREATE TABLE aop_sms (sms_org varchar(20), sms_user varchar(20), sms_number varchar(20), sms_text text, sms_date DATETIME);
+-- The organisation's HTML templates (AppSrv GodDocEntity/GodDocAdd/GodDocDel; FormDocList, FormDoc).
+CREATE TABLE aop_doc (doc_org varchar(20), doc_id varchar(50) PRIMARY KEY, doc_name varchar(100), doc_desc varchar(200), doc_body text,
+  doc_user varchar(100), doc_date DATETIME);

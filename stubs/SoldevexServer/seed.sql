@@ -137,3 +137,11 @@ UPDATE aop_type1 SET type1_dir='f-B11-5' WHERE type1_id='type-B12-5';
 
 -- The attendance hours (PageAttendance: a check-in after WorkStart is late, a sign-out before WorkEnd early).
 INSERT INTO aop_parameters VALUES ('1000', 'WorkStart', '09:00:00'), ('1000', 'WorkEnd', '18:00:00');
+
+-- The organisation's SMS balance.
+INSERT INTO aop_smsbalance VALUES ('1000', 100);
+
+-- A mail account of the organisation (no SMTP log-in), sending to the stand-in's SMTP receiver (its port is set on start).
+INSERT INTO aop_ema (ema_org, ema_id, ema_user, ema_account, ema_name, ema_type, ema_pwd, ema_smtpsrv, ema_smtpport, ema_smtptcp,
+  ema_smtpspa, ema_smtpver, ema_smtpway, ema_sign, ema_default) VALUES ('1000', 'ema-1000', '', 'admin@example.com', '管理员',
+  'SMTP', '', '127.0.0.1', 8813, '0', '0', '0', '0', '<p>管理员 敬上</p>', '1');

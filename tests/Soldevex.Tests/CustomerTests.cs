@@ -64,13 +64,8 @@ namespace Soldevex.Tests
         {
             PageCust page = new PageCust();
             FormWorkbenchPlat.Instance().OpenForm("客户", "客户", null, page);
-            Assert.True(Stand.Until(() => Grid(page).DataSource != null), string.Join("\n", stand.Messages));
+            Assert.True(Stand.Until(() => page.dgvData.DataSource != null), string.Join("\n", stand.Messages));
             return page;
-        }
-
-        static DataGridView Grid(PageCust page)
-        {
-            return page.dgvData;
         }
 
         /// <summary>The customers in the grid, top down (not the month and load-more rows).</summary>
@@ -79,10 +74,11 @@ namespace Soldevex.Tests
             return page.dgvData.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["item_id"].Value + "").Where(id => id != "" && !id.Contains("Record")).ToList();
         }
 
-        /// <summary>Waits for the page's background read to be shown (it closes the workbench's wait bar).</summary>
+        /// <summary>Waits for the page's background read to be shown: it closes the workbench's wait bar.</summary>
         static void Settle()
         {
-            Stand.Until(() => false, 800);
+            FieldInfo bar = typeof(MyForm).GetField("_WaitBar", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.True(Stand.Until(() => bar.GetValue(FormWorkbenchPlat.Instance()) == null));
         }
 
         static void Call(object target, string method, params object[] args)
@@ -185,7 +181,7 @@ namespace Soldevex.Tests
             Call(page, "cmsCust_ItemClicked", null, new ToolStripItemClickedEventArgs(LogInTests.Field<ToolStripItem>(page, item)));
         }
 
-        void Search(PageCust page, string text)
+        static void Search(PageCust page, string text)
         {
             LogInTests.Field<ToolStripTextBox>(page, "mySearchText").Text = text;
             Call(page, "mySearchButton_Click", null, EventArgs.Empty);

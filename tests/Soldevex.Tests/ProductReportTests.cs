@@ -96,6 +96,14 @@ namespace Soldevex.Tests
                 F<Control>(f, "txtPart_price1").Text = "10";
                 FlowLayoutPanel pics = F<FlowLayoutPanel>(f, "flowLayoutPanel1");
                 pics.Controls.Add(new ProPic(false) { Tag = f, strPath = png });
+                // 销售类别: a new option in the list (FormListBusCol, FormItemBusCol), picked.
+                OnShown<FormListBusCol>(list =>
+                {
+                    OnShown<FormItemBusCol>(item => { F<Control>(item, "txtName").Text = "批发"; Call(item, "bOk_Click"); });
+                    Call(list, "tsMenuNew_Click");
+                    Call(list, "bOk_Click");
+                });
+                Call(f, "txtPart_kind1_PopOptionBox", null, null);
                 Call(f, "btnSave_Click");
             });
             Call(page, "Tsmi05_Click");
@@ -116,6 +124,8 @@ namespace Soldevex.Tests
             });
             Call(page, "dgvProDuct_CellContentClick", grid, new DataGridViewCellEventArgs(0, 0));
             Assert.Equal("六角螺丝 1", name + " " + shown);
+            Assert.Equal("批发", Query("SELECT part_kind1 FROM aop_part").Rows[0][0]);
+            Assert.Equal("part_kind1", Query("SELECT typecol1_column FROM aop_typecol1 WHERE typecol1_name='批发'").Rows[0][0]);
 
             // Disabled: a search no longer finds it, unless 显示禁用 is ticked; enabled again.
             Pick(page, grid);

@@ -158,6 +158,50 @@ namespace SoldevexServer
             }
         }
 
+        /// <summary>The organisation's HTML templates, newest first, 50 a page (docType is not kept: all are listed).</summary>
+        public static DataSet GodDocEntity(string orgID, string docType, int pageNum)
+        {
+            return Server.Store.Read(Store.P("o", orgID, "p", Math.Max(pageNum, 1)),
+                "aop_doc: SELECT * FROM aop_doc WHERE doc_org=@o ORDER BY doc_date DESC, doc_name LIMIT 50 OFFSET (@p - 1) * 50");
+        }
+
+        /// <summary>Keeps a new template of the organisation; answers its id.</summary>
+        public static string GodDocAdd(string docName, string docDesc, string docBody, string orgID, string userName)
+        {
+            string id = Guid.NewGuid().ToString();
+            Server.Store.Exec("INSERT INTO aop_doc VALUES (@o, @id, @n, @d, @b, @u, datetime('now','localtime'))",
+                Store.P("o", orgID, "id", id, "n", docName, "d", docDesc, "b", docBody, "u", userName));
+            return id;
+        }
+
+        public static void GodDocDel(string orgID, string docID)
+        {
+            Server.Store.Exec("DELETE FROM aop_doc WHERE doc_org=@o AND doc_id=@id", Store.P("o", orgID, "id", docID));
+        }
+
+        /// <summary>The organisation's SMS balance (messages it may still send).</summary>
+        public static int GodSmsBalance(string userID, string userToken, out string[] msg)
+        {
+            DataRow a = Own(userID, userToken);
+            if (a == null) return Fail("身份验证失败，请重新登录！", out msg);
+            msg = new[] { Convert.ToString(Server.Store.Scalar("SELECT ifnull((SELECT sms_balance FROM aop_smsbalance WHERE sms_org=@o), 0)", Store.P("o", a["god_org"]))) };
+            return 1;
+        }
+
+        /// <summary>Sends a text to the comma-separated numbers: each is recorded in aop_sms and lowers the balance by one.</summary>
+        public static int GodSmsSend(string userID, string userToken, string smsNumber, string smsText, out string[] msg)
+        {
+            DataRow a = Own(userID, userToken);
+            if (a == null) return Fail("身份验证失败，请重新登录！", out msg);
+            string[] numbers = (smsNumber ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            if (GodSmsBalance(userID, userToken, out msg) == 1 && int.Parse(msg[0]) < numbers.Length) return Fail("短信余额不足！", out msg);
+            foreach (string n in numbers)
+                Server.Store.Exec("INSERT INTO aop_sms VALUES (@o, @u, @n, @t, datetime('now','localtime')); UPDATE aop_smsbalance SET sms_balance=sms_balance-1 WHERE sms_org=@o",
+                    Store.P("o", a["god_org"], "u", a["god_id"], "n", n.Trim(), "t", smsText));
+            msg = new[] { "" };
+            return 1;
+        }
+
         static int Fail(string text, out string[] msg)
         {
             msg = new[] { text };

@@ -1,6 +1,7 @@
 // Stand-in server (stubs/SoldevexServer): one program in place of the client's servers, which can't be had.
 // It listens on 127.0.0.1 only: SOAP 1.1 (document/literal, wrapped, namespace http://tempuri.org/) for AppSrv.asmx,
-// WebSrv.asmx and MsgSrv.asmx, POST /upload.aspx, GET of stored files (/data/..., /upgrade/...) and the TCP push channel.
+// WebSrv.asmx and MsgSrv.asmx, POST /upload.aspx, GET of stored files (/data/..., /upgrade/...), the TCP push channel
+// and an SMTP receiver (Smtp.cs).
 // Settings come from SoldevexServer.ini beside the exe; tests call Start/Stop with ports of their own (0 = a free port).
 using System;
 using System.Collections.Generic;
@@ -30,7 +31,7 @@ namespace SoldevexServer
         public const string Ns = "http://tempuri.org/";
         public static Store Store;
         public static string DataDir;
-        public static int HttpPort, PushPort;
+        public static int HttpPort, PushPort, SmtpPort;
         public static string UpgradeVer = "", UpgradeZip = "";
         public static readonly Dictionary<string, Session> Sessions = new Dictionary<string, Session>();
         static HttpListener http;
@@ -47,13 +48,13 @@ namespace SoldevexServer
             }
             Func<string, string, string> get = (k, d) => ini.ContainsKey(k) && ini[k] != "" ? ini[k] : d;
             Start(int.Parse(get("http_port", "8811")), int.Parse(get("push_port", "8812")),
-                Path.Combine(dir, get("data", "data")), get("upgrade_ver", ""), get("upgrade_zip", ""));
-            Console.WriteLine("Stand-in server on http://127.0.0.1:{0}/ (push 127.0.0.1:{1}), data in {2}", HttpPort, PushPort, DataDir);
+                Path.Combine(dir, get("data", "data")), get("upgrade_ver", ""), get("upgrade_zip", ""), int.Parse(get("smtp_port", "8813")));
+            Console.WriteLine("Stand-in server on http://127.0.0.1:{0}/ (push 127.0.0.1:{1}, smtp 127.0.0.1:{3}), data in {2}", HttpPort, PushPort, DataDir, SmtpPort);
             Thread.Sleep(Timeout.Infinite);
         }
 
         /// <summary>Starts the stand-in; a port of 0 takes a free loopback port. The database is made from schema.sql and seed.sql when missing.</summary>
-        public static void Start(int httpPort, int pushPort, string dataDir, string upgradeVer = "", string upgradeZip = "")
+        public static void Start(int httpPort, int pushPort, string dataDir, string upgradeVer = "", string upgradeZip = "", int smtpPort = 0)
         {
             DataDir = Path.GetFullPath(dataDir);
             Directory.CreateDirectory(DataDir);
@@ -73,6 +74,8 @@ namespace SoldevexServer
             http.Start();
             new Thread(Listen) { IsBackground = true }.Start(http);
             PushPort = Push.Start(pushPort);
+            SmtpPort = Smtp.Start(smtpPort);
+            Store.Exec("UPDATE aop_ema SET ema_smtpport=@p WHERE ema_smtpsrv='127.0.0.1'", Store.P("p", SmtpPort));
         }
 
         public static void Stop()
@@ -80,6 +83,7 @@ namespace SoldevexServer
             if (http != null) http.Close();
             http = null;
             Push.Stop();
+            Smtp.Stop();
             lock (Sessions) Sessions.Clear();
             if (Store != null) Store.Close();
             Store = null;
@@ -283,7 +287,9 @@ namespace SoldevexServer
                 return;
             }
             w.WriteStartElement(name, Ns);
-            if (value is string[])
+            // A DataSet goes as ASMX sends it: its schema, then its rows as a diffgram.
+            if (value is System.Data.DataSet) ((IXmlSerializable)value).WriteXml(w);
+            else if (value is string[])
             {
                 foreach (string s in (string[])value) w.WriteElementString("string", Ns, s);
             }

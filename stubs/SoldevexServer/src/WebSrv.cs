@@ -81,6 +81,15 @@ namespace SoldevexServer
                 + " UNION ALL SELECT * FROM (" + CustNotes + " AND T1.item_warn='1' ORDER BY T1.item_warndate LIMIT 10)",
                 "aop_itemtag: SELECT itemtag_org, itemtag_id, itemtag_item, itemtag_tag, (SELECT typetag_name FROM aop_typetag WHERE typetag_id=itemtag_tag)"
                 + " AS typetag_name FROM aop_itemtag WHERE itemtag_item=@arg0" } },
+            // A deal (arg0): its columns with the collected and planned totals of its plans, its owners, tags, the contacts of its
+            // customer (item_root), and its records and todos (the B12 items rooted at it).
+            { "item_business", new[] { ItemRead.Replace("Y.type1_name,", "Y.type1_name, (SELECT sum(recplan_amt) FROM aop_recplan WHERE recplan_itemid=T1.item_id)"
+                + " AS recplan_totalamt, (SELECT sum(recplan_planamt) FROM aop_recplan WHERE recplan_itemid=T1.item_id) AS recplan_plantotalamt,"),
+                "aop_itemowns: SELECT * FROM aop_itemowns WHERE itemowns_item=@arg0 ORDER BY itemowns_no",
+                "aop_itemtag: SELECT itemtag_org, itemtag_id, itemtag_item, itemtag_tag, (SELECT typetag_name FROM aop_typetag WHERE typetag_id=itemtag_tag)"
+                + " AS typetag_name FROM aop_itemtag WHERE itemtag_item=@arg0",
+                "aop_itemman: SELECT * FROM aop_itemman WHERE itemman_item=(SELECT item_root FROM aop_item WHERE item_id=@arg0) ORDER BY itemman_no",
+                "aop_itemnote: " + CustNotes + " AND T1.type1_type='B12' ORDER BY T1.item_lastdate DESC LIMIT 10" } },
             // A page (arg2, of arg1 rows) of a customer's (arg0) records of the kinds arg3 ("'0','2','3'" records, "'1'" todos, "'C'" deals).
             { "ItemCustNote", new[] { "aop_itemnote: " + CustNotes + " AND instr(@arg3, '''' || CASE WHEN T1.type1_type='C12' THEN 'C'"
                 + " ELSE ifnull(nullif(T1.item_warn,''),'0') END || '''')>0 ORDER BY T1.item_lastdate DESC LIMIT @arg1 OFFSET (@arg2 - 1) * @arg1" } },
@@ -155,6 +164,10 @@ namespace SoldevexServer
         public static readonly Dictionary<string, string> Scalars = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
             { "ItemBody", "SELECT item_body FROM aop_item WHERE item_id=@arg0" },
+            // The stored path ("~/data/...") of an uploaded file (arg0 its id), for a picture shown in a note (FormatHtmlToImage).
+            { "FilePathGet", "SELECT res_path FROM aop_res WHERE res_id=@arg0 AND res_org=@org" },
+            // The SMS signature: the organisation's name in brackets.
+            { "ItemSmsSign", "SELECT '【' || org_name || '】' FROM aop_org WHERE org_id=@org" },
             // The mail addresses (arg1 "itemman_mail") or mobile numbers ("itemman_mobi") of the contacts of the items arg0 ("id|id").
             { "itemman", "SELECT group_concat(CASE @arg1 WHEN 'itemman_mobi' THEN itemman_mobi ELSE itemman_mail END, ';') FROM aop_itemman"
                 + " WHERE itemman_org=@org AND instr('|' || @arg0 || '|', '|' || itemman_item || '|')>0"
