@@ -9,7 +9,7 @@ dll=tests/Soldevex.Tests/bin/Release/Soldevex.Tests.dll
 pass=0; fail=0
 for class in $(grep -ho 'public class [A-Za-z]*Tests\b' tests/Soldevex.Tests/*.cs | awk '{print $3}' | sort -u); do
   set +e
-  timeout 900 xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe "$dll" \
+  timeout 300 xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe "$dll" \
     -noappdomain -parallel none -class "Soldevex.Tests.$class" > /tmp/soldevex-$class.log 2>&1
   rc=$?
   set -e

@@ -649,7 +649,7 @@ namespace Soldevex.Note
         {
             try
             {
-                if (HtmlEditor.DDLAobj.Location.Y == 30)
+                if (HtmlEditor.DDLAobj.Location.Y == 28)
                 {
                     HtmlEditor.DDLAobj.Visible = false;
                     HtmlEditor.DDLAobj.Location = new Point(mypict_UpDown.Left - HtmlEditor.DDLAobj.Width/2,

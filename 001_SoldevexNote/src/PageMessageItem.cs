@@ -124,6 +124,7 @@ namespace Soldevex.Note
             Client.Instance.TransJson.DeleteSession += TransJson_DeleteSession;
 
             /*添加群组*/
+            GroupSet.Instance().AddGroupItem += TransJson_AddSession;
             GroupSet.Instance().UpdateGroupItem += PageMessageItem_UpdateGroupItem;
 
             txtSearch.TextChanged += txtSearch_TextChanged;

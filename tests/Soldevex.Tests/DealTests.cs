@@ -46,7 +46,7 @@ namespace Soldevex.Tests
         {
             server::SoldevexServer.Server.Store.Exec("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_root, item_own,"
                 + " item_dec1, item_date1, item_firstuser, item_firstdate, item_lastuser, item_lastdate) VALUES (@id, '1000', 'type-C12', 'C12', '二号生意', @stage,"
-                + " 'cus-1', '10000000', 2000, '2027/01/02', '管理员', '2026-01-01 00:00:00', '管理员', '2026-01-01 00:00:00')", SrvStore.P("id", id, "stage", stage));
+                + " 'cus-1', '10000000', 2000, '2027-01-02 00:00:00', '管理员', '2026-01-01 00:00:00', '管理员', '2026-01-01 00:00:00')", SrvStore.P("id", id, "stage", stage));
             server::SoldevexServer.Server.Store.Exec("INSERT INTO aop_itemowns (itemowns_org, itemowns_id, itemowns_item, itemowns_user, itemowns_no, itemowns_username)"
                 + " VALUES ('1000', @id || '-o', @id, '10000000', 1, '管理员')", SrvStore.P("id", id));
         }

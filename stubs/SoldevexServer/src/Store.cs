@@ -139,6 +139,9 @@ namespace SoldevexServer
                 {
                     foreach (DataTable t in changes.Tables)
                     {
+                        // A customer's panel keeps its records (aop_item B12 rows, stored by itemnote_ins or FormNote) in a table named
+                        // aop_itemnote: saving the customer doesn't store them again.
+                        if (t.TableName == "aop_itemnote") continue;
                         if (!HasTable(t.TableName) || keys[t.TableName].Length == 0) continue;
                         string[] pk = keys[t.TableName];
                         // The comment count is the server's (itemblog_ins): a saved item doesn't set it back to what it had when read.

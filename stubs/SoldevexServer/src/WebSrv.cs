@@ -80,7 +80,7 @@ namespace SoldevexServer
                 "aop_itemnote: SELECT * FROM (" + CustNotes + " AND T1.type1_type='B12' AND ifnull(T1.item_warn,'')<>'1' ORDER BY T1.item_lastdate DESC LIMIT 10)"
                 + " UNION ALL SELECT * FROM (" + CustNotes + " AND T1.item_warn='1' ORDER BY T1.item_warndate LIMIT 10)",
                 "aop_itemtag: SELECT itemtag_org, itemtag_id, itemtag_item, itemtag_tag, (SELECT typetag_name FROM aop_typetag WHERE typetag_id=itemtag_tag)"
-                + " AS typetag_name FROM aop_itemtag WHERE itemtag_item=@arg0" } },
+                + " AS typetag_name FROM aop_itemtag WHERE itemtag_item=@arg0", CustBlogs } },
             // A deal (arg0): its columns with the collected and planned totals of its plans, its owners, tags, the contacts of its
             // customer (item_root), and its records and todos (the B12 items rooted at it).
             { "item_business", new[] { ItemRead.Replace("Y.type1_name,", "Y.type1_name, (SELECT sum(recplan_amt) FROM aop_recplan WHERE recplan_itemid=T1.item_id)"
@@ -92,7 +92,7 @@ namespace SoldevexServer
                 "aop_itemnote: " + CustNotes + " AND T1.type1_type='B12' ORDER BY T1.item_lastdate DESC LIMIT 10" } },
             // A page (arg2, of arg1 rows) of a customer's (arg0) records of the kinds arg3 ("'0','2','3'" records, "'1'" todos, "'C'" deals).
             { "ItemCustNote", new[] { "aop_itemnote: " + CustNotes + " AND instr(@arg3, '''' || CASE WHEN T1.type1_type='C12' THEN 'C'"
-                + " ELSE ifnull(nullif(T1.item_warn,''),'0') END || '''')>0 ORDER BY T1.item_lastdate DESC LIMIT @arg1 OFFSET (@arg2 - 1) * @arg1" } },
+                + " ELSE ifnull(nullif(T1.item_warn,''),'0') END || '''')>0 ORDER BY T1.item_lastdate DESC LIMIT @arg1 OFFSET (@arg2 - 1) * @arg1", CustBlogs } },
             // The customers whose name holds the text arg0 (FormCheckCust).
             { "aop_searchcust", new[] { "aop_item: SELECT item_id, item_name, item_own, item_firstdate FROM aop_item WHERE item_org=@org AND item_del='0'"
                 + " AND type1_type='B22' AND item_name LIKE '%' || @arg0 || '%' ORDER BY item_firstdate DESC" } },
@@ -124,9 +124,13 @@ namespace SoldevexServer
                 + " AND (ifnull(@search_text, '')='' OR item_name LIKE '%' || @search_text || '%') ORDER BY item_lastdate DESC LIMIT @rows" } },
         };
 
-        /// <summary>The live records, todos and deals of the customer @arg0, with the number of its open todos.</summary>
+        /// <summary>The live records, todos and deals of the customer @arg0, with the number of its open todos and whether each has files.</summary>
         const string CustNotes = "SELECT T1.*, (SELECT count(*) FROM aop_item W WHERE W.item_root=T1.item_root AND W.item_del='0' AND W.type1_type='B12'"
-            + " AND W.item_warn='1') AS item_warncount FROM aop_item T1 WHERE T1.item_org=@org AND T1.item_del='0' AND T1.item_root=@arg0 AND T1.type1_type IN ('B12','C12')";
+            + " AND W.item_warn='1') AS item_warncount, CASE WHEN EXISTS (SELECT 1 FROM aop_res WHERE res_item=T1.item_id) THEN '1' ELSE '0' END"
+            + " AS item_attachment FROM aop_item T1 WHERE T1.item_org=@org AND T1.item_del='0' AND T1.item_root=@arg0 AND T1.type1_type IN ('B12','C12')";
+
+        /// <summary>The comments on the records of the customer @arg0 (each record card shows its own).</summary>
+        const string CustBlogs = "aop_itemblog: SELECT * FROM aop_itemblog WHERE itemblog_item IN (SELECT item_id FROM aop_item WHERE item_root=@arg0)";
 
         /// <summary>The folder @arg0 and every folder below it (by item_parent).</summary>
         const string Below = "WITH RECURSIVE below(id) AS (SELECT @arg0 UNION SELECT F.item_id FROM aop_item F JOIN below ON F.item_parent=below.id) SELECT id FROM below";
@@ -140,6 +144,11 @@ namespace SoldevexServer
             { "itemblog_ins", "INSERT INTO aop_itemblog VALUES (@org, @newid, @arg0, @arg1, @uname, @now, @arg2);"
                 + "UPDATE aop_item SET item_blogcount=ifnull(item_blogcount,0)+1 WHERE item_id=@arg0" },
             { "ItemUndo", "UPDATE aop_item SET item_del='0' WHERE " + Binned },
+            // A customer's quick follow-up record (MyTableUserControl.bBlog_Click): the new B12 item arg0 of the note type arg2 rooted at
+            // the customer arg1, body arg3, warn arg4 and warn date arg5. It is an aop_item row like every record ItemCust reads.
+            { "itemnote_ins", "INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_body, item_root, item_warn, item_warndate,"
+                + " item_own, item_firstuser, item_firstdate, item_lastuser, item_lastdate) VALUES (@arg0, @org, @arg2, 'B12', '', @arg3, @arg1, @arg4,"
+                + " nullif(@arg5, ''), @uid, @uname, @now, @uname, @now)" },
             // One column of an item (arg1, of those the client sets this way) to arg2.
             { "ItemColumnUpdate", "UPDATE aop_item SET " + string.Join(", ", new[] { "item_warn", "item_warndate", "item_warnenddate", "item_root", "item_flowto" }
                 .Select(c => c + "=CASE @arg1 WHEN '" + c + "' THEN @arg2 ELSE " + c + " END")) + ", item_lastuser=@uname, item_lastdate=@now WHERE item_id=@arg0 AND item_org=@org" },
