@@ -11,6 +11,8 @@ using Soldevex.Win;
 using Xunit;
 using SrvStore = server::SoldevexServer.Store;
 
+using static Soldevex.Tests.Stand;
+
 namespace Soldevex.Tests
 {
     /// <summary>
@@ -25,9 +27,7 @@ namespace Soldevex.Tests
 
         public ApprovalTests()
         {
-            Environment.SetEnvironmentVariable("MONO_BROWSER_ENGINE", "webkit");
-            string index = Path.Combine(Application.StartupPath, "index.txt");
-            if (!File.Exists(index)) File.Copy(Path.Combine(Path.GetDirectoryName(typeof(ApprovalTests).Assembly.Location), "index.txt"), index);
+            UseHtmlEngine();
             host.Show();
         }
 
@@ -39,23 +39,6 @@ namespace Soldevex.Tests
         }
 
         const BindingFlags All = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        static void Call(object o, string method, params object[] args)
-        {
-            o.GetType().GetMethod(method, All).Invoke(o, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
-        }
-
-        static T F<T>(object o, string name)
-        {
-            Type t = o.GetType();
-            while (t.GetField(name, All) == null) t = t.BaseType;
-            return (T)t.GetField(name, All).GetValue(o);
-        }
-
-        static DataTable Q(string sql, params object[] p)
-        {
-            return server::SoldevexServer.Server.Store.Query(sql, SrvStore.P(p));
-        }
 
         /// <summary>Whether a push notice about the item has reached the user (the stand-in keeps it in the user's notice group).</summary>
         static bool Pushed(string to, object item)

@@ -1,6 +1,7 @@
 extern alias server;
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -66,6 +67,36 @@ namespace Soldevex.Tests
             DateTime end = DateTime.Now.AddMilliseconds(ms);
             while (!cond() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
             return cond();
+        }
+
+        const BindingFlags All = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        /// <summary>A handler as its event calls it (sender null, EventArgs.Empty), or with the given arguments.</summary>
+        public static void Call(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethod(method, All).Invoke(o, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
+        }
+
+        /// <summary>A field of o, declared on its class or a base class.</summary>
+        public static T F<T>(object o, string name)
+        {
+            Type t = o.GetType();
+            while (t.GetField(name, All) == null) t = t.BaseType;
+            return (T)t.GetField(name, All).GetValue(o);
+        }
+
+        /// <summary>A query on the stand-in's store.</summary>
+        public static DataTable Q(string sql, params object[] p)
+        {
+            return server::SoldevexServer.Server.Store.Query(sql, server::SoldevexServer.Store.P(p));
+        }
+
+        /// <summary>The HTML engine stand-in, and the page shell HtmlEditor reads from Application.StartupPath (here the runner's folder).</summary>
+        public static void UseHtmlEngine()
+        {
+            Environment.SetEnvironmentVariable("MONO_BROWSER_ENGINE", "webkit");
+            string index = Path.Combine(Application.StartupPath, "index.txt");
+            if (!File.Exists(index)) File.Copy(Path.Combine(Path.GetDirectoryName(typeof(Stand).Assembly.Location), "index.txt"), index);
         }
 
         public void Dispose()

@@ -13,6 +13,8 @@ using Soldevex.Win;
 using Xunit;
 using SrvStore = server::SoldevexServer.Store;
 
+using static Soldevex.Tests.Stand;
+
 namespace Soldevex.Tests
 {
     /// <summary>
@@ -37,11 +39,6 @@ namespace Soldevex.Tests
         static object Call(object o, string method, params object[] args)
         {
             return o.GetType().GetMethod(method, All).Invoke(o, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
-        }
-
-        static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, All).GetValue(o);
         }
 
         /// <summary>Runs act on the window of type T once it is open (a modal one runs its own message loop).</summary>

@@ -13,6 +13,8 @@ using Soldevex.Win;
 using Xunit;
 using SrvStore = server::SoldevexServer.Store;
 
+using static Soldevex.Tests.Stand;
+
 namespace Soldevex.Tests
 {
     /// <summary>
@@ -28,10 +30,7 @@ namespace Soldevex.Tests
 
         public NoteTests()
         {
-            // The engine stand-in, and the page shell HtmlEditor reads from Application.StartupPath (here the runner's folder).
-            Environment.SetEnvironmentVariable("MONO_BROWSER_ENGINE", "webkit");
-            string index = Path.Combine(Application.StartupPath, "index.txt");
-            if (!File.Exists(index)) File.Copy(Path.Combine(Path.GetDirectoryName(typeof(NoteTests).Assembly.Location), "index.txt"), index);
+            UseHtmlEngine();
             stand.LogIn();
             host.Show();
         }
@@ -44,24 +43,6 @@ namespace Soldevex.Tests
         }
 
         const BindingFlags All = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        /// <summary>A handler as its event calls it (sender null, EventArgs.Empty), or with the given arguments.</summary>
-        static void Call(object o, string method, params object[] args)
-        {
-            o.GetType().GetMethod(method, All).Invoke(o, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
-        }
-
-        static T F<T>(object o, string name)
-        {
-            Type t = o.GetType();
-            while (t.GetField(name, All) == null) t = t.BaseType;
-            return (T)t.GetField(name, All).GetValue(o);
-        }
-
-        static DataTable Q(string sql, params object[] p)
-        {
-            return server::SoldevexServer.Server.Store.Query(sql, SrvStore.P(p));
-        }
 
         static MyHtmlEditor Editor(object o)
         {

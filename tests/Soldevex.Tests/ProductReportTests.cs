@@ -13,6 +13,8 @@ using Xunit;
 using Timer = System.Windows.Forms.Timer;
 using SrvStore = server::SoldevexServer.Store;
 
+using static Soldevex.Tests.Stand;
+
 namespace Soldevex.Tests
 {
     /// <summary>Products (Model7: PageProduct, FormProduct, FormType), attendance (Model8: PageAttendance) and reports (Model9: PageReportView).</summary>
@@ -39,11 +41,6 @@ namespace Soldevex.Tests
         static object Call(object o, string method, params object[] args)
         {
             return o.GetType().GetMethod(method, All).Invoke(o, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
-        }
-
-        static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, All).GetValue(o);
         }
 
         /// <summary>Acts on the first visible T (a modal one runs its own message loop, in which this timer ticks).</summary>
