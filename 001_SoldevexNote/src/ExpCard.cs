@@ -116,7 +116,19 @@ namespace Soldevex.Note
         {
             // A read-write open with no share restriction fails while another process holds the
             // file. Any failure, including access denied, counts as in use.
-            IntPtr vHandle = _lopen(fileFullName, OF_READWRITE | OF_SHARE_DENY_NONE);
+            IntPtr vHandle;
+            try
+            {
+                vHandle = _lopen(fileFullName, OF_READWRITE | OF_SHARE_DENY_NONE);
+            }
+            catch (EntryPointNotFoundException) // no kernel32 (Mono): the file system keeps no such lock
+            {
+                return false;
+            }
+            catch (DllNotFoundException)
+            {
+                return false;
+            }
             if (vHandle == HFILE_ERROR)
             {
                 return true;

@@ -399,7 +399,7 @@ namespace Soldevex.Note
             }
 
             //以下是打开进度条导入
-            dgvBus.Columns["column1"].Visible = true;
+            dgvBus.Columns["Column1"].Visible = true;
             // The same id goes to the wait bar and to the import call.
             string traceID = WinSrv.NewGuid;
             // Checked means customers with an existing name are skipped; unchecked means they are

@@ -122,6 +122,18 @@ namespace Soldevex.Note
         /// </summary>
         private void StartModel(string strModelID, string strModelName)
         {
+            // 生意 and 回款 open no page in the pop-out (it stayed blank): they are tabs of the workbench window, as from the
+            // workbench, 回款 for the business edition only
+            if (strModelID == "C1" || strModelID == "C2")
+            {
+                if (strModelID == "C2" && WinSrv.SessionOrgType != "5")
+                {
+                    MessageBox.Show("仅VIP用户使用！", "系统提示");
+                    return;
+                }
+                FormWorkbenchPlat.Instance().OpenForm(strModelName, strModelName, null, strModelID == "C1" ? (MyControl)new PageBusiness() : new PageCollectionPlanList());
+                return;
+            }
             if (pop == null)
             {
                 pop = new ModelAlertStartPage();

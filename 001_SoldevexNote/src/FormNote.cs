@@ -524,6 +524,7 @@ namespace Soldevex.Note
                 drp.Columns.Add("item_warn");
                 drp.Columns.Add("item_warndate");
                 drp.Columns.Add("Item_attachment");
+                drp.Columns.Add("item_Gpsname");
                 dw = drp.NewRow();
                 dw["item_id"] = this.AppID;
                 dw["item_name"] = strTitle;

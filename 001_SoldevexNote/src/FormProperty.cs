@@ -382,6 +382,9 @@ namespace Soldevex.Note
                 }
             }
 
+            // The embedded permission page submits whether the save below succeeds or fails. It runs first: under Mono, Close()
+            // hides the modal form at once, and the hidden page's PerformClick would then do nothing.
+            this.formp3.bOk.PerformClick();
             try
             {
                 Cursor = Cursors.WaitCursor;
@@ -405,9 +408,6 @@ namespace Soldevex.Note
 
                 MessageBoxShow(ex.Message, ex.ToString());
             }
-            // This runs after the try/catch, so the embedded permission page submits whether this
-            // save succeeded, failed or returned early on a validation check.
-            this.formp3.bOk.PerformClick();
         }
 
         private void myTab3_Click(object sender, EventArgs e)

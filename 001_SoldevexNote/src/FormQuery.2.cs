@@ -550,19 +550,21 @@ namespace Soldevex.Note
                     }
                     else if (col.Key == "item_user")
                     {
-                        DataRow[] dr1 = this.dsComp.Tables[0].Select("typetag_id='" + SqlEscape(col.Value) + "'");
+                        // The member is picked from the member tree (mlbUser_MouseDown), so it is looked up there.
+                        if (dsUser.Tables.Count == 0) { dsUser = WinSrv.ItemDataGet("aov_itemuser"); }
+                        DataRow[] dr1 = this.dsUser.Tables[0].Select("itemuser_id='" + SqlEscape(col.Value) + "'");
                         if (dr1.Length > 0)
                         {
                             // Takes the chosen node and every node whose path starts with its
                             // path. searchUser becomes "name;'id1','id2'", ready for an IN list.
-                            DataRow[] selectdr1 = this.dsComp.Tables[0].Select("typetag_path like'" + SqlEscape(dr1[0]["typetag_path"].ToString()) + "%'");
+                            DataRow[] selectdr1 = this.dsUser.Tables[0].Select("itemuser_path like'" + SqlEscape(dr1[0]["itemuser_path"].ToString()) + "%'");
                             string userrid = "";
                             for (int i = 0; i < selectdr1.Length; i++)
                             {
-                                userrid += (userrid == "" ? "" : ",") + "'" + SqlEscape(selectdr1[i]["typetag_id"].ToString()) + "'";
+                                userrid += (userrid == "" ? "" : ",") + "'" + SqlEscape(selectdr1[i]["itemuser_id"].ToString()) + "'";
                             }
 
-                            this.searchUser = dr1[0]["typetag_name"].ToString() + ";" + userrid;
+                            this.searchUser = dr1[0]["itemuser_name"].ToString() + ";" + userrid;
                         }
                     }
                    

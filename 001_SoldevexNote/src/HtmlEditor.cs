@@ -390,7 +390,7 @@ namespace Soldevex.Note {
 						String strLocFileDir = WinSrv.AppCachePath + FileId;
 						Directory.CreateDirectory(strLocFileDir);
 						String[] strspfname = fileObj.Name.Split('.');
-						strLocFileDir += "\\" + guID + "." + strspfname[strspfname.Length-1];
+						strLocFileDir += Path.DirectorySeparatorChar + guID + "." + strspfname[strspfname.Length-1];
 						try {
 							System.IO.File.Copy(filePath, strLocFileDir);
 						} catch (Exception ef) {
@@ -648,7 +648,7 @@ namespace Soldevex.Note {
 					String strCachemd5 = "";
 					String strRowmd5 = "";
 					String strSrvmd5Name = (strSrvPath.Substring(0, strSrvPath.LastIndexOf('/') + 1) + mainFile + ".txt");
-					String strLocmd5Path = (strLocFilePath.Substring(0, strLocFilePath.LastIndexOf('\\') + 1) + mainFile + ".txt");
+					String strLocmd5Path = (strLocFilePath.Substring(0, strLocFilePath.LastIndexOf(Path.DirectorySeparatorChar) + 1) + mainFile + ".txt");
 
 					WinSrv.AppFileTable.Rows.Find(mainFile);
 					try {

@@ -108,6 +108,9 @@ namespace Soldevex.Note
                 _Mts = value;
                 ToolStripItem[] items = new ToolStripItem[menuHtml.Items.Count];
                 menuHtml.Items.CopyTo(items, 0);
+                // .NET moves an item added to another strip; Mono leaves it in the hidden strip too, whose layout
+                // keeps it its parent (never drawn, never clicked): taken out first.
+                menuHtml.Items.Clear();
                 _Mts.Items.AddRange(items);
                 myPanel2.Visible = false;
             }

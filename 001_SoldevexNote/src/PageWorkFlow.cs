@@ -19,11 +19,14 @@ namespace Soldevex.Note
         public bool bol_isNeekCheck;
         private DataTable _dtSource;
         private PageWorkFlowChildItem _PageItem;
+        /// <summary>The steps of the approval shown (above it).</summary>
+        private readonly MyWorkFlowStatu flowStatu = new MyWorkFlowStatu { Dock = DockStyle.Top, Visible = false };
 
         public PageWorkFlow()
         {
             InitializeComponent();
             dgvItem.AutoGenerateColumns = false;
+            pBodyItem.Controls.Add(flowStatu);
         }
 
         private void PageWorkFlow_Load(object sender, EventArgs e)
@@ -118,12 +121,17 @@ namespace Soldevex.Note
                 _PageItem.Dock = DockStyle.Fill;
                 _PageItem.Submited += new EventHandler(item_Submited);
                 pBodyItem.Controls.Add(_PageItem);
+                _PageItem.BringToFront();
             }
             else
             {
                 _PageItem.SaveWork();
                 _PageItem.RebuildPage(itemID);
             }
+            DataSet item = _PageItem.AppDataSet;
+            flowStatu.Visible = item != null && item.Tables[0].Rows.Count > 0;
+            if (flowStatu.Visible)
+                flowStatu.Show(item, WinSrv.ItemFlowGet(item.Tables[0].Rows[0]["item_type"].ToString()));
         }
 
         private void lnkMore_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -179,6 +179,9 @@ namespace Soldevex.Note
                     if (itemflowTo.Contains(itemUserIDTo))
                     {
                         myPanelApproval.Visible = true;
+                        // The approvers' label (flowLayoutPanelAppr, stretched left to right) lies above the buttons in
+                        // the designer's order, covering their text and taking their clicks.
+                        myPanelApproval.BringToFront();
                     }
                     else
                     {

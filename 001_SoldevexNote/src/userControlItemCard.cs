@@ -244,7 +244,7 @@ namespace Soldevex.Note
                     string localpath_md5 = string.Empty;
                     string weblocalpath_md5 = string.Empty;
                     string md5url = webpath.Substring(0, webpath.LastIndexOf('/') + 1) + db_name + ".txt";
-                    string localmd5 = localpath.Substring(0, localpath.LastIndexOf('\\') + 1) + db_name + ".txt";
+                    string localmd5 = localpath.Substring(0, localpath.LastIndexOf(Path.DirectorySeparatorChar) + 1) + db_name + ".txt";
 
                     WinSrv.AppFileTable.Rows.Find(db_name);
                     try {

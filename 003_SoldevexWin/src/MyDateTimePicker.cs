@@ -158,6 +158,8 @@ namespace Soldevex.Win {
         }
 
         private void bind_Format(object sender, ConvertEventArgs e) {
+            // A row without a date (DBNull) keeps the picker's own value; Mono's binding throws on the cast.
+            if (e.Value == DBNull.Value) e.Value = Value;
         }
 
         public void UnBindData() {

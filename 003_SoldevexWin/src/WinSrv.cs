@@ -59,8 +59,9 @@ namespace Soldevex.Win
             
             // The path includes SessionUserID, so a call before login gives Data\\Cache\ with an
             // empty user segment.
-            string path = BaseDirectory + @"Data\" + SessionUserID + @"\Cache\"
-                + (string.IsNullOrEmpty(addDirectory) ? "" : addDirectory + @"\");
+            // Under Mono, MONO_IOMAP maps the backslashes for opening a file but not for a new directory, FileInfo or GDI+: made with '/'.
+            string path = (BaseDirectory + @"Data\" + SessionUserID + @"\Cache\"
+                + (string.IsNullOrEmpty(addDirectory) ? "" : addDirectory + @"\")).Replace('\\', Path.DirectorySeparatorChar);
             if (!Directory.Exists(path))
             {
                 //若同名文件存在，则删除。否则无法新建文件夹。
@@ -68,8 +69,7 @@ namespace Soldevex.Win
                 {
                     File.Delete(path.Substring(0, path.Length - 1));
                 }
-                // Under Mono, MONO_IOMAP maps the backslashes in a file's path but not in a new directory's: made with '/'.
-                Directory.CreateDirectory(path.Replace('\\', Path.DirectorySeparatorChar));
+                Directory.CreateDirectory(path);
             }
             return path;
 
@@ -81,7 +81,8 @@ namespace Soldevex.Win
         {
             get
             {
-                string path = BaseDirectory + @"Data\" + SessionUserID + @"\Cache\";
+                // As in CachePathGet.
+                string path = (BaseDirectory + @"Data\" + SessionUserID + @"\Cache\").Replace('\\', Path.DirectorySeparatorChar);
                 if (!Directory.Exists(path))
                 {
                     Directory.CreateDirectory(path);

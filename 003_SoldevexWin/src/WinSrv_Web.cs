@@ -2155,7 +2155,10 @@ namespace Soldevex.Win
                 if (fileSta == "1" && filePos == 0)
                 {
                     //开始上传前先判断文件名与文件大小，若有，不再上传
-                    DataRow[] rows = AppFileTable.Select("file_updown LIKE '1%' AND file_sta='2' "
+                    // Read under the lock the writers take: two uploads start together (a file and its icon), and a Select
+                    // beside another thread's write gave a null row, so the upload was skipped for good.
+                    DataRow[] rows;
+                    lock (AppFileTable) rows = AppFileTable.Select("file_updown LIKE '1%' AND file_sta='2' "
                         + "AND file_id<>'" + fileID + "' AND file_name = '" + fileName.Replace("'", "''") + "' AND file_size= " + fileSize);
                     if (rows.Length > 0) return;
                     string fileItem = r["file_source"].ToString();
@@ -2276,7 +2279,9 @@ namespace Soldevex.Win
                         string fileName = r["file_name"].ToString();
                         try
                         {
-                            File.Copy(filePath, CachePathGet(fileID) + fileName, true);
+                            // Mono's File.Copy empties a file copied onto itself (Windows refuses it): an editor's picture is already there.
+                            if (Path.GetFullPath(filePath) != Path.GetFullPath(CachePathGet(fileID) + fileName))
+                                File.Copy(filePath, CachePathGet(fileID) + fileName, true);
                         }
                         catch
                         {

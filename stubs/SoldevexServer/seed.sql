@@ -33,6 +33,8 @@ INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_
   ('f-B61', '1000', 'type-B61', 'B61', '全部项目', '', 'f-B61', 1, '1', '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00'),
   ('f-C11', '1000', 'type-C11', 'C11', '全部生意', '', 'f-C11', 1, '1', '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00');
 UPDATE aop_item SET item_god = item_id WHERE type1_type IN ('B31', 'B32');
+-- The root folders as the client makes folders (PageCust, NewPageUser): protection rule off, 15 days (FormProperty binds both).
+UPDATE aop_item SET item_rule='0', item_span=15 WHERE item_id IN ('f-B11', 'f-B21', 'f-B61', 'f-C11');
 -- The organisation's own item (item_id = org id, no parent): FormUser and the members page read its item_type for the
 -- members' own fields.
 INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_no, item_sys, item_own,
@@ -113,18 +115,22 @@ INSERT INTO aop_typetag VALUES
   ('1000', 'tag-B6', 'B6', '1', '项目标签', '项目标签', '', '', 10, '管理员', '2020-01-01 00:00:00');
 
 -- Approvals (Model4): the folders of the approvals (B51; FormWorkNote files a saved one under 未提交 item_no 1 and a submitted
--- one under 审批中 item_no 3), and one approval type offered for new approvals (type1_sta '0') with one step to the administrator.
+-- one under 审批中 item_no 3), and the approval types offered for new approvals (type1_sta '0'): 请假 with one step to the
+-- administrator, 采购 with two, the second's approvers chosen by the first step's approver (typeflow_asso '1', no typeflow_to).
 INSERT INTO aop_type1 (type1_org, type1_id, type1_type, type1_name, type1_default, type1_sys, type1_mode, type1_flow, type1_doc, type1_no) VALUES
   ('1000', 'type-B51', 'B51', '审批目录', '', '1', '1', '0', '', 1),
-  ('1000', 'type-B52-1', 'B52', '请假', '', '0', '1', '1', '', 2);
-UPDATE aop_type1 SET type1_sta='0' WHERE type1_id='type-B52-1';
+  ('1000', 'type-B52-1', 'B52', '请假', '', '0', '1', '1', '', 2),
+  ('1000', 'type-B52-2', 'B52', '采购', '', '0', '1', '1', '', 3);
+UPDATE aop_type1 SET type1_sta='0' WHERE type1_id IN ('type-B52-1', 'type-B52-2');
 INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_no, item_sys, item_own,
   item_firstuser, item_firstdate, item_lastuser, item_lastdate) VALUES
   ('f-B51-1', '1000', 'type-B51', 'B51', '未提交', '', 'f-B51-1', 1, '1', '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00'),
   ('f-B51-3', '1000', 'type-B51', 'B51', '审批中', '', 'f-B51-3', 3, '1', '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00');
 INSERT INTO aop_typeflow (typeflow_org, typeflow_id, typeflow_type, typeflow_step, typeflow_name, typeflow_to, typeflow_cc, typeflow_asso, typeflow_edit, typeflow_kind) VALUES
-  ('1000', 'flow-B52-1-1', 'type-B52-1', 1, '主管审批', '10000000;', '', '0', '0', '1');
-INSERT INTO aop_itemto VALUES ('flow-B52-1-1', '10000000', '管理员');
+  ('1000', 'flow-B52-1-1', 'type-B52-1', 1, '主管审批', '10000000;', '', '0', '0', '1'),
+  ('1000', 'flow-B52-2-1', 'type-B52-2', 1, '主管审批', '10000000;', '', '0', '0', '1'),
+  ('1000', 'flow-B52-2-2', 'type-B52-2', 2, '财务审批', '', '', '1', '0', '1');
+INSERT INTO aop_itemto VALUES ('flow-B52-1-1', '10000000', '管理员'), ('flow-B52-2-1', '10000000', '管理员');
 
 -- Notices (Model10): the notice type (B12, type1_default '5'), which FormNotice and PageNotice find in the type cache, with its
 -- own folder under the notes (type1_dir; FormNotice files new notices there, FormListGroup leaves it out of the notes' folders).

@@ -71,10 +71,22 @@ namespace Soldevex.Tests
             return page;
         }
 
-        /// <summary>The approver (the administrator) opens the approvals page to approve and the approval in it.</summary>
-        PageWorkFlowChildItem Review(object id)
+        /// <summary>The user submits a new approval of the type ("id|name") in FormWorkNote; its id.</summary>
+        object Submit(string type)
         {
-            stand.LogIn("admin", "admin123");
+            stand.LogIn("user", "user123");
+            FormWorkNote form = new FormWorkNote("", "", type);
+            OnShown<FormFlowWorkSubmit>(f => true, f => Call(f, "btnSubmit_Click"));
+            form.Show();
+            Assert.True(Stand.Until(() => F<Control>(form, "menuStrip").Enabled && F<string>(form, "type1_flow") != ""));
+            Call(form, "toolbtn_Submit_Click");
+            return Q("SELECT item_id FROM aop_item WHERE type1_type='B52'").Rows[0][0];
+        }
+
+        /// <summary>The approver (the administrator unless named) opens the approvals page to approve and the approval in it.</summary>
+        PageWorkFlowChildItem Review(object id, string user = "admin", string pwd = "admin123")
+        {
+            stand.LogIn(user, pwd);
             WorkFlowStepClass.AllWorkFlowInfo = null;
             PageWorkFlow page = Page(true);
             Assert.True(Stand.Until(() => F<DataGridView>(page, "dgvItem").Rows.Count == 1), string.Join("\n", stand.Messages));
@@ -91,7 +103,7 @@ namespace Soldevex.Tests
             PageWorkFlow page = Page(false);
             Call(page, "btnNew_Click");
             ContextMenuStrip types = F<ContextMenuStrip>(page, "cmsType");
-            Assert.Equal(new[] { "请假" }, types.Items.Cast<ToolStripItem>().Select(i => i.Text));
+            Assert.Equal(new[] { "请假", "采购" }, types.Items.Cast<ToolStripItem>().Select(i => i.Text));
             OnShown<FormWorkNote>(f => F<Control>(f, "menuStrip").Enabled && F<string>(f, "type1_flow") != "", f => Call(f, "toolbtn_Submit_Click"));
             OnShown<FormFlowWorkSubmit>(f => true, f => Call(f, "btnSubmit_Click"));
             Call(page, "cmsType_ItemClicked", types, new ToolStripItemClickedEventArgs(types.Items[0]));
@@ -102,6 +114,8 @@ namespace Soldevex.Tests
             Assert.True(Stand.Until(() => F<DataGridView>(page, "dgvItem").Rows.Count == 1), string.Join("\n", stand.Messages));
 
             PageWorkFlowChildItem child = Review(item["item_id"]);
+            Control agree = F<Control>(child, "btnAgree"), bar = agree.Parent.Parent;      // no label lies over the buttons
+            Assert.Same(agree.Parent, bar.GetChildAtPoint(bar.PointToClient(agree.PointToScreen(new Point(agree.Width / 2, agree.Height / 2)))));
             OnShown<FormAgreeOrReject>(f => true, f => Call(f, "btnSubmit_Click"));
             Call(child, "btnAgree_Click");
             Assert.True(Stand.Until(() => Q("SELECT item_flowsta FROM aop_item WHERE item_id=@id", "id", item["item_id"]).Rows[0][0].ToString() == "3"), string.Join("\n", stand.Messages));
@@ -113,13 +127,7 @@ namespace Soldevex.Tests
         [Fact]
         public void ARejectedApprovalGoesBackToItsSubmitter()
         {
-            stand.LogIn("user", "user123");
-            FormWorkNote form = new FormWorkNote("", "", "type-B52-1|请假");
-            OnShown<FormFlowWorkSubmit>(f => true, f => Call(f, "btnSubmit_Click"));
-            form.Show();
-            Assert.True(Stand.Until(() => F<Control>(form, "menuStrip").Enabled && F<string>(form, "type1_flow") != ""));
-            Call(form, "toolbtn_Submit_Click");
-            object item = Q("SELECT item_id FROM aop_item WHERE type1_type='B52'").Rows[0][0];
+            object item = Submit("type-B52-1|请假");
             PageWorkFlowChildItem child = Review(item);
             OnShown<FormAgreeOrReject>(f => true, f => { Call(f, "btnSubmit_Click"); F<Control>(f, "tbOpinion").Text = "材料不全"; Call(f, "btnSubmit_Click"); });
             Call(child, "btnReject_Click");
@@ -127,6 +135,53 @@ namespace Soldevex.Tests
             Assert.Equal(new object[] { "4", "0", "f-B51-1" }, new[] { row["item_flowsta"], row["item_flowstep"].ToString(), row["item_parent"] });
             Assert.Equal("材料不全", Q("SELECT itemblog_name FROM aop_itemblog WHERE itemblog_item=@id", "id", item).Rows[0][0]);
             Assert.True(Pushed("10000001", item));
+        }
+
+        /// <summary>
+        /// A two-step approval: the administrator opens it from the push notice (FormMessageNotice → FormWorkApprovalNote) and
+        /// must choose step 2's approver (the flow names none; FormListGod) to agree; it moves to step 2 with the chosen user,
+        /// whose agree at the last step ends it.
+        /// </summary>
+        [Fact]
+        public void ATwoStepApprovalMovesFromItsNoticeToTheChosenApproverAndEndsAtTheLastStep()
+        {
+            object item = Submit("type-B52-2|采购");
+            stand.LogIn("admin", "admin123");
+            WorkFlowStepClass.AllWorkFlowInfo = null;
+            WinSrv.BaseDirectory = stand.Dir + @"\";                     // the local message store, as the program opens it at its start
+            typeof(FormMessageNotice).Assembly.GetType("Soldevex.Note.Program").GetMethod("InitDatabase", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            DataRow notice = Q("SELECT * FROM aog_message WHERE message_to='10000000' AND notice_id=@id", "id", item).Rows[0];
+            typeof(FormMessageNotice).GetMethod("OpenDetail", All, null, Type.EmptyTypes, null).Invoke(new FormMessageNotice(notice), null);
+            FormWorkApprovalNote form = Application.OpenForms.OfType<FormWorkApprovalNote>().Single();
+            Assert.True(Stand.Until(() => F<ToolStripItem>(form, "toolstrip_Agreen").Enabled && WorkFlowStepClass.AllWorkFlowInfo != null, 10000), string.Join("\n", stand.Messages));
+            Assert.Equal("管理员", F<Control>(form, "flowLayoutPanelAppr").Text.Trim());
+            OnShown<FormAgreeOrReject>(f => F<Control>(f, "btnSubmit").Enabled, f =>
+            {
+                Call(f, "btnSubmit_Click");
+                Assert.Contains("下一步审核人不能为空.", stand.Messages);
+                OnShown<FormListGod>(g => true, g =>
+                {
+                    var nodes = new System.Collections.Generic.Stack<TreeNode>(F<TreeView>(g, "tvUser").Nodes.Cast<TreeNode>());
+                    while (nodes.Count > 0) { TreeNode n = nodes.Pop(); n.Checked = (n as MyTreeNode).NodeID == "10000001"; foreach (TreeNode c in n.Nodes) nodes.Push(c); }
+                    Call(g, "bOk_Click");
+                    Call(f, "btnSubmit_Click");
+                });
+                Call(f, "menuOwnAdd_Click");
+            });
+            Call(form, "toolStripButton1_Click");
+            DataRow row = Q("SELECT * FROM aop_item WHERE item_id=@id", "id", item).Rows[0];
+            Assert.Equal(new object[] { "2", "2", "10000001;" }, new[] { row["item_flowsta"], row["item_flowstep"].ToString(), row["item_flowto"] });
+            Assert.True(Pushed("10000001", item));
+
+            PageWorkFlowChildItem child = Review(item, "user", "user123");
+            MyWorkFlowStatu steps = F<MyWorkFlowStatu>(host.Controls[0], "flowStatu");       // the steps above it: the submitter, then each step
+            MyLabel[] labels = F<Control>(steps, "pnlRight").Controls.OfType<MyLabel>().ToArray();
+            Assert.Equal(new[] { "普通用户", "主管审批", "财务审批" }, labels.Select(l => l.Text));
+            Call(steps, "ShowTips", labels[2], EventArgs.Empty);                                 // the current step's people
+            Assert.Equal("普通用户", F<Control>(Application.OpenForms.OfType<FormShowUser>().Single(), "flpUser").Controls[0].Text);
+            OnShown<FormAgreeOrReject>(f => true, f => Call(f, "btnSubmit_Click"));
+            Call(child, "btnAgree_Click");
+            Assert.True(Stand.Until(() => Q("SELECT item_flowsta FROM aop_item WHERE item_id=@id", "id", item).Rows[0][0].ToString() == "3"), string.Join("\n", stand.Messages));
         }
 
         /// <summary>

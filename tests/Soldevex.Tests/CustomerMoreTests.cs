@@ -1,6 +1,8 @@
 extern alias server;
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -13,11 +15,12 @@ using SrvStore = server::SoldevexServer.Store;
 
 namespace Soldevex.Tests
 {
-    /// <summary>More customer jobs: the recycle bin (FormDestroy "B2"), follow-ups.</summary>
+    /// <summary>More customer jobs: the recycle bin (FormDestroy "B2"), follow-ups, the customer fields (FormSetType2).</summary>
     [Collection("WinSrv")]
     public class CustomerMoreTests : IDisposable
     {
         readonly Stand stand = new Stand();
+        PageCust page;
 
         public CustomerMoreTests()
         {
@@ -59,7 +62,7 @@ namespace Soldevex.Tests
         /// <summary>The customer's detail panel in the customer page, as a double-click on its row opens it.</summary>
         MyTableUserControl OpenCustomer(string id)
         {
-            PageCust page = new PageCust();
+            page = new PageCust();
             FormWorkbenchPlat.Instance().OpenForm("客户", "客户", null, page);
             Assert.True(Stand.Until(() => page.dgvData.DataSource != null), string.Join("\n", stand.Messages));
             int row = page.dgvData.Rows.Cast<DataGridViewRow>().First(r => r.Cells["item_id"].Value + "" == id).Index;
@@ -90,7 +93,10 @@ namespace Soldevex.Tests
             Assert.NotNull(notes.Controls["n10"]);
 
             LogInTests.Field<Control>(panel, "tbBlog").Text = "电话沟通";
-            LogInTests.Field<Control>(panel, "myTextBox1").Text = "下次跟进时间：2027-01-05";
+            Call(panel, "button1_Click", null, null);                            // the next follow-up date, picked in FormDate
+            FormDate date = Application.OpenForms.OfType<FormDate>().Single();
+            Call(date, "monthCalendar1_DateSelected", null, new DateRangeEventArgs(new DateTime(2027, 1, 5), new DateTime(2027, 1, 5)));
+            Assert.Equal("下次跟进时间：2027-01-05", LogInTests.Field<Control>(panel, "myTextBox1").Text);
             LogInTests.Click(panel, "bBlog_Click");
             DataTable rec = Query("SELECT item_id, item_type, item_body FROM aop_item WHERE item_root='c1' AND item_body<>'old'");
             Assert.Equal(new object[] { "type-B12-2", "电话沟通" }, new[] { rec.Rows[0][1], rec.Rows[0][2] });
@@ -99,6 +105,121 @@ namespace Soldevex.Tests
             Assert.Equal(new DateTime(2027, 1, 5, 8, 0, 0), Query("SELECT item_warndate FROM aop_item WHERE item_id='c1'").Rows[0][0]);
             Assert.Equal(0L, Query("SELECT count(*) FROM aop_itemnote").Rows[0][0]);
             Assert.True(stand.Messages.Count == 0, string.Join("\n", stand.Messages));
+        }
+
+        [Fact]
+        public void ADetailedRecordCommentsWithANoticeToTheRecordsOwnerAndTheCustomersTodoList()
+        {
+            Stand.UseHtmlEngine();
+            server::SoldevexServer.Server.Store.Exec("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_own,"
+                + " item_firstdate, item_lastdate) VALUES ('c1', '1000', 'type-B22', 'B22', '甲公司', 'f-B21', 'f-B21;c1', '10000000',"
+                + " datetime('now','localtime'), datetime('now','localtime'));"
+                + " INSERT INTO aop_itemowns (itemowns_org, itemowns_id, itemowns_item, itemowns_user, itemowns_no, itemowns_username)"
+                + " VALUES ('1000', 'c1-o', 'c1', '10000000', 1, '管理员');"
+                // the ordinary user's record and the administrator's todo on the customer
+                + " INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_body, item_root, item_own, item_warn, item_warndate, item_lastdate)"
+                + " VALUES ('r1', '1000', 'type-B12-2', 'B12', '', '上门拜访', 'c1', '10000001', '0', NULL, datetime('now','localtime', '-1 days')),"
+                + " ('t1', '1000', 'type-B12-2', 'B12', '回访', '', 'c1', '10000000', '1', datetime('now','localtime', '+1 days'), datetime('now','localtime'))", null);
+            MyTableUserControl panel = OpenCustomer("c1");
+            Control todos = LogInTests.Field<Control>(panel, "mypan_DotoList"), notes = LogInTests.Field<Control>(panel, "myPan_NoteDataList");
+            Assert.Equal("共1条提醒", LogInTests.Field<Control>(panel, "mylab_ShowDotoList").Text);
+            LogInTests.Field<CheckBox>(todos.Controls["t1"], "myCheckBox1").Checked = true;          // done
+            Assert.Equal("3", Query("SELECT item_warn FROM aop_item WHERE item_id='t1'").Rows[0][0]);
+
+            Control card = notes.Controls["r1"];                                    // 评论 on the user's record
+            LogInTests.Field<Control>(card, "tbBlog").Text = "请尽快报价";
+            LogInTests.Click(card, "bBlog_Click");
+            Assert.Contains(LogInTests.Field<Control>(card, "mypan_Bottom").Controls.OfType<PageCustBlog>(),
+                b => LogInTests.Field<Control>(b, "DbItemName").Text == "请尽快报价");
+            Assert.Equal("请尽快报价", Query("SELECT itemblog_name FROM aop_itemblog WHERE itemblog_item='r1'").Rows[0][0]);
+            Assert.True(Stand.Until(() => Query("SELECT * FROM aog_message WHERE message_to='10000001' AND notice_id='r1'").Rows.Count == 1));
+            Assert.Contains("管理员评论了您的客户跟进", Query("SELECT message_body FROM aog_message WHERE notice_id='r1'").Rows[0][0].ToString());
+
+            LogInTests.Field<Control>(panel, "tbBlog").Text = "约定下周签约";        // 详细编辑: the text goes on in FormNote, saved there
+            LogInTests.OnShown<FormNote>(f =>
+            {
+                Assert.True(Stand.Until(() => f.AppDataSet != null && f.AppDataSet.Tables[0].Rows.Count > 0
+                    && !LogInTests.Field<System.ComponentModel.BackgroundWorker>(f, "bgwLoad").IsBusy));
+                Call(f, "menuStripSave_Click", null, null);
+            });
+            Call(panel, "mylab_GJJL_Click", null, null);
+            DataRow rec = Query("SELECT * FROM aop_item WHERE item_root='c1' AND item_name='约定下周签约'").Rows[0];
+            Assert.Equal("type-B12-2", rec["item_type"]);
+            Assert.True(stand.Messages.Count == 0, string.Join("\n", stand.Messages));
+            Assert.Contains("约定下周签约", LogInTests.Field<Control>(notes.Controls[rec["item_id"].ToString()], "lbBody").Text);
+        }
+
+        /// <summary>The customer fields dialog as settings' 预览 opens it (FormSet.tpc_Submited04).</summary>
+        static FormSetType2 Fields()
+        {
+            FormSetType2 form = new FormSetType2(WinSrv.ItemTypeDefault("B22"), "B21");
+            form.Show();
+            return form;
+        }
+
+        /// <summary>A field picked in the dialog's detail preview (its row's click).</summary>
+        static void Pick(FormSetType2 form, string name)
+        {
+            Call(form, "SCC_OnWinClick", form.AppDataSet.Tables["aop_typecol"].Select("typecol_name='" + name + "'")[0]);
+        }
+
+        [Fact]
+        public void CustomerFieldsAddedRenamedHiddenAndMovedShowInTheGridAndThePanel()
+        {
+            FormSetType2 form = Fields();
+            LogInTests.Click(form, "mylab_Add_Click");                               // 新增
+            LogInTests.Field<Control>(form, "DbTypeColName").Text = "行业";
+            LogInTests.Click(form, "mylab_Save_Click");
+            Pick(form, "手机");                                                       // 编辑: renamed
+            LogInTests.Click(form, "mylab_Edit_Click");
+            LogInTests.Field<Control>(form, "DbTypeColName").Text = "移动电话";
+            LogInTests.Click(form, "mylab_Save_Click");
+            Pick(form, "邮箱");                                                       // 编辑: 停用
+            LogInTests.Click(form, "mylab_Edit_Click");
+            LogInTests.Field<Control>(form, "DbTypeColSta").Text = "停用";
+            LogInTests.Click(form, "mylab_Save_Click");
+            Pick(form, "行业");                                                       // the new field one down, below 电话
+            LogInTests.Click(form, "mypict_Down_Click");
+            LogInTests.Click(form, "btnSure_Click");                                 // 确定
+            Assert.True(stand.Messages.Count == 0, string.Join("\n", stand.Messages));
+            string col = Query("SELECT typecol_column FROM aop_typecol WHERE typecol_name='行业'").Rows[0][0].ToString();
+            server::SoldevexServer.Server.Store.Exec("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_own,"
+                + " item_firstdate, item_lastdate, " + col + ") VALUES ('c1', '1000', 'type-B22', 'B22', '甲公司', 'f-B21', 'f-B21;c1', '10000000', datetime('now','localtime'),"
+                + " datetime('now','localtime'), '钢铁')", null);
+
+            MyTableUserControl panel = OpenCustomer("c1");                           // the customer page afresh: its grid and panel
+            Assert.Equal("钢铁", page.dgvData.Rows[0].Cells[col].Value);
+            Assert.Equal("移动电话", page.dgvData.Columns["item_mobi"].HeaderText);
+            Assert.False(page.dgvData.Columns.Contains("item_mail"));
+            Control box = LogInTests.Field<Control>(panel, "panelProperty");
+            Func<Control, IEnumerable<Control>> all = null;
+            all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+            Assert.Equal(new[] { "电话：", "行业：", "移动电话：" }, all(box).Where(c => c is Label && c.Text.EndsWith("："))
+                .OrderBy(c => box.PointToClient(c.PointToScreen(Point.Empty)).Y).Select(c => c.Text));
+        }
+
+        [Fact]
+        public void TheFreeEditionKeepsSixCustomerFieldsThePaidOneMore()
+        {
+            for (int i = 4; i <= 7; i++)
+                server::SoldevexServer.Server.Store.Exec("INSERT INTO aop_typecol (typecol_org, typecol_id, typecol_type, typecol_name, typecol_column, typecol_no,"
+                    + " typecol_sta, typecol_sys, typecol_box, typecol_grid, typecol_dbtype) VALUES ('1000', 'col-x' || @i, 'type-B22', '字段' || @i, 'item_char' || @i,"
+                    + " 10 + @i, '1', '1', '1', '0', '1')", SrvStore.P("i", i));
+            FormSetType2 form = Fields();                                            // seven fields: the seventh is shown stopped
+            Assert.Empty(LogInTests.Field<Control>(form, "mypan_DetailedColumnBox").Controls.Find("col-x7", false));
+            Assert.NotEmpty(LogInTests.Field<Control>(form, "mypan_StopColumnBox").Controls.Find("col-x7", false));
+            LogInTests.Click(form, "mylab_Add_Click");
+            Assert.Equal("仅付费用户能创建超过6个【扩展字段】", stand.Messages.Single());
+            Assert.False(LogInTests.Field<Control>(form, "mylab_Save").Enabled);
+            form.Close();
+
+            server::SoldevexServer.Server.SetOrgType("1000", "5");
+            stand.LogIn();
+            form = Fields();
+            Assert.NotEmpty(LogInTests.Field<Control>(form, "mypan_DetailedColumnBox").Controls.Find("col-x7", false));
+            LogInTests.Click(form, "mylab_Add_Click");
+            Assert.True(LogInTests.Field<Control>(form, "mylab_Save").Enabled);
+            form.Close();
         }
 
         [Fact]

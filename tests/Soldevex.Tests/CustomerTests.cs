@@ -298,8 +298,8 @@ namespace Soldevex.Tests
             form.Close();
             FormWorkbenchPlat.Instance().Close();
 
-            // the ordinary user may open the customers of the book, not edit them
-            server::SoldevexServer.Server.Store.Exec("UPDATE aop_itemown SET itemown_edit='0', itemown_share='0' WHERE itemown_item='f-B21'", null);
+            // the ordinary user may open all the customers of the book, not edit them
+            server::SoldevexServer.Server.Store.Exec("UPDATE aop_itemown SET itemown_open='3', itemown_edit='0', itemown_share='0' WHERE itemown_item='f-B21'", null);
             stand.LogIn("user", "user123");
             Directory.CreateDirectory(stand.Dir + "/Data/" + WinSrv.SessionUserID);
             page = Open();
@@ -462,8 +462,8 @@ namespace Soldevex.Tests
         [Fact]
         public void TheRowMenuOffersAnOrdinaryUserOnlyWhatTheBooksRightsGive()
         {
-            // the user may share (5) but not move (4) or delete (6) in the book
-            server::SoldevexServer.Server.Store.Exec("UPDATE aop_itemown SET itemown_move='0', itemown_delete='0' WHERE itemown_item='f-B21'", null);
+            // the user may read all, share (5) but not move (4) or delete (6) in the book
+            server::SoldevexServer.Server.Store.Exec("UPDATE aop_itemown SET itemown_open='3', itemown_move='0', itemown_delete='0' WHERE itemown_item='f-B21'", null);
             Customer("c1", "甲公司", "f-B21");
             stand.LogIn("user", "user123");
             Directory.CreateDirectory(stand.Dir + "/Data/" + WinSrv.SessionUserID);
@@ -471,6 +471,101 @@ namespace Soldevex.Tests
             page.dgvData.Rows[0].Selected = true;
             Call(page, "cmsCust_Opening", null, new System.ComponentModel.CancelEventArgs());
             Assert.Equal(new[] { false, true, false }, new[] { "cmsCustMove", "cmsCustOwn", "cmsCustDel" }.Select(m => LogInTests.Field<ToolStripItem>(page, m).Enabled));
+        }
+
+        [Fact]
+        public void AnAdvancedSearchByMemberChangeDateAndANumberColumnNarrowsTheList()
+        {
+            server::SoldevexServer.Server.Store.Exec("INSERT INTO aop_typecol (typecol_org, typecol_id, typecol_type, typecol_name, typecol_column, typecol_no,"
+                + " typecol_sta, typecol_sys, typecol_box, typecol_grid, typecol_list, typecol_dbtype) VALUES ('1000', 'col-B22-7', 'type-B22', '员工数', 'item_int1', 7,"
+                + " '1', '1', '1', '1', '', '2')", null);
+            Customer("c1", "甲公司", "f-B21");
+            Customer("c2", "乙公司", "f-B21", ago: 60 * 24 * 3);          // changed 3 days ago
+            Customer("c3", "丙公司", "f-B21");
+            Customer("c4", "丁公司", "f-B21");
+            server::SoldevexServer.Server.Store.Exec("UPDATE aop_itemowns SET itemowns_user='10000001' WHERE itemowns_item<>'c3'", null);
+            server::SoldevexServer.Server.Store.Exec("UPDATE aop_item SET item_int1=CASE item_id WHEN 'c4' THEN 7 ELSE 50 END WHERE item_id LIKE 'c_'", null);
+            PageCust page = Open();
+            Call(page, "btnPlan_MouseUp", null, null);
+            FormQuery query = Shown<FormQuery>();
+            // the member (FormPerson on the member tree)
+            Call(query, "mlbUser_MouseDown", LogInTests.Field<Control>(query, "mlbUser"), null);
+            FormPerson person = Shown<FormPerson>();
+            TreeView members = LogInTests.Field<TreeView>(person, "tvItem");
+            members.ExpandAll();
+            TreeNode user = Node(members, "普通用户");
+            Call(person, "tvItem_NodeMouseClick", members, new TreeNodeMouseClickEventArgs(user, MouseButtons.Left, 1, user.Bounds.X + 2, user.Bounds.Y + 2));
+            // changed since yesterday (FormQueryDate)
+            Call(query, "mlbFsttime_MouseDown", LogInTests.Field<Control>(query, "mlbLsttime"), null);
+            FormQueryDate date = Shown<FormQueryDate>();
+            LogInTests.Field<DateTimePicker>(date, "dtpStart").Value = DateTime.Today.AddDays(-1);
+            LogInTests.Field<DateTimePicker>(date, "dtpEnd").Value = DateTime.Today;
+            LogInTests.Click(date, "btnOk_Click");
+            // the number column added (FormCol) and filled in
+            Call(query, "btnAdd_Click", null, EventArgs.Empty);
+            FormCol cols = Shown<FormCol>();
+            CheckedListBox list = LogInTests.Field<CheckedListBox>(cols, "clbCol");
+            list.SetItemChecked(list.Items.IndexOf("员工数"), true);
+            LogInTests.Click(cols, "btnOk_Click");
+            Func<Control, IEnumerable<Control>> all = null;
+            all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+            TextBox number = all(LogInTests.Field<Control>(query, "myPanel6")).OfType<TextBox>().Single(t => t.Tag + "" == "item_int1");
+            number.Text = "50";
+            Call(number, "OnLostFocus", EventArgs.Empty);
+            LogInTests.Click(query, "button1_Click");
+            Settle();
+            Assert.Equal(new[] { "c1" }, Ids(page));
+            Assert.Empty(stand.Messages);
+        }
+
+        [Fact]
+        public void ABooksPropertiesAndRightsAreSavedAndAnOrdinaryUserThenSeesOnlyWhatTheyGive()
+        {
+            server::SoldevexServer.Server.SetOrgType("1000", "5");       // setting rights (IsAdminAuthority) is the paid edition's
+            stand.LogIn();
+            server::SoldevexServer.Server.Store.Exec("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_no, item_sys,"
+                + " item_rule, item_span) VALUES ('f-B21-1', '1000', 'type-B21', 'B21', '华东客户', 'f-B21', 'f-B21;f-B21-1', 10, '0', '0', 15),"
+                + " ('f-B21-2', '1000', 'type-B21', 'B21', '华北客户', 'f-B21', 'f-B21;f-B21-2', 20, '0', '0', 15)", null);
+            Customer("c1", "甲公司", "f-B21-1");
+            Customer("c2", "乙公司", "f-B21");
+            Customer("c3", "丙公司", "f-B21", ago: 1);
+            server::SoldevexServer.Server.Store.Exec("UPDATE aop_itemowns SET itemowns_user='10000001' WHERE itemowns_item='c2'", null);
+            PageCust page = Open();
+            TreeView tree = LogInTests.Field<TreeView>(page, "mtvRoot");
+            tree.SelectedNode = Node(tree, "华东客户");
+            // 属性: renamed, a protection rule, and the user not to read the book (FormProperty2 in the 权限设置 tab)
+            OnShown<FormProperty>(form =>
+            {
+                Type(form, "DbItemName", "华南客户");
+                Type(form, "DbItemRule", "移入目录时间");
+                Call(form, "myTab3_Click", null, EventArgs.Empty);
+                FormProperty2 rights = LogInTests.Field<FormProperty2>(form, "formp3");
+                OnShown<FormListGod>(god =>
+                {
+                    Node(LogInTests.Field<TreeView>(god, "tvUser"), "普通用户").Checked = true;
+                    LogInTests.Click(god, "bOk_Click");
+                });
+                Call(rights, "myPictureBox2_Click", null, EventArgs.Empty);
+                rights.AppDataSet.Tables["aop_itemown"].Select("itemown_own='10000001'").Single()["itemown_open"] = "0";
+                LogInTests.Click(form, "bOk_Click");
+            });
+            Call(page, "cmsNote_ItemClicked", null, new ToolStripItemClickedEventArgs(LogInTests.Field<ToolStripItem>(page, "CustProperty")));
+            Assert.Equal("华南客户", tree.SelectedNode.Text);
+            Assert.Equal(new object[] { "华南客户", "1" }, Query("SELECT item_name, item_rule FROM aop_item WHERE item_id='f-B21-1'").Rows[0].ItemArray);
+            Assert.Equal("0", Query("SELECT itemown_open FROM aop_itemown WHERE itemown_item='f-B21-1' AND itemown_own='10000001'").Rows[0][0]);
+            Assert.Empty(stand.Messages);
+
+            // the user: not that book nor its customers, and in the root book (本人及下属) only the customers the user takes part in
+            FormWorkbenchPlat.Instance().Close();
+            stand.LogIn("user", "user123");
+            Directory.CreateDirectory(stand.Dir + "/Data/" + WinSrv.SessionUserID);
+            page = Open();
+            Func<TreeNodeCollection, IEnumerable<string>> books = null;
+            books = nodes => nodes.Cast<TreeNode>().SelectMany(n => new[] { n.Text }.Concat(books(n.Nodes)));
+            List<string> seen = books(LogInTests.Field<TreeView>(page, "mtvRoot").Nodes).ToList();
+            Assert.Contains("华北客户", seen);
+            Assert.DoesNotContain("华南客户", seen);
+            Assert.Equal(new[] { "c2" }, Ids(page));
         }
     }
 }

@@ -237,6 +237,20 @@ namespace Soldevex.Tests
         }
 
         [Fact]
+        public void AMemberWithoutABirthdayOpensInFormUserAndAnEditKeepsNoDate()
+        {
+            NewPageUser page = Page();
+            OnOpen<FormUser>(f =>
+            {
+                Type(F<Control>(f, "DbItemJob"), "会计");
+                Call(f, "menuStripSave_Click", f, EventArgs.Empty);
+            });
+            Menu(Card(page, "10000001"), "tsmEdit");
+            Assert.Equal(new object[] { "会计", DBNull.Value }, Query("SELECT item_job, item_day FROM aop_item WHERE item_id='10000001'").Rows[0].ItemArray);
+            Assert.Empty(stand.Messages);
+        }
+
+        [Fact]
         public void RightsSetInFormProperty2DecideWhichFoldersAMemberSees()
         {
             Query("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_no) VALUES"

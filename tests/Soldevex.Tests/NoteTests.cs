@@ -19,8 +19,8 @@ namespace Soldevex.Tests
 {
     /// <summary>
     /// Notes (Model1): PageNote with its folders, PageNoteChild rows and PageNoteItem, the editor FormNote on the HTML engine
-    /// stand-in (MyHtmlEditor), the pop-ups on FormInfo (FormLabel, FormShare, FormWarm, FormAttribute), comments, and mail
-    /// and SMS from a note.
+    /// stand-in (MyHtmlEditor), the pop-ups on FormInfo (FormLabel, FormShare, FormWarm, FormAttribute), comments, mail
+    /// and SMS from a note, and a picture from disk in a note.
     /// </summary>
     [Collection("WinSrv")]
     public class NoteTests : IDisposable
@@ -121,6 +121,42 @@ namespace Soldevex.Tests
             host.Enabled = true;
             Assert.True(Stand.Until(() => editor.webBrowser.Document != null));
             Assert.Equal(html, editor.BodyHtml);
+        }
+
+        [Fact]
+        public void PictureFromDiskIsRefusedOverTheEditionsLimitElseUploadedThroughTheTransferListAndShownFromTheServer()
+        {
+            string big = Path.Combine(stand.Dir, "big.png"), pic = Path.Combine(stand.Dir, "photo.png");
+            using (FileStream fs = File.Create(big)) fs.SetLength(WinSrv.FileMaxSize + 1);
+            using (Bitmap b = new Bitmap(600, 300)) b.Save(pic, System.Drawing.Imaging.ImageFormat.Png);
+            FormNote note = new FormNote("", "", "", "");
+            note.Show(host);
+            Loaded(note);
+            MyHtmlEditor editor = Editor(note);
+            editor.InsertFile(big);                                               // the free edition: 20M at most
+            Assert.Equal("文件大小不能超过20M。", F<Control>(Application.OpenForms.OfType<FormMsg>().Single(), "myLabel1").Text);
+            Assert.Equal("", editor.BodyHtml);
+
+            editor.InsertFile(pic);                                               // as the picture button does with the file picked
+            Assert.Contains("width=\"400\" height=200", editor.BodyHtml);
+            editor.DbItemName.Text = "照片";
+            string id = note.AppID;
+            Call(note, "menuStripSave_Click");
+            Control upload = F<Control>(HtmlEditor.DDLAobj, "mplList").Controls.OfType<Soldevex.Note.Document.SingleDoc>().Single();
+            Assert.True(Stand.Until(() => F<Control>(upload, "mylab_Over").Text.StartsWith("上传完成"), 15000));
+            DataRow res = Q("SELECT * FROM aop_res WHERE res_sta='1'").Rows.Cast<DataRow>().Single();
+            Assert.Equal(File.ReadAllBytes(pic), File.ReadAllBytes(Path.Combine(stand.Dir, res["res_path"].ToString().Substring(2))));
+            Assert.Contains("src=\"http://docserver.example/data/1000/" + res["res_id"] + "/" + res["res_name"],
+                Q("SELECT item_body FROM aop_item WHERE item_id=@id", "id", id).Rows[0][0].ToString());
+            note.Dispose();
+
+            Directory.Delete(WinSrv.AppCachePath, true);                         // opened again with no copy at hand
+            note = new FormNote(id);
+            note.Show(host);
+            Loaded(note);
+            string src = System.Text.RegularExpressions.Regex.Match(Editor(note).BodyHtml, "src=\"([^\"]+)\"").Groups[1].Value;
+            Assert.StartsWith("http://" + WinSrv.WebSrvSite + "/data/1000/", src);
+            using (System.Net.WebClient web = new System.Net.WebClient()) Assert.Equal(File.ReadAllBytes(pic), web.DownloadData(src));
         }
 
         [Fact]

@@ -214,6 +214,40 @@ namespace Soldevex.Tests
         }
 
         [Fact]
+        public void AMonthIsExportedThroughTheSaveDialogToAnXlsFileThatReadsBack()
+        {
+            DateTime d1 = DateTime.Today.AddDays(1 - DateTime.Today.Day);
+            CheckIn("10000000", 1, d1.AddHours(8.9), d1.AddHours(9));
+            Q("UPDATE aop_item SET item_body=@b, item_root='c1' WHERE item_id=@v", "b", "报价 <b>&", "v", CheckIn("10000000", 0, d1.AddHours(10), d1.AddHours(10)));
+            Q("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_del) VALUES ('c1', '1000', 'type-B22', 'B22', '华东客户', '0')");
+            PageAttendance page = new PageAttendance { Dock = DockStyle.Fill };
+            host.Controls.Add(page);
+            host.Show();
+
+            // 导出Excel's panel is hidden in the designer (myPanel4), so the handler is called as its Click would; Mono's save
+            // dialog: a path without extension typed into its name box, then its default button (the dialog adds .xls).
+            string path = Path.Combine(stand.Dir, "month");
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != host && f.AcceptButton != null);
+                if (dialog == null) return;
+                timer.Dispose();
+                dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialog.AcceptButton.PerformClick();
+            };
+            timer.Start();
+            Call(page, "btnExport_Click");
+            Assert.Equal("导出Excel成功！", stand.Messages.Last());
+
+            string html = File.ReadAllText(path + ".xls");
+            string[] cells = System.Text.RegularExpressions.Regex.Matches(html, "<t[hd][^>]*>(.*?)</t[hd]>").Cast<System.Text.RegularExpressions.Match>()
+                .Select(m => System.Net.WebUtility.HtmlDecode(m.Groups[1].Value)).ToArray();
+            Assert.Equal(new[] { "姓名", "状态", "签到时间", "签到地址", "拜访客户", "拜访总结", "管理员", "签到" }, cells.Take(8));
+            Assert.Equal(new[] { "管理员", "外出拜访", d1.AddHours(10).ToString(), "南京路1号", "华东客户", "报价 <b>&" }, cells.Skip(12));
+        }
+
+        [Fact]
         public void ReportTabsOpenTheStandInsCountsAndTheAttendancePage()
         {
             server::SoldevexServer.Server.Store.Exec("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_own, item_firstdate, item_del) VALUES"

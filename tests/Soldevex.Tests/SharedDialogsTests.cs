@@ -5,6 +5,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Soldevex.Common;
 using Soldevex.Note;
@@ -19,7 +20,7 @@ namespace Soldevex.Tests
     /// Shared dialogs: the member picker returns the members picked from the organisation's department tree (as the
     /// server stand-in serves it); the SMS form shows the balance and signature, refuses a listed word and sends (the stand-in
     /// records each message and lowers the balance); a mail goes over SMTP to the stand-in's receiver; a template is saved
-    /// and inserted; a file in an editor is uploaded through the transfer list and downloaded again.
+    /// and inserted; a file in an editor is uploaded through the transfer list, saved and opened again with its md5 checked.
     /// </summary>
     [Collection("WinSrv")]
     public class SharedDialogsTests
@@ -97,7 +98,7 @@ namespace Soldevex.Tests
         }
 
         [Fact]
-        public void ATemplateSavedFromOneEditorIsInsertedIntoAnotherAndDeleted()
+        public void ATemplateSavedFromOneEditorIsInsertedFromANotesToolBarAndDeleted()
         {
             using (Stand stand = new Stand())
             {
@@ -112,18 +113,21 @@ namespace Soldevex.Tests
                     LogInTests.Click(doc, "myButtonOk_Click");
                     id = ((string[])doc.Message)[0];
                 }
-                using (FormDoc other = new FormDoc())
+                using (FormNote note = new FormNote("", "", "", ""))             // a new note (笔记 → 新建笔记)
                 {
-                    other.Show();
-                    Application.DoEvents();
-                    HtmlEditor editor = Field<HtmlEditor>(other, "htmlEditor1");
+                    note.Show();
+                    Assert.True(Stand.Until(() => note.AppDataSet != null && !Field<System.ComponentModel.BackgroundWorker>(note, "bgwLoad").IsBusy));
+                    // The note's tool bar holds its editor's buttons, the template button among them, where a click finds it.
+                    ToolStrip bar = Field<ToolStrip>(note, "myToolStrip1");
+                    ToolStripItem button = bar.Items["menuHtmlDoc"];
+                    Assert.Same(button, bar.GetItemAt(button.Bounds.X + 5, button.Bounds.Y + 5));
                     LogInTests.OnShown<FormDocList>(list =>
                     {
                         Field<ListView>(list, "lvDoc").Items[0].Selected = true;
                         LogInTests.Click(list, "bOk_Click");
                     });
-                    LogInTests.Click(editor, "menuHtmlDoc_Click");
-                    Assert.Contains("价格表 2026", editor.BodyHtml);
+                    button.PerformClick();
+                    Assert.Contains("价格表 2026", Field<MyHtmlEditor>(note, "RichBody").BodyHtml);
                 }
                 WinSrv.GodDocDel(id);
                 Assert.Equal(0, WinSrv.GodDocEntity("", 1).Tables[0].Rows.Count);
@@ -131,12 +135,12 @@ namespace Soldevex.Tests
         }
 
         [Fact]
-        public void AFileInsertedInAnEditorIsUploadedAndAnotherMachineDownloadsIt()
+        public void AFileInsertedInAnEditorIsUploadedAndAnotherMachineSavesItAndOpensItWithItsMd5Checked()
         {
             using (Stand stand = new Stand())
             {
                 stand.LogIn("admin", "admin123");
-                string file = Path.Combine(stand.Dir, "plan.txt");
+                string file = Path.Combine(stand.Dir, "plan.txt"), saved = Path.Combine(stand.Dir, "saved.txt");
                 File.WriteAllText(file, "the plan for 2026");
                 using (FormMail mail = new FormMail("Plan", "", "a@example.com"))
                 {
@@ -150,21 +154,45 @@ namespace Soldevex.Tests
                     Control upload = Field<Control>(HtmlEditor.DDLAobj, "mplList").Controls.OfType<SingleDoc>()
                         .Single(d => Field<Control>(d, "mylab_FileName").Text.Contains("plan.txt"));
                     Assert.True(Stand.Until(() => Field<Control>(upload, "mylab_Over").Text.StartsWith("上传完成"), 15000));
-                    Assert.Equal(1, Query("SELECT * FROM aop_res WHERE res_name='plan.txt' AND res_sta='1'").Rows.Count);
-                }
-                DataRow res = Query("SELECT * FROM aop_res WHERE res_name='plan.txt'").Rows[0];
-                Assert.Equal("the plan for 2026", File.ReadAllText(Path.Combine(stand.Dir, res["res_path"].ToString().Substring(2))));
+                    DataRow res = Query("SELECT * FROM aop_res WHERE res_name='plan.txt' AND res_sta='1'").Rows.Cast<DataRow>().Single();
+                    Assert.Equal("the plan for 2026", File.ReadAllText(Path.Combine(stand.Dir, res["res_path"].ToString().Substring(2))));
 
-                // Another machine (no cached copy) saves it: FileDownloadLog, then the download bar as AttachmentSave shows it.
-                string id = res["res_id"].ToString(), saved = Path.Combine(stand.Dir, "saved.txt");
-                Directory.Delete(WinSrv.CachePathGet(id), true);
-                using (FormMain main = new FormMain())
-                {
-                    WinSrv.FileDownloadLog("21", id, "plan.txt", saved, "");
-                    Assert.Equal(DialogResult.OK, new FormBarFile(id, "plan.txt").ShowDialog());
+                    // Another machine (no copy, no transfers): a double click on the attachment (listed as AttachmentBuild
+                    // lists a stored file) asks 打开 or 保存; 保存 downloads it to the path picked, behind the download bar.
+                    string id = res["res_id"].ToString();
+                    WinSrv.FileItems.Clear();
+                    Directory.Delete(WinSrv.CachePathGet(id), true);
+                    mail.lvAttachment.Items.Add(new ListViewItem("plan.txt (17B)") { Name = "plan.txt", Tag = new[] { id, "E09", "17", "17" } }).Selected = true;
+                    LogInTests.OnShown<FormFileAtta>(f => LogInTests.Click(f, "bSave_Click"));
+                    Timer pick = new Timer { Interval = 100 };
+                    pick.Tick += delegate
+                    {
+                        Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                        if (d == null) return;
+                        pick.Dispose();
+                        Stand.F<ComboBox>(Stand.F<object>(d, "owner"), "fileNameComboBox").Text = saved;
+                        Stand.F<Button>(Stand.F<object>(d, "owner"), "openSaveButton").PerformClick();
+                    };
+                    pick.Start();
+                    using (FormMain main = new FormMain()) LogInTests.Click(mail, "lvAttachment_DoubleClick");
+                    WinSrv.AppFrame = null;
+                    Assert.Equal("the plan for 2026", File.ReadAllText(saved));
+
+                    // It opens its link in the editor (打开): downloaded to the cache; the copy's md5 is the server's, so the transfer ends.
+                    string url = Regex.Match(MyHtmlEditor.ConvertHtmlToRich(html), "href=\"([^\"]+)\"").Groups[1].Value;
+                    MethodInfo open = typeof(HtmlEditor).GetMethod("FileOpenUrl", BindingFlags.NonPublic | BindingFlags.Instance);
+                    open.Invoke(editor, new object[] { url });
+                    Assert.True(Stand.Until(() => WinSrv.AppFileTable.Rows.Find(id) == null, 10000));
+                    Assert.Equal("the plan for 2026", File.ReadAllText(WinSrv.CachePathGet(id) + "plan.txt"));
+
+                    // The server's md5 no longer the file's: opened again, the copy is fetched anew but its transfer is held, not ended.
+                    File.WriteAllText(Path.Combine(stand.Dir, "data", "1000", id, id + ".txt"), "0123456789abcdef0123456789abcdef");
+                    open.Invoke(editor, new object[] { url });
+                    Control again = Field<Control>(HtmlEditor.DDLAobj, "mplList").Controls.OfType<SingleDoc>().Last();
+                    Assert.True(Stand.Until(() => Field<Control>(again, "mylab_Over").Text.StartsWith("下载完成") && !Field<Timer>(again, "time_DownLoad").Enabled, 10000));
+                    Assert.False(Field<Timer>(again, "time_UpLoad").Enabled);
+                    Assert.Equal("0", WinSrv.AppFileTable.Rows.Find(id)["file_sta"]);
                 }
-                WinSrv.AppFrame = null;
-                Assert.Equal("the plan for 2026", File.ReadAllText(saved));
             }
         }
 

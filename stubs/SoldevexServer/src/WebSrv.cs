@@ -15,7 +15,7 @@ using Soldevex.Win.Web;
 
 namespace SoldevexServer
 {
-    public static class WebSrv
+    public static partial class WebSrv
     {
         const string ItemRead = "aop_item: SELECT T1.*, (SELECT item_name FROM aop_item R WHERE R.item_id=T1.item_root) AS root_name,"
             + " (SELECT item_name FROM aop_item P WHERE P.item_id=T1.item_parent) AS item_parentname, Y.type1_name,"
@@ -34,7 +34,10 @@ namespace SoldevexServer
             { "aop_type1", new[] {
                 "aop_type1: SELECT * FROM aop_type1 WHERE type1_id=@arg0",
                 "aop_typecol: SELECT * FROM aop_typecol WHERE typecol_type=@arg0 ORDER BY typecol_no" } },
-            { "aop_typecol", new[] { "aop_typecol: SELECT * FROM aop_typecol WHERE typecol_type=@arg0 ORDER BY typecol_no" } },
+            // The extension fields of a type (arg0) to map import columns to (FormImport): column, name and need first, as FormImport adds
+            // its rows by position; not a stored table, so the rows it adds need no key.
+            { "aop_typecol", new[] { "typecol: SELECT typecol_column, typecol_name, typecol_need, typecol_sta FROM aop_typecol WHERE typecol_type=@arg0"
+                + " AND typecol_sys='1' ORDER BY typecol_no" } },
             // The option lists of a table's column (arg0 "aop_part", arg1 "part_kind" the product categories, "part_kind1" ...).
             { "aop_typecol1", new[] { "aop_typecol1: SELECT * FROM aop_typecol1 WHERE typecol1_org=@org AND typecol1_type=@arg0 AND typecol1_column=@arg1"
                 + " ORDER BY typecol1_no, typecol1_name" } },
@@ -82,23 +85,26 @@ namespace SoldevexServer
                 "aop_itemtag: SELECT itemtag_org, itemtag_id, itemtag_item, itemtag_tag, (SELECT typetag_name FROM aop_typetag WHERE typetag_id=itemtag_tag)"
                 + " AS typetag_name FROM aop_itemtag WHERE itemtag_item=@arg0", CustBlogs } },
             // A deal (arg0): its columns with the collected and planned totals of its plans, its owners, tags, the contacts of its
-            // customer (item_root), and its records and todos (the B12 items rooted at it).
+            // customer (item_root), and its records and todos (the B12 items rooted at it) with their comments.
             { "item_business", new[] { ItemRead.Replace("Y.type1_name,", "Y.type1_name, (SELECT sum(recplan_amt) FROM aop_recplan WHERE recplan_itemid=T1.item_id)"
                 + " AS recplan_totalamt, (SELECT sum(recplan_planamt) FROM aop_recplan WHERE recplan_itemid=T1.item_id) AS recplan_plantotalamt,"),
                 "aop_itemowns: SELECT * FROM aop_itemowns WHERE itemowns_item=@arg0 ORDER BY itemowns_no",
                 "aop_itemtag: SELECT itemtag_org, itemtag_id, itemtag_item, itemtag_tag, (SELECT typetag_name FROM aop_typetag WHERE typetag_id=itemtag_tag)"
                 + " AS typetag_name FROM aop_itemtag WHERE itemtag_item=@arg0",
                 "aop_itemman: SELECT * FROM aop_itemman WHERE itemman_item=(SELECT item_root FROM aop_item WHERE item_id=@arg0) ORDER BY itemman_no",
-                "aop_itemnote: " + CustNotes + " AND T1.type1_type='B12' ORDER BY T1.item_lastdate DESC LIMIT 10" } },
+                "aop_itemnote: " + CustNotes + " AND T1.type1_type='B12' ORDER BY T1.item_lastdate DESC LIMIT 10", CustBlogs } },
+            // The collection plan of a deal (arg0), by instalment (FormCollectionPlan; ItemDataSet "C120" saves it).
+            { "item_recplan", new[] { "aop_recplan: SELECT * FROM aop_recplan WHERE recplan_itemid=@arg0 ORDER BY recplan_no" } },
             // A page (arg2, of arg1 rows) of a customer's (arg0) records of the kinds arg3 ("'0','2','3'" records, "'1'" todos, "'C'" deals).
             { "ItemCustNote", new[] { "aop_itemnote: " + CustNotes + " AND instr(@arg3, '''' || CASE WHEN T1.type1_type='C12' THEN 'C'"
                 + " ELSE ifnull(nullif(T1.item_warn,''),'0') END || '''')>0 ORDER BY T1.item_lastdate DESC LIMIT @arg1 OFFSET (@arg2 - 1) * @arg1", CustBlogs } },
             // The customers whose name holds the text arg0 (FormCheckCust).
             { "aop_searchcust", new[] { "aop_item: SELECT item_id, item_name, item_own, item_firstdate FROM aop_item WHERE item_org=@org AND item_del='0'"
                 + " AND type1_type='B22' AND item_name LIKE '%' || @arg0 || '%' ORDER BY item_firstdate DESC" } },
-            // The departments and members (not the organisation's own item, item_id = the org: no member, nor the root department).
+            // The departments and members (not the organisation's own item, item_id = the org: no member, nor the root department);
+            // itemuser_path: FormQuery's member condition takes a department with the members below it.
             { "aov_itemuser", new[] { "aov_itemuser: SELECT item_id AS itemuser_id, item_name AS itemuser_name, type1_type AS itemuser_type,"
-                + " item_parent AS itemuser_parent, item_no AS itemuser_no FROM aop_item WHERE item_org=@org AND item_del='0' AND item_id<>item_org"
+                + " item_parent AS itemuser_parent, item_no AS itemuser_no, item_path AS itemuser_path FROM aop_item WHERE item_org=@org AND item_del='0' AND item_id<>item_org"
                 + " AND type1_type IN ('B30','B31','B32') ORDER BY item_no" } },
             // The attendance settings (arg0 "kqqd"): config_code WorkStart / WorkEnd, config_value a time.
             { "aop_parameters", new[] { "aop_parameters: SELECT * FROM aop_parameters WHERE config_org=@org AND config_code IN ('WorkStart','WorkEnd')" } },
@@ -287,6 +293,26 @@ namespace SoldevexServer
             return CommonSrv.GZipStringToBase64String(Newtonsoft.Json.JsonConvert.SerializeObject(new { one = one, two = new object[0], three = new object[0] }));
         }
 
+        /// <summary>
+        /// JSON reads by name (GZip'ed Base64 JSON in and out, "##" and the reason on failure). "回款提醒": the instalments planned
+        /// from planDate1 to before planDate2 of the live deals of userID (a member, or a department and those below it; "" the
+        /// user) as owner or participant, with the customer's, the deal's and the owner's names.
+        /// </summary>
+        public static string JsonBusinessData(string sid, string jsonType, string json)
+        {
+            Session s = Server.SessionOf(sid);
+            if (jsonType != "回款提醒") return CommonSrv.GZipStringToBase64String("##未提供的数据: " + jsonType);
+            Newtonsoft.Json.Linq.JObject a = Newtonsoft.Json.Linq.JObject.Parse(CommonSrv.GZipBase64StringToString(json));
+            string user = (string)a["userID"];
+            DataTable t = Server.Store.Query("SELECT (SELECT item_name FROM aop_item C WHERE C.item_id=B.item_root) AS cust_name, B.item_name AS business_name,"
+                + " (SELECT item_name FROM aop_item U WHERE U.item_id=B.item_own) AS item_ownname, P.* FROM aop_recplan P JOIN aop_item B ON B.item_id=P.recplan_itemid"
+                + " WHERE B.item_org=@org AND B.item_del='0' AND P.recplan_plandate>=@d1 AND P.recplan_plandate<@d2 AND EXISTS (SELECT 1 FROM aop_item M"
+                + " WHERE (M.item_id=B.item_own OR M.item_id IN (SELECT itemowns_user FROM aop_itemowns WHERE itemowns_item=B.item_id))"
+                + " AND (M.item_id=@u OR M.item_parent IN (" + Below.Replace("@arg0", "@u") + "))) ORDER BY P.recplan_plandate, P.recplan_no",
+                Store.P("org", s.Org, "u", string.IsNullOrEmpty(user) ? s.UserId : user, "d1", (string)a["planDate1"], "d2", (string)a["planDate2"]));
+            return CommonSrv.GZipStringToBase64String(Newtonsoft.Json.JsonConvert.SerializeObject(t, new Newtonsoft.Json.Converters.IsoDateTimeConverter { DateTimeFormat = "yyyy-MM-dd HH:mm:ss" }));
+        }
+
         /// <summary>The offered client version (settings upgrade_ver), or "" when none is offered.</summary>
         public static string UpgradeVerGet()
         {
@@ -315,6 +341,17 @@ namespace SoldevexServer
         {
             if (msg.Name == "aop_part") return Part(msg);
             if (!Reads.ContainsKey(msg.Name ?? "")) throw new Exception("未提供的数据: " + msg.Name);
+            // A deal's records as text: the deal page writes a new todo's values into them as text (formNote_Submited).
+            if (string.Equals(msg.Name, "item_business", StringComparison.OrdinalIgnoreCase))
+            {
+                DataSet deal = Server.Store.Read(Params(Server.SessionOf(msg.Sid), msg), Reads[msg.Name]);
+                DataTable notes = deal.Tables["aop_itemnote"], texts = new DataTable("aop_itemnote");
+                foreach (DataColumn c in notes.Columns) texts.Columns.Add(c.ColumnName);
+                foreach (DataRow r in notes.Rows) texts.Rows.Add(r.ItemArray.Select(v => v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss") : v).ToArray());
+                deal.Tables.Remove(notes);
+                deal.Tables.Add(texts);
+                return Answer(msg, deal);
+            }
             return Read(msg, Reads[msg.Name]);
         }
 
@@ -398,20 +435,30 @@ namespace SoldevexServer
             DataSet ds = Server.Store.Read(Params(s, msg), "aop_item: SELECT * FROM aop_item WHERE item_org=@org AND item_del='0'"
                 + " AND type1_type IN (@item_type || '0', @item_type || '1') AND type1_type<>'B31' ORDER BY item_no, item_name");
             if (s.UserId.EndsWith("000")) return Answer(msg, ds);
-            Dictionary<string, string> open = new Dictionary<string, string>();
+            Dictionary<string, string> open = ReadGrants(s, ds.Tables[0]);
+            foreach (DataRow r in ds.Tables[0].Select()) if (open[r["item_id"].ToString()] == "0") r.Delete();
+            ds.AcceptChanges();
+            return Answer(msg, ds);
+        }
+
+        /// <summary>
+        /// Each folder's (item_id, item_parent rows keyed by item_id) nearest read grant to the user: itemown_open on it or on a folder above
+        /// it, to the user or the user's department; null where there is none.
+        /// </summary>
+        static Dictionary<string, string> ReadGrants(Session s, DataTable folders)
+        {
+            Dictionary<string, string> open = new Dictionary<string, string>(), grants = new Dictionary<string, string>();
             // The user's own grants come last, so they win over the department's.
             foreach (DataRow g in Server.Store.Query("SELECT itemown_item, itemown_open FROM aop_itemown WHERE itemown_own=@uid"
                 + " OR itemown_own=(SELECT item_parent FROM aop_item WHERE item_id=@uid) ORDER BY itemown_own=@uid", Store.P("uid", s.UserId)).Rows)
-                open[g[0].ToString()] = g[1].ToString();
-            DataTable t = ds.Tables[0];
-            foreach (DataRow r in t.Select())
+                grants[g[0].ToString()] = g[1].ToString();
+            foreach (DataRow r in folders.Rows)
             {
                 string flag = null;
-                for (DataRow f = r; f != null && !open.TryGetValue(f["item_id"].ToString(), out flag); f = t.Rows.Find(f["item_parent"])) { }
-                if (flag == "0") r.Delete();
+                for (DataRow f = r; f != null && !grants.TryGetValue(f["item_id"].ToString(), out flag); f = folders.Rows.Find(f["item_parent"])) { }
+                open[r["item_id"].ToString()] = flag;
             }
-            ds.AcceptChanges();
-            return Answer(msg, ds);
+            return open;
         }
 
         public static int ItemTypeGet(ref Msg msg)
@@ -561,6 +608,18 @@ namespace SoldevexServer
             {
                 p["tag"] = tag.Substring(tag.IndexOf(';') + 1);
                 sql += " AND EXISTS (SELECT 1 FROM aop_itemtag WHERE itemtag_item=T1.item_id AND itemtag_tag=@tag)";
+            }
+            // An ordinary user sees a book's customers as the book's read grant gives (FormProperty2's 查看): 0 none, 1 those the user takes part
+            // in, 2 those the user or one of the members in the user's own aop_itemowns (本人及下属, as FormBranch lists them) takes part in; 3
+            // or no grant all of them.
+            if (p.ContainsKey("module") && Equals(p["module"], "B2") && !s.UserId.EndsWith("000"))
+            {
+                Dictionary<string, string> open = ReadGrants(s, Server.Store.Read(p, "aop_item: SELECT item_id, item_parent FROM aop_item WHERE item_org=@org"
+                    + " AND type1_type IN ('B20','B21')").Tables[0]);
+                foreach (string f in new[] { "0", "1", "2" }) p["open" + f] = string.Join(",", open.Where(o => o.Value == f).Select(o => o.Key));
+                sql += " AND instr(',' || @open0 || ',', ',' || T1.item_parent || ',')=0 AND (instr(',' || @open1 || ',' || @open2 || ',', ',' || T1.item_parent || ',')=0"
+                    + " OR EXISTS (SELECT 1 FROM aop_itemowns O WHERE O.itemowns_item=T1.item_id AND (O.itemowns_user=@uid OR (instr(',' || @open2 || ',', ',' || T1.item_parent || ',')>0"
+                    + " AND O.itemowns_user IN (SELECT itemowns_user FROM aop_itemowns WHERE itemowns_item=@uid)))))";
             }
             string dateCol = Regex.IsMatch(S(msg, "search_datetype"), @"^T1\.\w+$") ? S(msg, "search_datetype") : "T1.item_lastdate";
             if (S(msg, "search_begindate") != "") sql += " AND " + dateCol + ">=@search_begindate";
