@@ -548,12 +548,17 @@ namespace Soldevex.Note
                             this.searchTag = dr0[0]["typetag_name"].ToString() + ";" + dr0[0]["typetag_id"].ToString();
                         }
                     }
-                    else if (col.Key == "item_user")
+                    else if (col.Key == "item_user" || col.Key == "item_firstuser" || col.Key == "item_lastuser")
                     {
-                        // The member is picked from the member tree (mlbUser_MouseDown), so it is looked up there.
+                        // The member, creator and updater are picked from the member tree (mlbUser_MouseDown), so they are looked up there.
                         if (dsUser.Tables.Count == 0) { dsUser = WinSrv.ItemDataGet("aov_itemuser"); }
                         DataRow[] dr1 = this.dsUser.Tables[0].Select("itemuser_id='" + SqlEscape(col.Value) + "'");
-                        if (dr1.Length > 0)
+                        if (dr1.Length > 0 && col.Key != "item_user")
+                        {
+                            // 创建人/更新人 hold the member's name: compared exactly, as the last branch does with a tag's name.
+                            wherestr += (wherestr == "" ? " " : " AND ") + "T1." + col.Key + " = '" + SqlEscape(dr1[0]["itemuser_name"].ToString()) + "'";
+                        }
+                        else if (dr1.Length > 0)
                         {
                             // Takes the chosen node and every node whose path starts with its
                             // path. searchUser becomes "name;'id1','id2'", ready for an IN list.

@@ -33,8 +33,6 @@ INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_
   ('f-B61', '1000', 'type-B61', 'B61', '全部项目', '', 'f-B61', 1, '1', '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00'),
   ('f-C11', '1000', 'type-C11', 'C11', '全部生意', '', 'f-C11', 1, '1', '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00');
 UPDATE aop_item SET item_god = item_id WHERE type1_type IN ('B31', 'B32');
--- The root folders as the client makes folders (PageCust, NewPageUser): protection rule off, 15 days (FormProperty binds both).
-UPDATE aop_item SET item_rule='0', item_span=15 WHERE item_id IN ('f-B11', 'f-B21', 'f-B61', 'f-C11');
 -- The organisation's own item (item_id = org id, no parent): FormUser and the members page read its item_type for the
 -- members' own fields.
 INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_no, item_sys, item_own,
@@ -151,3 +149,7 @@ INSERT INTO aop_smsbalance VALUES ('1000', 100);
 INSERT INTO aop_ema (ema_org, ema_id, ema_user, ema_account, ema_name, ema_type, ema_pwd, ema_smtpsrv, ema_smtpport, ema_smtptcp,
   ema_smtpspa, ema_smtpver, ema_smtpway, ema_sign, ema_default) VALUES ('1000', 'ema-1000', '', 'admin@example.com', '管理员',
   'SMTP', '', '127.0.0.1', 8813, '0', '0', '0', '0', '<p>管理员 敬上</p>', '1');
+
+-- Every seeded folder (also those inserted after the root folders above) as the client makes folders: FormProperty binds
+-- item_rule and item_span.
+UPDATE aop_item SET item_rule='0', item_span=15 WHERE item_span IS NULL AND type1_type IN ('B11', 'B21', 'B51', 'B61', 'C11');

@@ -114,8 +114,8 @@ namespace Soldevex.Tests
             Assert.True(Stand.Until(() => F<DataGridView>(page, "dgvItem").Rows.Count == 1), string.Join("\n", stand.Messages));
 
             PageWorkFlowChildItem child = Review(item["item_id"]);
-            Control agree = F<Control>(child, "btnAgree"), bar = agree.Parent.Parent;      // no label lies over the buttons
-            Assert.Same(agree.Parent, bar.GetChildAtPoint(bar.PointToClient(agree.PointToScreen(new Point(agree.Width / 2, agree.Height / 2)))));
+            Control buttons = F<Control>(child, "myPanelApproval");                        // above the approvers' label, which reaches over them
+            Assert.True(buttons.Parent.Controls.GetChildIndex(buttons) < buttons.Parent.Controls.GetChildIndex(F<Control>(child, "flowLayoutPanelAppr")));
             OnShown<FormAgreeOrReject>(f => true, f => Call(f, "btnSubmit_Click"));
             Call(child, "btnAgree_Click");
             Assert.True(Stand.Until(() => Q("SELECT item_flowsta FROM aop_item WHERE item_id=@id", "id", item["item_id"]).Rows[0][0].ToString() == "3"), string.Join("\n", stand.Messages));
@@ -195,7 +195,7 @@ namespace Soldevex.Tests
             while (host.Controls.Count > 0) host.Controls[0].Dispose();
             PageNotice page = new PageNotice { Dock = DockStyle.Fill };
             host.Controls.Add(page);
-            OnShown<FormNotice>(f => F<ToolStripItem>(f, "menuStripSms").Text == "发布", f =>
+            OnShown<FormNotice>(f => f.AppDataSet != null && f.AppDataSet.Tables[0].Rows.Count == 1 && !F<System.ComponentModel.BackgroundWorker>(f, "bgwLoad").IsBusy, f =>
             {
                 F<MyHtmlEditor>(f, "RichBody").DbItemName.Text = "放假通知";
                 OnShown<FormCheck>(c => true, c => { c.Item_to = "10000000;"; Call(c, "btnSubmit_Click"); });

@@ -142,6 +142,7 @@ namespace Soldevex.Tests
                     && !LogInTests.Field<System.ComponentModel.BackgroundWorker>(f, "bgwLoad").IsBusy));
                 Call(f, "menuStripSave_Click", null, null);
             });
+            Assert.True(Stand.Until(() => LogInTests.Field<ContextMenuStrip>(panel, "_noteMenuStrip") != null));   // built after the panel's load
             Call(panel, "mylab_GJJL_Click", null, null);
             DataRow rec = Query("SELECT * FROM aop_item WHERE item_root='c1' AND item_name='约定下周签约'").Rows[0];
             Assert.Equal("type-B12-2", rec["item_type"]);

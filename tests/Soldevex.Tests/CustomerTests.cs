@@ -483,8 +483,10 @@ namespace Soldevex.Tests
             Customer("c2", "乙公司", "f-B21", ago: 60 * 24 * 3);          // changed 3 days ago
             Customer("c3", "丙公司", "f-B21");
             Customer("c4", "丁公司", "f-B21");
+            Customer("c5", "戊公司", "f-B21");                             // made by the user (below)
             server::SoldevexServer.Server.Store.Exec("UPDATE aop_itemowns SET itemowns_user='10000001' WHERE itemowns_item<>'c3'", null);
-            server::SoldevexServer.Server.Store.Exec("UPDATE aop_item SET item_int1=CASE item_id WHEN 'c4' THEN 7 ELSE 50 END WHERE item_id LIKE 'c_'", null);
+            server::SoldevexServer.Server.Store.Exec("UPDATE aop_item SET item_int1=CASE item_id WHEN 'c4' THEN 7 ELSE 50 END,"
+                + " item_firstuser=CASE item_id WHEN 'c5' THEN '普通用户' ELSE item_firstuser END WHERE item_id LIKE 'c_'", null);
             PageCust page = Open();
             Call(page, "btnPlan_MouseUp", null, null);
             FormQuery query = Shown<FormQuery>();
@@ -494,6 +496,12 @@ namespace Soldevex.Tests
             TreeView members = LogInTests.Field<TreeView>(person, "tvItem");
             members.ExpandAll();
             TreeNode user = Node(members, "普通用户");
+            Call(person, "tvItem_NodeMouseClick", members, new TreeNodeMouseClickEventArgs(user, MouseButtons.Left, 1, user.Bounds.X + 2, user.Bounds.Y + 2));
+            // the creator (the same member tree)
+            Call(query, "mlbUser_MouseDown", LogInTests.Field<Control>(query, "mlbFstuser"), null);
+            members = LogInTests.Field<TreeView>(person = Shown<FormPerson>(), "tvItem");
+            members.ExpandAll();
+            user = Node(members, "管理员");
             Call(person, "tvItem_NodeMouseClick", members, new TreeNodeMouseClickEventArgs(user, MouseButtons.Left, 1, user.Bounds.X + 2, user.Bounds.Y + 2));
             // changed since yesterday (FormQueryDate)
             Call(query, "mlbFsttime_MouseDown", LogInTests.Field<Control>(query, "mlbLsttime"), null);
