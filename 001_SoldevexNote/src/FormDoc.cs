@@ -21,6 +21,7 @@ namespace Soldevex.Note
         {
             InitializeComponent();
             this.htmlEditor1.HasTittle = false;
+            this.htmlEditor1.SetValue("");
            
         }
         /// <summary>

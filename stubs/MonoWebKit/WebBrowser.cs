@@ -175,14 +175,15 @@ namespace Mono.WebKit {
 			var body = (Element)Body;
 			if (body == null || !string.Equals(body.GetAttribute("contentEditable"), "true", StringComparison.OrdinalIgnoreCase)) return;
 			if (c != '\b' && c != '\r' && c < ' ') return;
+			string t = c == '&' ? "&amp;" : c == '<' ? "&lt;" : c == '>' ? "&gt;" : c.ToString(); // as IE keeps it: not HtmlEncode, whose Mono form makes &#N; of every CJK character
 			if (selected) { Insert(body, ""); if (c == '\b') return; }
 			var last = body.kids.LastOrDefault();
 			if (c == '\r') body.AppendChild(new Element(this, "BR"));
 			else if (c == '\b' && last is Element) body.RemoveChild(last);
 			else if (c == '\b' && last != null) { last.raw = Regex.Replace(last.raw, @"(&#?\w+;|[\s\S])$", ""); browser.Changed(); }
 			else if (c == '\b') return;
-			else if (last != null && last.type == NodeType.Text) { last.raw += WebUtility.HtmlEncode(c.ToString()); browser.Changed(); }
-			else body.AppendChild(new Node(this, NodeType.Text, WebUtility.HtmlEncode(c.ToString())));
+			else if (last != null && last.type == NodeType.Text) { last.raw += t; browser.Changed(); }
+			else body.AppendChild(new Node(this, NodeType.Text, t));
 		}
 		void Insert(Element body, string html) {
 			if (selected) body.InnerHTML = "";

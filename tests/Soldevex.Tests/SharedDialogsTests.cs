@@ -109,7 +109,8 @@ namespace Soldevex.Tests
                     doc.Show();
                     Application.DoEvents();
                     Field<MyTextBox>(doc, "myDocName").Text = "报价单";
-                    Field<HtmlEditor>(doc, "htmlEditor1").SetValue("<p>价格表 2026</p>");
+                    WebBrowser body = Field<HtmlEditor>(doc, "htmlEditor1").webBrowser;   // typed as a user does
+                    foreach (char c in "价格表 2026") Stand.Call(body, "OnKeyPress", new KeyPressEventArgs(c));
                     LogInTests.Click(doc, "myButtonOk_Click");
                     id = ((string[])doc.Message)[0];
                 }
