@@ -37,6 +37,25 @@ namespace Soldevex.Win
         internal static void FormLoad(IForm iForm, Control host)
         {
             foreach (ICommonControl c in WinSrv.GetICommonControls(host)) c.FormLoad(iForm);
+            if (Type.GetType("Mono.Runtime") != null) OpaqueBars(host);
+        }
+
+        /// <summary>
+        /// Mono paints a tool bar whose back colour is transparent black, its text too: it gets the colour it lies on.
+        /// </summary>
+        static void OpaqueBars(Control control)
+        {
+            foreach (Control c in control.Controls)
+            {
+                ToolStrip bar = c as ToolStrip;   // its own BackColor: Mono's hides the control's
+                if (bar != null && bar.BackColor.A == 0)
+                {
+                    Control under = c.Parent;
+                    while (under.Parent != null && under.BackColor.A == 0) under = under.Parent;
+                    bar.BackColor = under.BackColor;
+                }
+                OpaqueBars(c);
+            }
         }
 
         /// <summary>

@@ -25,6 +25,7 @@ namespace Soldevex.Win
         {
             mblTiitle = new Label();
             mblTiitle.Dock = DockStyle.Fill;
+            mblTiitle.Visible = false;   // shown with a title only: else it would cover what a form's designer puts on the bar
             mblTiitle.TextAlign = ContentAlignment.MiddleLeft;
             mblTiitle.Padding = new Padding(8, 0, 0, 0);
             mblTiitle.MouseDown += delegate(object sender, MouseEventArgs e) { OnMouseDown(e); };
@@ -66,7 +67,7 @@ namespace Soldevex.Win
         public string Tittle
         {
             get { return mblTiitle.Text; }
-            set { mblTiitle.Text = value; }
+            set { mblTiitle.Text = value; mblTiitle.Visible = !string.IsNullOrEmpty(value); }
         }
 
         [Category("Soldevex"), Description("显示最大化按钮"), DefaultValue(true)]

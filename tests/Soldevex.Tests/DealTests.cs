@@ -198,6 +198,8 @@ namespace Soldevex.Tests
             {
                 PageBusinessItem item = form.Controls.Find("pnlContent", true)[0].Controls.OfType<PageBusinessItem>().First();
                 Assert.Equal("甲公司", F<Label>(item, "lblCus").Text);
+                Control head = F<Control>(form, "myPanelHead"), save = F<Control>(form, "menuStrip");   // the save bar shows on the title bar
+                Assert.Same(save, head.GetChildAtPoint(save.Location + new System.Drawing.Size(save.Width / 2, save.Height / 2)));
                 F<Control>(item, "txtName").Text = "三号生意";
                 F<Control>(item, "txtEstimateAmount").Text = "700";
                 F<DateTimePicker>(item, "dtpEstimateDate").Value = new DateTime(2027, 2, 1);
