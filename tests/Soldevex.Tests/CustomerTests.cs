@@ -196,6 +196,7 @@ namespace Soldevex.Tests
             PageCust page = Open();
             Assert.Equal(20, Ids(page).Count);                   // the admin's page size (SessionUserRows)
             Assert.Equal("c00", Ids(page)[0]);
+            Assert.EndsWith("共21条", LogInTests.Field<MyPageBox>(page, "pageBoxItem").lPage.Text);    // the footer counts the whole list
             Assert.Equal("客户名称", page.dgvData.Columns["item_name"].HeaderText);   // the column from the customer type
 
             // "load more": the empty last row, under the hand cursor

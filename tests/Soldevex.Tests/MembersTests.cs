@@ -151,6 +151,7 @@ namespace Soldevex.Tests
             NewPageUser page = Page();
             LeftTreeViewMenu root = page.UC.SelectedNode;
             Assert.Equal("示例公司", root.NodeText);
+            Assert.Equal("共2条  第1/1页", F<MyPageBox>(page, "pageBoxItem").lPage.Text);     // the footer: the members, one page
             string sales = NewDept(page, "销售部"), market = NewDept(page, "市场部");
             Assert.Equal("d1000", Query("SELECT item_parent FROM aop_item WHERE item_id=@id", "id", sales).Rows[0][0]);
 

@@ -133,6 +133,7 @@ namespace Soldevex.Tests
             Assert.Equal(0, grid.Rows.Count);
             F<ToolStripMenuItem>(page, "TsmShow").Checked = true;
             Assert.True(Stand.Until(() => grid.Rows.Count == 1));
+            Assert.Equal("共1条", F<MyPageBox>(page, "pageBoxItem").lPage.Text);     // the footer counts the search
             Pick(page, grid);
             Call(page, "TsmUsing_Click");
             Assert.Equal("1", Query("SELECT part_sta FROM aop_part").Rows[0][0]);

@@ -364,6 +364,7 @@ namespace SoldevexServer
             Session s = Server.SessionOf(msg.Sid);
             Dictionary<string, object> p = Params(s, msg);
             string sql = "SELECT * FROM aop_part WHERE part_org=@org";
+            int total = -1;
             if (S(msg, "arg0") != "") sql += " AND part_id=@arg0";
             else
             {
@@ -371,9 +372,24 @@ namespace SoldevexServer
                 if (S(msg, "arg5") != "") sql += " AND (part_name LIKE '%' || @arg5 || '%' OR part_no LIKE '%' || @arg5 || '%')";
                 if (!Convert.ToBoolean(V(msg, "arg6") ?? false)) sql += " AND part_sta='1'";
                 p["skip"] = (Math.Max(Convert.ToInt32(V(msg, "arg1") ?? 1), 1) - 1) * s.Rows;
+                total = Convert.ToInt32(Server.Store.Scalar("SELECT count(*) FROM (" + sql + ")", p));
                 sql += " ORDER BY " + (S(msg, "arg3").Trim() != "" ? Store.Translate(S(msg, "arg3")) : "part_lastdate DESC") + " LIMIT @rows OFFSET @skip";
             }
-            return Answer(msg, Server.Store.Read(p, "aop_part: " + sql, "aop_res: SELECT * FROM aop_res WHERE res_item=@arg0 AND res_sta='1'"));
+            DataSet ds = Server.Store.Read(p, "aop_part: " + sql, "aop_res: SELECT * FROM aop_res WHERE res_item=@arg0 AND res_sta='1'");
+            return Answer(msg, total < 0 ? ds : Paged(ds, total, (int)p["skip"], s.Rows));
+        }
+
+        /// <summary>
+        /// The first table carries the whole search's row count, the page and the page count (DataTableSrv.AddPageRows/AddPageNum/
+        /// AddPageCount), which the pages' footer (MyPageBox.FillCountData) shows.
+        /// </summary>
+        static DataSet Paged(DataSet ds, int total, int skip, int rows)
+        {
+            DataTableSrv t = new DataTableSrv(ds.Tables[0]);
+            t.AddPageRows = total;
+            t.AddPageNum = skip / rows + 1;
+            t.AddPageCount = (total + rows - 1) / rows;
+            return ds;
         }
 
         public static int ItemDataSet(ref Msg msg)
@@ -627,11 +643,13 @@ namespace SoldevexServer
             if (S(msg, "search_where").Trim() != "") sql += " AND (" + Store.Translate(S(msg, "search_where")) + ")";
             sql += " ORDER BY " + (S(msg, "search_sort").Trim() != "" ? Store.Translate(S(msg, "search_sort")) : "T1.item_lastdate DESC");
             p["skip"] = (Math.Max(Convert.ToInt32(V(msg, "search_pages") ?? 1), 1) - 1) * s.Rows;
+            int total = Convert.ToInt32(Server.Store.Scalar("SELECT count(*) FROM (" + sql + ")", p));
+            Func<DataSet, DataSet> paged = ds => Paged(ds, total, (int)p["skip"], s.Rows);
             string page = sql + " LIMIT @rows OFFSET @skip";
             // Projects: the second table holds the sub-projects (item_flowsta '1') of the projects of the page.
             if (p.ContainsKey("module") && Equals(p["module"], "B6"))
-                return Answer(msg, Server.Store.Read(p, "aop_item: " + page, "aop_itemsub: SELECT T2.* FROM aop_item T2 WHERE T2.item_del='0'"
-                    + " AND T2.item_flowsta='1' AND T2.item_root IN (SELECT item_id FROM (" + page + "))"));
+                return Answer(msg, paged(Server.Store.Read(p, "aop_item: " + page, "aop_itemsub: SELECT T2.* FROM aop_item T2 WHERE T2.item_del='0'"
+                    + " AND T2.item_flowsta='1' AND T2.item_root IN (SELECT item_id FROM (" + page + "))")));
             // Notes (PageNote's rows): the latest comment (item_notebbs), the files (item_file), the body as the row's text (item_note)
             // and the tag ids (item_tag "id;id").
             if (p.ContainsKey("module") && Equals(p["module"], "B1"))
@@ -645,7 +663,7 @@ namespace SoldevexServer
                     r["item_tag"] = Server.Store.Scalar("SELECT group_concat(itemtag_tag, ';') FROM aop_itemtag WHERE itemtag_item=@id", Store.P("id", r["item_id"]));
                 }
                 notes.AcceptChanges();
-                return Answer(msg, notes);
+                return Answer(msg, paged(notes));
             }
             // Customers (PageCust's rows) as text, the way the page writes values back into them (AddSubmited, _tabUserControl_Submited),
             // with the tag ids (item_tag "id;id;").
@@ -660,9 +678,9 @@ namespace SoldevexServer
                 }
                 DataSet customers = new DataSet("NewDataSet");
                 customers.Tables.Add(texts);
-                return Answer(msg, customers);
+                return Answer(msg, paged(customers));
             }
-            return Answer(msg, Server.Store.Read(p, "aop_item: " + page));
+            return Answer(msg, paged(Server.Store.Read(p, "aop_item: " + page)));
         }
 
         /// <summary>
