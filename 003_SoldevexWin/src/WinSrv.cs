@@ -393,7 +393,7 @@ namespace Soldevex.Win
         public static string SessionPwd = "";
         public static IPEndPoint SessionIPEP = null;
         public static string SessionUserAddress = "";
-        private static string ipAddressUrl = "http://int.dpool.sina.com.cn/iplookup/iplookup.php";
+        private static string ipAddressUrl = System.Configuration.ConfigurationManager.AppSettings["IpAddressUrl"] ?? "http://int.dpool.sina.com.cn/iplookup/iplookup.php";
         public static Dictionary<string, string> UserModelList = new Dictionary<string, string>();
         
         public static string strCustFirstQuery = string.Empty;
