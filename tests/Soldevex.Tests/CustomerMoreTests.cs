@@ -36,11 +36,6 @@ namespace Soldevex.Tests
             stand.Dispose();
         }
 
-        static DataTable Query(string sql, params object[] p)
-        {
-            return server::SoldevexServer.Server.Store.Query(sql, SrvStore.P(p));
-        }
-
         /// <summary>A customer as deleting it leaves it (item_del '1'), deleted `ago` days back.</summary>
         static void Deleted(string id, string type, int ago)
         {
@@ -51,7 +46,7 @@ namespace Soldevex.Tests
 
         static string Del(string id)
         {
-            return Query("SELECT item_del FROM aop_item WHERE item_id=@id", "id", id).Rows.Cast<DataRow>().Select(r => r[0] + "").FirstOrDefault();
+            return Stand.Q("SELECT item_del FROM aop_item WHERE item_id=@id", "id", id).Rows.Cast<DataRow>().Select(r => r[0] + "").FirstOrDefault();
         }
 
         static void Call(object target, string method, params object[] args)
@@ -98,12 +93,12 @@ namespace Soldevex.Tests
             Call(date, "monthCalendar1_DateSelected", null, new DateRangeEventArgs(new DateTime(2027, 1, 5), new DateTime(2027, 1, 5)));
             Assert.Equal("下次跟进时间：2027-01-05", LogInTests.Field<Control>(panel, "myTextBox1").Text);
             LogInTests.Click(panel, "bBlog_Click");
-            DataTable rec = Query("SELECT item_id, item_type, item_body FROM aop_item WHERE item_root='c1' AND item_body<>'old'");
+            DataTable rec = Stand.Q("SELECT item_id, item_type, item_body FROM aop_item WHERE item_root='c1' AND item_body<>'old'");
             Assert.Equal(new object[] { "type-B12-2", "电话沟通" }, new[] { rec.Rows[0][1], rec.Rows[0][2] });
             Assert.NotNull(notes.Controls[rec.Rows[0][0].ToString()]);
             // the date's save (menuStripSave) doesn't store the panel's copy of the record a second time
-            Assert.Equal(new DateTime(2027, 1, 5, 8, 0, 0), Query("SELECT item_warndate FROM aop_item WHERE item_id='c1'").Rows[0][0]);
-            Assert.Equal(0L, Query("SELECT count(*) FROM aop_itemnote").Rows[0][0]);
+            Assert.Equal(new DateTime(2027, 1, 5, 8, 0, 0), Stand.Q("SELECT item_warndate FROM aop_item WHERE item_id='c1'").Rows[0][0]);
+            Assert.Equal(0L, Stand.Q("SELECT count(*) FROM aop_itemnote").Rows[0][0]);
             Assert.True(stand.Messages.Count == 0, string.Join("\n", stand.Messages));
         }
 
@@ -124,16 +119,16 @@ namespace Soldevex.Tests
             Control todos = LogInTests.Field<Control>(panel, "mypan_DotoList"), notes = LogInTests.Field<Control>(panel, "myPan_NoteDataList");
             Assert.Equal("共1条提醒", LogInTests.Field<Control>(panel, "mylab_ShowDotoList").Text);
             LogInTests.Field<CheckBox>(todos.Controls["t1"], "myCheckBox1").Checked = true;          // done
-            Assert.Equal("3", Query("SELECT item_warn FROM aop_item WHERE item_id='t1'").Rows[0][0]);
+            Assert.Equal("3", Stand.Q("SELECT item_warn FROM aop_item WHERE item_id='t1'").Rows[0][0]);
 
             Control card = notes.Controls["r1"];                                    // 评论 on the user's record
             LogInTests.Field<Control>(card, "tbBlog").Text = "请尽快报价";
             LogInTests.Click(card, "bBlog_Click");
             Assert.Contains(LogInTests.Field<Control>(card, "mypan_Bottom").Controls.OfType<PageCustBlog>(),
                 b => LogInTests.Field<Control>(b, "DbItemName").Text == "请尽快报价");
-            Assert.Equal("请尽快报价", Query("SELECT itemblog_name FROM aop_itemblog WHERE itemblog_item='r1'").Rows[0][0]);
-            Assert.True(Stand.Until(() => Query("SELECT * FROM aog_message WHERE message_to='10000001' AND notice_id='r1'").Rows.Count == 1));
-            Assert.Contains("管理员评论了您的客户跟进", Query("SELECT message_body FROM aog_message WHERE notice_id='r1'").Rows[0][0].ToString());
+            Assert.Equal("请尽快报价", Stand.Q("SELECT itemblog_name FROM aop_itemblog WHERE itemblog_item='r1'").Rows[0][0]);
+            Assert.True(Stand.Until(() => Stand.Q("SELECT * FROM aog_message WHERE message_to='10000001' AND notice_id='r1'").Rows.Count == 1));
+            Assert.Contains("管理员评论了您的客户跟进", Stand.Q("SELECT message_body FROM aog_message WHERE notice_id='r1'").Rows[0][0].ToString());
 
             LogInTests.Field<Control>(panel, "tbBlog").Text = "约定下周签约";        // 详细编辑: the text goes on in FormNote, saved there
             LogInTests.OnShown<FormNote>(f =>
@@ -144,7 +139,7 @@ namespace Soldevex.Tests
             });
             Assert.True(Stand.Until(() => LogInTests.Field<ContextMenuStrip>(panel, "_noteMenuStrip") != null));   // built after the panel's load
             Call(panel, "mylab_GJJL_Click", null, null);
-            DataRow rec = Query("SELECT * FROM aop_item WHERE item_root='c1' AND item_name='约定下周签约'").Rows[0];
+            DataRow rec = Stand.Q("SELECT * FROM aop_item WHERE item_root='c1' AND item_name='约定下周签约'").Rows[0];
             Assert.Equal("type-B12-2", rec["item_type"]);
             Assert.True(stand.Messages.Count == 0, string.Join("\n", stand.Messages));
             Assert.Contains("约定下周签约", LogInTests.Field<Control>(notes.Controls[rec["item_id"].ToString()], "lbBody").Text);
@@ -183,7 +178,7 @@ namespace Soldevex.Tests
             LogInTests.Click(form, "mypict_Down_Click");
             LogInTests.Click(form, "btnSure_Click");                                 // 确定
             Assert.True(stand.Messages.Count == 0, string.Join("\n", stand.Messages));
-            string col = Query("SELECT typecol_column FROM aop_typecol WHERE typecol_name='行业'").Rows[0][0].ToString();
+            string col = Stand.Q("SELECT typecol_column FROM aop_typecol WHERE typecol_name='行业'").Rows[0][0].ToString();
             server::SoldevexServer.Server.Store.Exec("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_own,"
                 + " item_firstdate, item_lastdate, " + col + ") VALUES ('c1', '1000', 'type-B22', 'B22', '甲公司', 'f-B21', 'f-B21;c1', '10000000', datetime('now','localtime'),"
                 + " datetime('now','localtime'), '钢铁')", null);

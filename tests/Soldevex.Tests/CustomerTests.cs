@@ -37,11 +37,6 @@ namespace Soldevex.Tests
             stand.Dispose();
         }
 
-        static DataTable Query(string sql, params object[] p)
-        {
-            return server::SoldevexServer.Server.Store.Query(sql, SrvStore.P(p));
-        }
-
         /// <summary>A customer in a book, as saving FormCust leaves it, changed `ago` minutes back and made `made` minutes back.</summary>
         static void Customer(string id, string name, string book, int ago = 0, int made = 0)
         {
@@ -170,7 +165,7 @@ namespace Soldevex.Tests
 
         static string[] Tags(string customer)
         {
-            return Query("SELECT itemtag_tag FROM aop_itemtag WHERE itemtag_item=@c ORDER BY itemtag_tag", "c", customer).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+            return Stand.Q("SELECT itemtag_tag FROM aop_itemtag WHERE itemtag_item=@c ORDER BY itemtag_tag", "c", customer).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
         }
 
         /// <summary>A row selected, and an item of the rows' menu (cms_listRightkeyMenu) clicked.</summary>
@@ -215,10 +210,10 @@ namespace Soldevex.Tests
             Call(page, "cmsNote_ItemClicked", null, new ToolStripItemClickedEventArgs(LogInTests.Field<ToolStripItem>(page, "cmsNoteNew")));
             TreeNode book = tree.SelectedNode;
             Call(page, "mtvRoot_AfterLabelEdit", tree, new NodeLabelEditEventArgs(book, "华东客户"));
-            Assert.Equal("B21", Query("SELECT type1_type FROM aop_item WHERE item_name='华东客户' AND item_parent='f-B21'").Rows[0][0]);
+            Assert.Equal("B21", Stand.Q("SELECT type1_type FROM aop_item WHERE item_name='华东客户' AND item_parent='f-B21'").Rows[0][0]);
             Call(page, "cmsNote_ItemClicked", null, new ToolStripItemClickedEventArgs(LogInTests.Field<ToolStripItem>(page, "tsmRename")));
             Call(page, "mtvRoot_AfterLabelEdit", tree, new NodeLabelEditEventArgs(book, "华南客户"));
-            Assert.Equal(1L, Query("SELECT count(*) FROM aop_item WHERE item_name='华南客户' AND type1_type='B21'").Rows[0][0]);
+            Assert.Equal(1L, Stand.Q("SELECT count(*) FROM aop_item WHERE item_name='华南客户' AND type1_type='B21'").Rows[0][0]);
             Assert.Empty(stand.Messages);
         }
 
@@ -343,10 +338,10 @@ namespace Soldevex.Tests
             name.Text = "乙公司";
             LogInTests.Click(form, "menuStripSave_Click");
             Assert.True(form.IsDisposed);
-            DataRow saved = Query("SELECT * FROM aop_item WHERE item_name='乙公司'").Rows[0];
+            DataRow saved = Stand.Q("SELECT * FROM aop_item WHERE item_name='乙公司'").Rows[0];
             Assert.Equal(new object[] { "B22", "f-B21", "33-3301-330106", "文三路1号", "10000000" },
                 new[] { "type1_type", "item_parent", "item_to", "item_addr", "item_own" }.Select(c => saved[c]));
-            Assert.Equal("10000000", Query("SELECT itemowns_user FROM aop_itemowns WHERE itemowns_item=@id", "id", saved["item_id"]).Rows[0][0]);
+            Assert.Equal("10000000", Stand.Q("SELECT itemowns_user FROM aop_itemowns WHERE itemowns_item=@id", "id", saved["item_id"]).Rows[0][0]);
             string id = saved["item_id"].ToString();
             Assert.True(Stand.Until(() => Ids(page).FirstOrDefault() == id));      // on top of the list
 
@@ -377,7 +372,7 @@ namespace Soldevex.Tests
             });
             LogInTests.Click(panel, "myPictureBox1_Click");
             Assert.Equal("手机【13800138000】重复!是否继续？", stand.Messages.Single());
-            Assert.Equal("13800138000", Query("SELECT itemman_mobi FROM aop_itemman WHERE itemman_item='c2' AND itemman_name='李四'").Rows[0][0]);
+            Assert.Equal("13800138000", Stand.Q("SELECT itemman_mobi FROM aop_itemman WHERE itemman_item='c2' AND itemman_name='李四'").Rows[0][0]);
             // edited from its card (userControlItemCard)
             userControlItemCard added = panel.myDataListContract.Controls.OfType<userControlItemCard>().Single();
             OnShown<FormItemCard>(card =>
@@ -386,7 +381,7 @@ namespace Soldevex.Tests
                 LogInTests.Click(card, "bOk_Click");
             });
             LogInTests.Click(added, "pbEdit_Click");
-            Assert.Equal("13900139000", Query("SELECT itemman_mobi FROM aop_itemman WHERE itemman_item='c2'").Rows[0][0]);
+            Assert.Equal("13900139000", Stand.Q("SELECT itemman_mobi FROM aop_itemman WHERE itemman_item='c2'").Rows[0][0]);
             Assert.Single(stand.Messages);
         }
 
@@ -435,14 +430,14 @@ namespace Soldevex.Tests
                 LogInTests.Click(god, "bOk_Click");
             });
             RowMenu(page, "c1", "cmsCustOwn");
-            Assert.Equal(new[] { "10000000", "10000001" }, Query("SELECT itemowns_user FROM aop_itemowns WHERE itemowns_item='c1' ORDER BY itemowns_no")
+            Assert.Equal(new[] { "10000000", "10000001" }, Stand.Q("SELECT itemowns_user FROM aop_itemowns WHERE itemowns_item='c1' ORDER BY itemowns_no")
                 .Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             // 设为负责人 on the user in the detail panel
             MyTableUserControl panel = OpenRow(page, "c1");
             ContextMenuStrip menu = LogInTests.Field<ContextMenuStrip>(panel, "cmsOwn");
             menu.Tag = LogInTests.Field<Control>(panel, "myPanelOwn").Controls["10000001"];
             LogInTests.Click(panel, "TsmSet_Click");
-            Assert.Equal("10000001", Query("SELECT item_own FROM aop_item WHERE item_id='c1'").Rows[0][0]);
+            Assert.Equal("10000001", Stand.Q("SELECT item_own FROM aop_item WHERE item_id='c1'").Rows[0][0]);
 
             // 移至客户本 (FormListGroup "B2")
             OnShown<FormListGroup>(books =>
@@ -452,10 +447,10 @@ namespace Soldevex.Tests
                 LogInTests.Click(books, "bOk_Click");
             });
             RowMenu(page, "c1", "cmsCustMove");
-            Assert.Equal("f-B21-1", Query("SELECT item_parent FROM aop_item WHERE item_id='c1'").Rows[0][0]);
+            Assert.Equal("f-B21-1", Stand.Q("SELECT item_parent FROM aop_item WHERE item_id='c1'").Rows[0][0]);
             // 删除客户: to the recycle bin
             RowMenu(page, "c2", "cmsCustDel");
-            Assert.Equal("1", Query("SELECT item_del FROM aop_item WHERE item_id='c2'").Rows[0][0]);
+            Assert.Equal("1", Stand.Q("SELECT item_del FROM aop_item WHERE item_id='c2'").Rows[0][0]);
             Assert.Equal(new[] { "c1" }, Ids(page));
             Assert.Equal(new[] { "确定删除选定的客户?" }, stand.Messages);
         }
@@ -560,8 +555,8 @@ namespace Soldevex.Tests
             });
             Call(page, "cmsNote_ItemClicked", null, new ToolStripItemClickedEventArgs(LogInTests.Field<ToolStripItem>(page, "CustProperty")));
             Assert.Equal("华南客户", tree.SelectedNode.Text);
-            Assert.Equal(new object[] { "华南客户", "1" }, Query("SELECT item_name, item_rule FROM aop_item WHERE item_id='f-B21-1'").Rows[0].ItemArray);
-            Assert.Equal("0", Query("SELECT itemown_open FROM aop_itemown WHERE itemown_item='f-B21-1' AND itemown_own='10000001'").Rows[0][0]);
+            Assert.Equal(new object[] { "华南客户", "1" }, Stand.Q("SELECT item_name, item_rule FROM aop_item WHERE item_id='f-B21-1'").Rows[0].ItemArray);
+            Assert.Equal("0", Stand.Q("SELECT itemown_open FROM aop_itemown WHERE itemown_item='f-B21-1' AND itemown_own='10000001'").Rows[0][0]);
             Assert.Empty(stand.Messages);
 
             // the user: not that book nor its customers, and in the root book (本人及下属) only the customers the user takes part in

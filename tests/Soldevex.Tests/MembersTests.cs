@@ -68,11 +68,6 @@ namespace Soldevex.Tests
             typeof(Control).GetMethod("OnValidated", All).Invoke(box, new object[] { EventArgs.Empty });
         }
 
-        static DataTable Query(string sql, params object[] p)
-        {
-            return server::SoldevexServer.Server.Store.Query(sql, SrvStore.P(p));
-        }
-
         /// <summary>The members page as the module bar opens it in the tab window, once the first list is shown.</summary>
         NewPageUser Page()
         {
@@ -142,7 +137,7 @@ namespace Soldevex.Tests
                 .SelectMany(c => c.Controls.OfType<TextBox>()).Single();
             box.Text = name;
             typeof(Control).GetMethod("OnKeyDown", All).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
-            return Query("SELECT item_id FROM aop_item WHERE item_name=@n AND type1_type='B30'", "n", name).Rows[0][0].ToString();
+            return Q("SELECT item_id FROM aop_item WHERE item_name=@n AND type1_type='B30'", "n", name).Rows[0][0].ToString();
         }
 
         [Fact]
@@ -153,12 +148,12 @@ namespace Soldevex.Tests
             Assert.Equal("示例公司", root.NodeText);
             Assert.Equal("共2条  第1/1页", F<MyPageBox>(page, "pageBoxItem").lPage.Text);     // the footer: the members, one page
             string sales = NewDept(page, "销售部"), market = NewDept(page, "市场部");
-            Assert.Equal("d1000", Query("SELECT item_parent FROM aop_item WHERE item_id=@id", "id", sales).Rows[0][0]);
+            Assert.Equal("d1000", Q("SELECT item_parent FROM aop_item WHERE item_id=@id", "id", sales).Rows[0][0]);
 
             Select(page, "市场部");
             Pick("销售部");
             Call(page, "cmsNoteMove_Click");
-            Assert.Equal(sales, Query("SELECT item_parent FROM aop_item WHERE item_id=@id", "id", market).Rows[0][0]);
+            Assert.Equal(sales, Q("SELECT item_parent FROM aop_item WHERE item_id=@id", "id", market).Rows[0][0]);
             Assert.Same(Node(F<Control>(page, "myPanel1"), "销售部"), Node(F<Control>(page, "myPanel1"), "市场部").Parent.Parent);
 
             Select(page, "销售部");
@@ -169,13 +164,13 @@ namespace Soldevex.Tests
             });
             Call(page, "cmsNoteProperty_Click");
             Assert.Equal("销售一部", page.UC.SelectedNode.NodeText);
-            Assert.Equal("销售一部", Query("SELECT item_name FROM aop_item WHERE item_id=@id", "id", sales).Rows[0][0]);
+            Assert.Equal("销售一部", Q("SELECT item_name FROM aop_item WHERE item_id=@id", "id", sales).Rows[0][0]);
 
             // The root can't be deleted or moved; deleting a department closes the members in it and below it.
             Select(page, "示例公司");
             Call(page, "cmsNote_Opening", null, new CancelEventArgs());
             Assert.False(F<ToolStripMenuItem>(page, "cmsNoteDel").Enabled || F<ToolStripMenuItem>(page, "cmsNoteMove").Enabled);
-            Query("UPDATE aop_item SET item_parent=@m WHERE item_id='10000001'", "m", market);
+            Q("UPDATE aop_item SET item_parent=@m WHERE item_id='10000001'", "m", market);
             Select(page, "销售一部");
             Call(page, "cmsNoteDel_Click");
             Assert.DoesNotContain(WinSrv.ItemListGet("B3").Tables[0].Rows.Cast<DataRow>(), r => r["item_id"].ToString() == sales);
@@ -186,7 +181,7 @@ namespace Soldevex.Tests
         [Fact]
         public void AMemberIsAddedMovedClosedRestoredReopenedAndLogsIn()
         {
-            Query("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_no) VALUES"
+            Q("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_no) VALUES"
                 + " ('d-sales', '1000', 'type-B30', 'B30', '销售部', 'd1000', 'd1000;d-sales', 10)");
             NewPageUser page = Page();
             Select(page, "销售部");
@@ -199,13 +194,13 @@ namespace Soldevex.Tests
                 Call(f, "menuStripSave_Click", f, EventArgs.Empty);
             });
             Call(page, "Tsmi04_Click");
-            string id = Query("SELECT item_id FROM aop_item WHERE item_name='张三' AND item_parent='d-sales'").Rows[0][0].ToString();
+            string id = Q("SELECT item_id FROM aop_item WHERE item_name='张三' AND item_parent='d-sales'").Rows[0][0].ToString();
             Assert.Equal("销售部", F<Label>(Card(page, id), "DbItemManDept").Text);
 
             Pick("示例公司");
             Menu(Card(page, id), "tsmTransferDept");
             Assert.Null(Card(page, id));
-            Assert.Equal("d1000", Query("SELECT item_parent FROM aop_item WHERE item_id=@id", "id", id).Rows[0][0]);
+            Assert.Equal("d1000", Q("SELECT item_parent FROM aop_item WHERE item_id=@id", "id", id).Rows[0][0]);
 
             Select(page, "示例公司");
             Menu(Card(page, id), "tsmDel");
@@ -247,14 +242,14 @@ namespace Soldevex.Tests
                 Call(f, "menuStripSave_Click", f, EventArgs.Empty);
             });
             Menu(Card(page, "10000001"), "tsmEdit");
-            Assert.Equal(new object[] { "会计", DBNull.Value }, Query("SELECT item_job, item_day FROM aop_item WHERE item_id='10000001'").Rows[0].ItemArray);
+            Assert.Equal(new object[] { "会计", DBNull.Value }, Q("SELECT item_job, item_day FROM aop_item WHERE item_id='10000001'").Rows[0].ItemArray);
             Assert.Empty(stand.Messages);
         }
 
         [Fact]
         public void RightsSetInFormProperty2DecideWhichFoldersAMemberSees()
         {
-            Query("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_no) VALUES"
+            Q("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_no) VALUES"
                 + " ('f-vip', '1000', 'type-B21', 'B21', 'VIP客户', 'f-B21', 'f-B21;f-vip', 10)");
             NewPageUser page = Page();
             // The free edition: only a VIP may change rights.
@@ -293,7 +288,7 @@ namespace Soldevex.Tests
                 Call(f, "bOk_Click");
             });
             Call(page, "Tsmi05_Click");
-            Assert.Equal(new object[] { "0", "0" }, Query("SELECT itemown_open, itemown_new FROM aop_itemown WHERE itemown_item='f-vip' AND itemown_own='10000001'").Rows[0].ItemArray);
+            Assert.Equal(new object[] { "0", "0" }, Q("SELECT itemown_open, itemown_new FROM aop_itemown WHERE itemown_item='f-vip' AND itemown_own='10000001'").Rows[0].ItemArray);
             using (FormListRight list = new FormListRight("f-vip", "VIP客户"))
             {
                 list.Show();
@@ -313,7 +308,7 @@ namespace Soldevex.Tests
         [Fact]
         public void AMembersCardOpensMailAndSmsToTheMember()
         {
-            Query("UPDATE aop_item SET item_mobi='13900000000', item_mail='u@example.com' WHERE item_id='10000001'");
+            Q("UPDATE aop_item SET item_mobi='13900000000', item_mail='u@example.com' WHERE item_id='10000001'");
             NewPageUser page = Page();
             string mail = null, sms = null;
             OnOpen<FormMail>(m => { mail = F<Control>(m, "DbMailTo").Text; m.Close(); });

@@ -72,11 +72,6 @@ namespace Soldevex.Tests
             return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }
 
-        static DataTable Query(string sql, params object[] p)
-        {
-            return Store.Query(sql, SrvStore.P(p));
-        }
-
         [Fact]
         public void TheConversationListShowsWhatCameWithUnreadCountsFindsByNameAndDeletes()
         {
@@ -145,7 +140,7 @@ namespace Soldevex.Tests
             IMPanelRowControl control = All<IMPanelRowControl>(panel).First(c => c.DataPanelRow == row);
             Call(control, "PicStatus_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Assert.True(Stand.Until(() => row.MsgStatus == IMPanelRow.EMsgStatus.Send, 10000), row.MsgStatus + " " + string.Join("\n", stand.Messages));
-            DataTable sent = Query("SELECT message_body, message_type FROM aog_message WHERE message_groupid='g-out'");
+            DataTable sent = Stand.Q("SELECT message_body, message_type FROM aog_message WHERE message_groupid='g-out'");
             Assert.Equal("你好 [U+1F604]", sent.Rows.Cast<DataRow>().Single()["message_body"]);
             Assert.Equal(((int)MsgType.Text).ToString(), sent.Rows[0]["message_type"].ToString());
             // kept locally, so the conversation shows it when opened again
@@ -175,7 +170,7 @@ namespace Soldevex.Tests
             LogInTests.Click(plat, "btnSend_Click");
 
             DataTable sent = null;
-            Assert.True(Stand.Until(() => (sent = Query("SELECT * FROM aog_message WHERE message_groupid='g-file' ORDER BY message_stamp")).Rows.Count == 2, 15000),
+            Assert.True(Stand.Until(() => (sent = Stand.Q("SELECT * FROM aog_message WHERE message_groupid='g-file' ORDER BY message_stamp")).Rows.Count == 2, 15000),
                 string.Join("\n", stand.Messages));
             DataRow picture = sent.Select("message_type='" + (int)MsgType.Pic + "'").Single();
             JObject file = JObject.Parse(sent.Select("message_type='" + (int)MsgType.文件 + "'").Single()["message_body"].ToString());
@@ -227,7 +222,7 @@ namespace Soldevex.Tests
 
         static DataTable Members(string groupId)
         {
-            return Query("SELECT members_id, members_user FROM aog_members WHERE members_groupid=@g ORDER BY members_user", "g", groupId);
+            return Stand.Q("SELECT members_id, members_user FROM aog_members WHERE members_groupid=@g ORDER BY members_user", "g", groupId);
         }
 
         [Fact]
@@ -240,13 +235,13 @@ namespace Soldevex.Tests
             FormMessagePlat plat = FormMessagePlat.Instance();
             string groupId = plat.GroupDiaList.Single(r => r.IsSelected).Key;
             Assert.Equal(new[] { "10000000", "10000001", "10000002" }, Members(groupId).Rows.Cast<DataRow>().Select(r => r["members_user"].ToString()));
-            Assert.Equal("普通用户 王五", Query("SELECT group_name FROM aog_group WHERE group_id=@g", "g", groupId).Rows[0][0]);
+            Assert.Equal("普通用户 王五", Stand.Q("SELECT group_name FROM aog_group WHERE group_id=@g", "g", groupId).Rows[0][0]);
 
             // renamed (PageMessageItem's menu on the conversation)
             FormUpdateGroupName rename = new FormUpdateGroupName(plat.GroupDiaList.Single(r => r.Key == groupId));
             LogInTests.Field<TextBox>(rename, "txtGroupName").Text = "项目组";
             LogInTests.Click(rename, "btnSure_Click");
-            Assert.Equal("项目组", Query("SELECT group_name FROM aog_group WHERE group_id=@g", "g", groupId).Rows[0][0]);
+            Assert.Equal("项目组", Stand.Q("SELECT group_name FROM aog_group WHERE group_id=@g", "g", groupId).Rows[0][0]);
             Assert.Equal("项目组", BllProvider.Instance.Aog_groupBLL.GetModel(t => t.group_id == groupId).group_name);
 
             // the chat window's members: 王五 removed, then added again through the colleague picker
@@ -294,7 +289,7 @@ namespace Soldevex.Tests
                 .Invoke(popup, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
             Assert.True(popup.IsDisposed);
             Assert.Equal("todo-1", Application.OpenForms.OfType<FormTask>().Single().AppID);
-            string messageId = Query("SELECT message_id FROM aog_message WHERE notice_id='todo-1'").Rows[0][0].ToString();
+            string messageId = Stand.Q("SELECT message_id FROM aog_message WHERE notice_id='todo-1'").Rows[0][0].ToString();
             Assert.Equal(1, BllProvider.Instance.Aog_ReadMessageBLL.GetCount(t => t.message_id == messageId));
         }
 

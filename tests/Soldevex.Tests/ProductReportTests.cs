@@ -57,11 +57,6 @@ namespace Soldevex.Tests
             timer.Start();
         }
 
-        static DataTable Query(string sql)
-        {
-            return server::SoldevexServer.Server.Store.Query(sql, new System.Collections.Generic.Dictionary<string, object>());
-        }
-
         /// <summary>
         /// Selects the first row as a click does; the click also ends the edit in which the page's DataSourceChanged left the
         /// bound rows (their codes turned into display texts), which Mono's CurrencyManager.ResumeBinding doesn't end.
@@ -106,7 +101,7 @@ namespace Soldevex.Tests
             Call(page, "Tsmi05_Click");
             Assert.True(Stand.Until(() => grid.Rows.Count == 1), string.Join("\n", stand.Messages));
             string id = grid.Rows[0].Cells["strPart_ID"].Value + "";
-            Assert.True(Stand.Until(() => Query("SELECT * FROM aop_res WHERE res_sta='1' AND res_item='" + id + "'").Rows.Count == 1, 10000));
+            Assert.True(Stand.Until(() => Q("SELECT * FROM aop_res WHERE res_sta='1' AND res_item='" + id + "'").Rows.Count == 1, 10000));
             // The transfer list's entry finishes (and stops) once the stand-in has the picture.
             Assert.True(Stand.Until(() => WinSrv.AppFileTable.Select("file_source='" + id + "'").Length == 0));
 
@@ -121,13 +116,13 @@ namespace Soldevex.Tests
             });
             Call(page, "dgvProDuct_CellContentClick", grid, new DataGridViewCellEventArgs(0, 0));
             Assert.Equal("六角螺丝 1", name + " " + shown);
-            Assert.Equal("批发", Query("SELECT part_kind1 FROM aop_part").Rows[0][0]);
-            Assert.Equal("part_kind1", Query("SELECT typecol1_column FROM aop_typecol1 WHERE typecol1_name='批发'").Rows[0][0]);
+            Assert.Equal("批发", Q("SELECT part_kind1 FROM aop_part").Rows[0][0]);
+            Assert.Equal("part_kind1", Q("SELECT typecol1_column FROM aop_typecol1 WHERE typecol1_name='批发'").Rows[0][0]);
 
             // Disabled: a search no longer finds it, unless 显示禁用 is ticked; enabled again.
             Pick(page, grid);
             Call(page, "tsmDel_Click");
-            Assert.Equal("0", Query("SELECT part_sta FROM aop_part").Rows[0][0]);
+            Assert.Equal("0", Q("SELECT part_sta FROM aop_part").Rows[0][0]);
             F<ToolStripTextBox>(page, "mySearchText").Text = "六角";
             Call(page, "toolStripButton3_Click");
             Assert.Equal(0, grid.Rows.Count);
@@ -136,7 +131,7 @@ namespace Soldevex.Tests
             Assert.Equal("共1条", F<MyPageBox>(page, "pageBoxItem").lPage.Text);     // the footer counts the search
             Pick(page, grid);
             Call(page, "TsmUsing_Click");
-            Assert.Equal("1", Query("SELECT part_sta FROM aop_part").Rows[0][0]);
+            Assert.Equal("1", Q("SELECT part_sta FROM aop_part").Rows[0][0]);
 
             // 设置品类: FormType lists the categories; the chosen one is stored and the category filter finds it.
             Pick(page, grid);
@@ -147,7 +142,7 @@ namespace Soldevex.Tests
                 Call(f, "btnOK_Click");
             });
             Call(page, "tsmSet_Click");
-            Assert.Equal("螺丝类", Query("SELECT part_kind FROM aop_part").Rows[0][0]);
+            Assert.Equal("螺丝类", Q("SELECT part_kind FROM aop_part").Rows[0][0]);
         }
 
         /// <summary>A check-in (item_warn 0 visit, 1 sign-in, 2 sign-out) of a member at a time, the day's hour due in item_warndate.</summary>

@@ -64,11 +64,6 @@ namespace Soldevex.Tests
             }
         }
 
-        static DataTable Query(string sql, params object[] p)
-        {
-            return server::SoldevexServer.Server.Store.Query(sql, SrvStore.P(p));
-        }
-
         [Fact]
         public void AnSmsShowsBalanceAndSignRefusesAListedWordAndIsSentWithASpaceInsideIt()
         {
@@ -84,12 +79,12 @@ namespace Soldevex.Tests
 
                     LogInTests.Click(sms, "bSend_Click");
                     Assert.Contains("<代开发票>", string.Join("|", stand.Messages));
-                    Assert.Equal(0, Query("SELECT * FROM aop_sms").Rows.Count);
+                    Assert.Equal(0, Stand.Q("SELECT * FROM aop_sms").Rows.Count);
 
                     Field<MyTextBox>(sms, "DbItemName").Text = "明天可以代开 发票吗";
                     LogInTests.Click(sms, "bSend_Click");
                 }
-                DataTable sent = Query("SELECT sms_number, sms_text, sms_user FROM aop_sms ORDER BY sms_number");
+                DataTable sent = Stand.Q("SELECT sms_number, sms_text, sms_user FROM aop_sms ORDER BY sms_number");
                 Assert.Equal(new[] { "13800000001", "13800000002" }, sent.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
                 Assert.Equal("明天可以代开 发票吗", sent.Rows[0][1]);
                 Assert.Equal("10000000", sent.Rows[0][2]);
@@ -155,7 +150,7 @@ namespace Soldevex.Tests
                     Control upload = Field<Control>(HtmlEditor.DDLAobj, "mplList").Controls.OfType<SingleDoc>()
                         .Single(d => Field<Control>(d, "mylab_FileName").Text.Contains("plan.txt"));
                     Assert.True(Stand.Until(() => Field<Control>(upload, "mylab_Over").Text.StartsWith("上传完成"), 15000));
-                    DataRow res = Query("SELECT * FROM aop_res WHERE res_name='plan.txt' AND res_sta='1'").Rows.Cast<DataRow>().Single();
+                    DataRow res = Stand.Q("SELECT * FROM aop_res WHERE res_name='plan.txt' AND res_sta='1'").Rows.Cast<DataRow>().Single();
                     Assert.Equal("the plan for 2026", File.ReadAllText(Path.Combine(stand.Dir, res["res_path"].ToString().Substring(2))));
 
                     // Another machine (no copy, no transfers): a double click on the attachment (listed as AttachmentBuild
