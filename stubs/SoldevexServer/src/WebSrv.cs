@@ -345,14 +345,21 @@ namespace SoldevexServer
             if (string.Equals(msg.Name, "item_business", StringComparison.OrdinalIgnoreCase))
             {
                 DataSet deal = Server.Store.Read(Params(Server.SessionOf(msg.Sid), msg), Reads[msg.Name]);
-                DataTable notes = deal.Tables["aop_itemnote"], texts = new DataTable("aop_itemnote");
-                foreach (DataColumn c in notes.Columns) texts.Columns.Add(c.ColumnName);
-                foreach (DataRow r in notes.Rows) texts.Rows.Add(r.ItemArray.Select(v => v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss") : v).ToArray());
+                DataTable notes = deal.Tables["aop_itemnote"];
                 deal.Tables.Remove(notes);
-                deal.Tables.Add(texts);
+                deal.Tables.Add(AsText(notes));
                 return Answer(msg, deal);
             }
             return Read(msg, Reads[msg.Name]);
+        }
+
+        /// <summary>The rows with every column as text (dates "yyyy-MM-dd HH:mm:ss"), for pages that write values back into them as text.</summary>
+        static DataTable AsText(DataTable rows)
+        {
+            DataTable texts = new DataTable(rows.TableName);
+            foreach (DataColumn c in rows.Columns) texts.Columns.Add(c.ColumnName);
+            foreach (DataRow r in rows.Rows) texts.Rows.Add(r.ItemArray.Select(v => v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss") : v).ToArray());
+            return texts;
         }
 
         /// <summary>
@@ -669,13 +676,9 @@ namespace SoldevexServer
             // with the tag ids (item_tag "id;id;").
             if (p.ContainsKey("module") && Equals(p["module"], "B2"))
             {
-                DataTable rows = Server.Store.Read(p, "aop_item: " + page).Tables[0], texts = new DataTable("aop_item");
-                foreach (DataColumn c in rows.Columns) texts.Columns.Add(c.ColumnName);
-                foreach (DataRow r in rows.Rows)
-                {
-                    DataRow t = texts.Rows.Add(r.ItemArray.Select(v => v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss") : v).ToArray());
-                    t["item_tag"] = Server.Store.Scalar("SELECT group_concat(itemtag_tag || ';', '') FROM aop_itemtag WHERE itemtag_item=@id", Store.P("id", r["item_id"]));
-                }
+                DataTable texts = AsText(Server.Store.Read(p, "aop_item: " + page).Tables[0]);
+                foreach (DataRow t in texts.Rows)
+                    t["item_tag"] = Server.Store.Scalar("SELECT group_concat(itemtag_tag || ';', '') FROM aop_itemtag WHERE itemtag_item=@id", Store.P("id", t["item_id"]));
                 DataSet customers = new DataSet("NewDataSet");
                 customers.Tables.Add(texts);
                 return Answer(msg, paged(customers));
