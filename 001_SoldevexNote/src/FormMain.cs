@@ -131,7 +131,7 @@ namespace Soldevex.Note
                     MessageBox.Show("仅VIP用户使用！", "系统提示");
                     return;
                 }
-                FormWorkbenchPlat.Instance().OpenForm(strModelName, strModelName, null, strModelID == "C1" ? (MyControl)new PageBusiness() : new PageCollectionPlanList());
+                FormWorkbenchPlat.Instance().OpenForm(strModelName, strModelName, null, FormWorkbenchPlat.Instance().GetModel(strModelID));
                 return;
             }
             if (pop == null)

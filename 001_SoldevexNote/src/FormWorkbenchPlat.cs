@@ -342,7 +342,7 @@ namespace Soldevex.Note
         /// <summary>
         /// Type IDs not listed here return a plain MyControl.
         /// </summary>
-        private MyControl GetModel(string TypeId)
+        internal MyControl GetModel(string TypeId)
         {
             var control = new MyControl();
             switch (TypeId)
