@@ -396,7 +396,6 @@ namespace Soldevex.Note
             this.SendText(text);
             this.rtbInput.Clear();
             this.rtbInput.Focus();
-            Client.Instance.TransJson.SetSendNewMsg(this.groupRow);
         }
 
         /// <summary>

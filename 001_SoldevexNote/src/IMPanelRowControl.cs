@@ -1061,6 +1061,8 @@ namespace Soldevex.Note
                     tran.Dispose();
                 }
             }
+            // The sender's conversation list shows the stored group with this message (PageMessageItem).
+            Client.Instance.TransJson.SetSendNewMsg(groupDt.Rows[0]);
         }
         #endregion
 

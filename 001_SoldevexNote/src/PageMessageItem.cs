@@ -120,6 +120,7 @@ namespace Soldevex.Note
             Client.Instance.TransJson.AddSession += TransJson_AddSession;
             Client.Instance.TransJson.UpdateGroupInfo += TransJson_UpdateGroupInfo; ;
             Client.Instance.TransJson.UpdateSession += TransJson_UpdateSession;
+            Client.Instance.TransJson.SendNewMsg += TransJson_UpdateSession;
             Client.Instance.TransJson.UpdateSessinRead += TransJson_UpdateSessinRead;
             Client.Instance.TransJson.DeleteSession += TransJson_DeleteSession;
 
