@@ -156,14 +156,13 @@ namespace Soldevex.Note
                 this.impMsg.FirstDisplayedScrollingRowIndex = this.impMsg.Count - 1;
             }
 
-            if (this.groupRow.Table.Columns.Contains("group_unreadcount") && ConvertHelper.ObjectToInt(this.groupRow["group_unreadcount"]) > 0)
+            // The local count decides: a row from the server (GroupSet's department group) carries none.
+            Aog_groupEx groupModel = BllProvider.Instance.Aog_groupBLL.GetModel(t => t.group_id == id);
+            if (groupModel != null && groupModel.group_unreadcount > 0)
             {
-                Aog_groupEx groupModel = BllProvider.Instance.Aog_groupBLL.GetModel(t => t.group_id == id);
-                if (groupModel != null)
-                {
-                    groupModel.group_unreadcount = 0;
-                    BllProvider.Instance.Aog_groupBLL.Update(groupModel);
-                }
+                groupModel.group_unreadcount = 0;
+                BllProvider.Instance.Aog_groupBLL.Update(groupModel);
+                MessageHelper.AddGroupColumn(this.groupRow.Table);
                 this.groupRow["group_unreadcount"] = 0;
                 this.dpvGroup.Refresh(item.RowIndex);
                 Client.Instance.TransJson.SetUpdateSessinRead(this.groupRow);
