@@ -54,14 +54,14 @@ namespace SoldevexServer
         }
 
         /// <summary>
-        /// The user's groups that have messages after lastMessageStamp, and those messages:
+        /// The user's groups that have others' messages after lastMessageStamp, and those messages:
         /// ResultText {"aog_group":[...],"aog_message":[...]}.
         /// </summary>
         public static string JsonMsgDataGet(string sid, string json)
         {
             Session s = Server.SessionOf(sid);
             Dictionary<string, object> p = Store.P("uid", s.UserId, "stamp", (string)Json(json)["lastMessageStamp"] ?? "");
-            const string mine = "FROM aog_message M WHERE M.message_stamp>@stamp AND (M.message_from=@uid OR M.message_to=@uid"
+            const string mine = "FROM aog_message M WHERE M.message_stamp>@stamp AND M.message_from<>@uid AND (M.message_to=@uid"
                 + " OR M.message_groupid IN (" + MyGroups + "))";
             DataTable messages = Server.Store.Query("SELECT M.*, CASE WHEN M.message_from=@uid THEN 0 ELSE 1 END AS message_unread " + mine
                 + " ORDER BY M.message_stamp", p);
@@ -84,8 +84,11 @@ namespace SoldevexServer
             switch (action)
             {
                 case "queryGroup":
-                    // without a groupId (FormUserTree's group list): the user's groups
-                    return Result(1, JsonConvert.SerializeObject(Groups(p["g"] == null ? "G.group_id IN (" + MyGroups + ")" : "G.group_id=@g", p)));
+                    // without a groupId (FormUserTree's group list): the user's groups; without group_unreadcount, which the callers add
+                    // themselves (IMPanelRowControl.InsertMsg)
+                    DataTable groups = Groups(p["g"] == null ? "G.group_id IN (" + MyGroups + ")" : "G.group_id=@g", p);
+                    groups.Columns.Remove("group_unreadcount");
+                    return Result(1, JsonConvert.SerializeObject(groups));
                 case "queryGroupFromUser":
                     p["other"] = (string)j["userId"];
                     return Result(1, JsonConvert.SerializeObject(Groups("ifnull(G.group_name,'')='' AND (SELECT count(*) FROM aog_members WHERE members_groupid=G.group_id)=2"
