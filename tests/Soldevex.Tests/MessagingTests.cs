@@ -147,6 +147,50 @@ namespace Soldevex.Tests
             Assert.Equal(1, BllProvider.Instance.Aog_messageBLL.GetCount(t => t.message_groupid == "g-out"));
         }
 
+        [Fact]
+        public void WhatIsSentShowsInTheSendersListAlsoInAChatRemovedFromIt()
+        {
+            Group("g-sent", false);   // on the server only, as after 删除聊天
+            PageMessageItem page = new PageMessageItem { Dock = DockStyle.Fill };
+            Form host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            DataPanelView list = LogInTests.Field<DataPanelView>(page, "dpvMsg");
+            Assert.True(Stand.Until(() => list.Rows.Count == 1, 10000), string.Join("\n", stand.Messages));
+
+            // the chat window has the server's row of the group (as FormUserTree hands it)
+            DataRow row = JSONHelper.JSONToDataTable(JArray.Parse(WinSrv.JsonGroupSet("queryGroup", JSONHelper.Serialize(new { groupId = "g-sent" }))), "aog_group").Rows[0];
+            FormMessagePlat plat = FormMessagePlat.Instance();
+            plat.OpenForm("g-sent", row, false);
+            LogInTests.Field<ChatRichTextBox>(plat, "rtbInput").AppendText("报价单发你了");
+            LogInTests.Click(plat, "btnSend_Click");
+            IMPanelRow sent = (IMPanelRow)LogInTests.Field<IMPanelView>(plat, "impMsg").Rows.Last();
+            Assert.True(Stand.Until(() => sent.MsgStatus == IMPanelRow.EMsgStatus.Send, 10000), sent.MsgStatus + " " + string.Join("\n", stand.Messages));
+            Assert.True(Stand.Until(() => list.Rows.Any(r => r.Key == "g-sent" && r.DataRow["group_lastmessage"].ToString() == "报价单发你了")));
+            host.Close();
+        }
+
+        [Fact]
+        public void OpeningTheOrganisationsGroupClearsItsUnreadCount()
+        {
+            // two messages came while it was closed
+            BllProvider.Instance.Aog_groupBLL.Insert(new Aog_groupEx { group_id = "d1000", group_name = "示例公司", group_type = (int)MsgGroupType.Dept,
+                group_lastmessageId = "m-2", group_lastmessage = "周会改到三点", group_unreadcount = 2 });
+            PageMessageItem page = new PageMessageItem { Dock = DockStyle.Fill };
+            Form host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            DataPanelView list = LogInTests.Field<DataPanelView>(page, "dpvMsg");
+            Assert.True(Stand.Until(() => list.Rows.Count == 1, 10000), string.Join("\n", stand.Messages));
+            Assert.Equal("2", list.Rows[0].DataRow["group_unreadcount"].ToString());
+
+            // GroupSet opens it with the server's row of the group, which carries no count
+            Call(page, "dpvMsg_ItemMouseDoubleClick", list.Rows[0], new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+            Assert.Equal(0, BllProvider.Instance.Aog_groupBLL.GetModel(t => t.group_id == "d1000").group_unreadcount);
+            Assert.Equal("0", list.Rows[0].DataRow["group_unreadcount"].ToString());
+            host.Close();
+        }
+
         static IEnumerable<T> All<T>(Control parent)
         {
             foreach (Control c in parent.Controls)
