@@ -9,7 +9,7 @@ namespace Soldevex.Win
 {
     /// <summary>
     /// Text box bound to one column of the host's data set. While empty and unfocused it shows
-    /// InsideTextTip in grey as its Text, so callers compare Text with InsideTextTip.
+    /// InsideTextTip in grey; the tip is no text: Text (so the bound column too) is "" meanwhile.
     /// </summary>
     public class MyTextBox : TextBox, ICommonControl, IOneColumn
     {
@@ -45,6 +45,12 @@ namespace Soldevex.Win
             }
         }
 
+        public override string Text
+        {
+            get { return _TipShown ? "" : base.Text; }
+            set { base.Text = value; }
+        }
+
         private void ShowTip()
         {
             if (_InsideTextTip == "" || _TipShown) return;
@@ -60,7 +66,7 @@ namespace Soldevex.Win
         /// </summary>
         protected override void OnTextChanged(EventArgs e)
         {
-            if (_TipShown && Text != _InsideTextTip)
+            if (_TipShown && base.Text != _InsideTextTip)
             {
                 _TipShown = false;
                 ForeColor = _TextColor;
@@ -69,16 +75,30 @@ namespace Soldevex.Win
             base.OnTextChanged(e);
         }
 
-        protected override void OnEnter(EventArgs e)
+        /// <summary>
+        /// Focus, not Enter, takes the tip away: Mono gives the focus back to a form's active box
+        /// without Enter.
+        /// </summary>
+        protected override void OnGotFocus(EventArgs e)
         {
             _Inside = true;
-            if (_TipShown) Text = "";
+            if (_TipShown)
+            {
+                _TipShown = false;
+                ForeColor = _TextColor;
+                Text = "";
+            }
+            base.OnGotFocus(e);
+        }
+
+        protected override void OnEnter(EventArgs e)
+        {
             _EnterText = Text;
             base.OnEnter(e);
         }
 
         /// <summary>
-        /// The tip comes back after validation, so it never reaches the bound column.
+        /// The tip comes back once the focus has gone.
         /// </summary>
         protected override void OnLostFocus(EventArgs e)
         {
