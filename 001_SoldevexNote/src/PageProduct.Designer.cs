@@ -187,7 +187,6 @@ namespace Soldevex.Note
             this.dgvProDuct.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvProDuct.Size = new System.Drawing.Size(980, 522);
             this.dgvProDuct.TabIndex = 0;
-            this.dgvProDuct.DataSourceChanged += new System.EventHandler(this.dgvProDuct_DataSourceChanged);
             this.dgvProDuct.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProDuct_CellContentClick);
             this.dgvProDuct.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvProDuct_CellFormatting);
             this.dgvProDuct.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dgvProDuct_RowPostPaint);

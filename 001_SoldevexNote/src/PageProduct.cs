@@ -222,7 +222,7 @@ namespace Soldevex.Note
             var result = NotifyBoxShow("", "确定删除：" + Names.Trim() + " ?", true);
             if (result == DialogResult.OK)
             {
-                // DataSourceChanged writes display text into the bound rows, so every row's flag
+                // SearchInf writes display text into the fetched rows, so every row's flag
                 // and status are turned back into codes before saving. Any value other than the
                 // exact display text becomes "2" or "0". Only AppDataSet, the page fetched last,
                 // is sent.
@@ -264,6 +264,13 @@ namespace Soldevex.Note
             // is ticked.
             AppDataSet = WinSrv.ItemDataGet("aop_part",
 new object[] { "", Page, 1, "part_name asc", searchWhere, searchNote, this.TsmShow.Checked});
+            // Each fetched page's codes become display text here, before it is merged into the
+            // grid's DS, as 启用, 删除 and 设置品类 expect of AppDataSet's rows.
+            foreach (DataRow row in AppDataSet.Tables[0].Rows)
+            {
+                row["Part_flag"] = row["Part_flag"].ToString() == "1" ? "自有产品" : "竞品";
+                row["Part_sta"] = row["Part_sta"].ToString() == "1" ? "已启用" : "未启用";
+            }
 
             // 现有数据
             int cur = this.dgvProDuct.Rows.Count;
@@ -307,22 +314,6 @@ new object[] { "", Page, 1, "part_name asc", searchWhere, searchNote, this.TsmSh
         private void myPageBox1_PageIndexChanged(object sender, EventArgs e)
         {
             SearchInf(null, null);
-        }
-
-        private void dgvProDuct_DataSourceChanged(object sender, EventArgs e)
-        {
-            if (dgvProDuct.Rows.Count == 0) return;
-            CurrencyManager cm =
-             (CurrencyManager)this.BindingContext[this.dgvProDuct.DataSource];
-            // Binding is suspended while each cell's code is overwritten with display text. The
-            // new values go into the bound DataTable itself.
-            cm.SuspendBinding();
-            for (int i = dgvProDuct.Rows.Count - 1; i >= 0; i--)
-            {
-                dgvProDuct.Rows[i].Cells["strPart_flag"].Value = dgvProDuct.Rows[i].Cells["strPart_flag"].Value.ToString() == "1" ? "自有产品" : "竞品";
-                dgvProDuct.Rows[i].Cells["strPart_sta"].Value = dgvProDuct.Rows[i].Cells["strPart_sta"].Value.ToString() == "1" ? "已启用" : "未启用";
-            }
-            cm.ResumeBinding();
         }
 
         private void dgvProDuct_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
