@@ -398,7 +398,7 @@ namespace Soldevex.Note
                 string body = DbMailBody.ConvertRichToHtml(DbMailBody.BodyHtml);
                 // The fixed host prefix in body links is swapped for WinSrv.WebSrvSite, so links
                 // in the sent mail point at the configured site.
-                body = body.Replace("http://app.example/", "http://" + WinSrv.WebSrvSite + "/");
+                body = body.Replace("http://docserver.example/", "http://" + WinSrv.WebSrvSite + "/");
 
                 this.OpenWaitBar("正在发送邮件,请稍后...", 0);
 
