@@ -25,6 +25,13 @@ namespace Soldevex.Note
             }
             return rtval;
         }
+        /// <summary>The member, creator and updater are member ids (picked from the member tree), so their names come from the member list.</summary>
+        private string FindUser(string id)
+        {
+            if (dsUser.Tables.Count == 0) { dsUser = WinSrv.ItemDataGet("aov_itemuser"); }
+            DataRow[] dr = dsUser.Tables[0].Select("itemuser_id = '" + (id ?? "").Replace("'", "''") + "'");
+            return dr.Length > 0 ? dr[0]["itemuser_name"].ToString() : "";
+        }
         private void txtUser_MouseDown(object sender, MouseEventArgs e)
         {
         }

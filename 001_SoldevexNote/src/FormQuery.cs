@@ -371,10 +371,10 @@ namespace Soldevex.Note
                             this.mlbPath.Text = drs[0]["item_name"].ToString();
                         }
                     }
-                    this.mlbUser.Text = FindValue(this.colList["item_user"]);
+                    this.mlbUser.Text = FindUser(this.colList["item_user"]);
                     this.mlbTag.Text = FindValue(this.colList["item_tag"]);
-                    this.mlbFstuser.Text = FindValue(this.colList["item_firstuser"]);
-                    this.mlbLstuser.Text = FindValue(this.colList["item_lastuser"]);
+                    this.mlbFstuser.Text = FindUser(this.colList["item_firstuser"]);
+                    this.mlbLstuser.Text = FindUser(this.colList["item_lastuser"]);
                     this.mlbFsttime.Text = getTime(this.colList["item_firstdate"]);
                     this.mlbLsttime.Text = getTime(this.colList["item_lastdate"]);
                     if (this.SearchType == "C1")
