@@ -325,7 +325,7 @@ namespace Soldevex.Note.Properties {
         internal static Bitmap plus { get { return Blank; } }
         internal static Bitmap project03 { get { return Blank; } }
         internal static Bitmap property { get { return Blank; } }
-        internal static Bitmap qiandao { get { return Blank; } }
+        internal static Bitmap qiandao { get { return new Bitmap(41, 16); } }  // FormAttence's panel cuts 40x15 corners and edges at x 40 and y 15 out of it
         internal static Bitmap qqico { get { return Blank; } }
         internal static Bitmap recly { get { return Blank; } }
         internal static Bitmap reject { get { return Blank; } }
