@@ -74,7 +74,6 @@ namespace Soldevex.Note
             l.Dispose();
             b.Dispose();
             r.Dispose();
-            g.Dispose();
         }
 
         private void myTextBox1_TextChanged(object sender, EventArgs e)
