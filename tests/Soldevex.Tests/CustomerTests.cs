@@ -516,10 +516,22 @@ namespace Soldevex.Tests
             TextBox number = all(LogInTests.Field<Control>(query, "myPanel6")).OfType<TextBox>().Single(t => t.Tag + "" == "item_int1");
             number.Text = "50";
             Call(number, "OnLostFocus", EventArgs.Empty);
+            OnShown<FormNewName>(name =>
+            {
+                LogInTests.Field<TextBox>(name, "txtName").Text = "员工多";
+                LogInTests.Click(name, "btnOk_Click");
+            });
+            LogInTests.Click(query, "button2_Click");
             LogInTests.Click(query, "button1_Click");
             Settle();
             Assert.Equal(new[] { "c1" }, Ids(page));
             Assert.Empty(stand.Messages);
+            // the saved plan opened again to edit (FormPlan's 编辑) names its member and creator
+            Call(page, "btnList_MouseUp", null, null);
+            List<LinkLabel> links = LogInTests.Field<Control>(Shown<FormPlan>(), "mplBody").Controls.OfType<LinkLabel>().ToList();
+            Call(Shown<FormPlan>(), "mlbEdit_LinkClicked", links.First(l => l.Text == "编辑" && l.Tag == links.First(n => n.Text == "员工多").Tag), null);
+            query = Shown<FormQuery>();
+            Assert.Equal("普通用户 管理员", LogInTests.Field<Control>(query, "mlbUser").Text + " " + LogInTests.Field<Control>(query, "mlbFstuser").Text);
         }
 
         [Fact]

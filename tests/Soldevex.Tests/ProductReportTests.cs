@@ -57,13 +57,9 @@ namespace Soldevex.Tests
             timer.Start();
         }
 
-        /// <summary>
-        /// Selects the first row as a click does; the click also ends the edit in which the page's DataSourceChanged left the
-        /// bound rows (their codes turned into display texts), which Mono's CurrencyManager.ResumeBinding doesn't end.
-        /// </summary>
+        /// <summary>Selects the first row as a click does.</summary>
         static void Pick(PageProduct page, DataGridView grid)
         {
-            ((CurrencyManager)page.BindingContext[grid.DataSource]).EndCurrentEdit();
             grid.Rows[0].Selected = true;
         }
 
@@ -122,7 +118,7 @@ namespace Soldevex.Tests
             // Disabled: a search no longer finds it, unless 显示禁用 is ticked; enabled again.
             Pick(page, grid);
             Call(page, "tsmDel_Click");
-            Assert.Equal("0", Q("SELECT part_sta FROM aop_part").Rows[0][0]);
+            Assert.Equal("0 1", Q("SELECT part_sta || ' ' || part_flag FROM aop_part").Rows[0][0]);     // its flag (自有产品) kept
             F<ToolStripTextBox>(page, "mySearchText").Text = "六角";
             Call(page, "toolStripButton3_Click");
             Assert.Equal(0, grid.Rows.Count);
@@ -131,7 +127,7 @@ namespace Soldevex.Tests
             Assert.Equal("共1条", F<MyPageBox>(page, "pageBoxItem").lPage.Text);     // the footer counts the search
             Pick(page, grid);
             Call(page, "TsmUsing_Click");
-            Assert.Equal("1", Q("SELECT part_sta FROM aop_part").Rows[0][0]);
+            Assert.Equal("1 1", Q("SELECT part_sta || ' ' || part_flag FROM aop_part").Rows[0][0]);
 
             // 设置品类: FormType lists the categories; the chosen one is stored and the category filter finds it.
             Pick(page, grid);
@@ -205,6 +201,8 @@ namespace Soldevex.Tests
                 detail.Show();
                 Assert.Equal("南京路1号 华东客户", F<Control>(detail, "myLabel2").Text + " " + F<Control>(detail, "myLabel3").Text);
                 Assert.Single(F<Control>(detail, "myPanel11").Controls);
+                Control panel = F<Control>(detail, "mplCont");     // its frame is painted from the check-in art
+                using (Bitmap b = new Bitmap(panel.Width, panel.Height)) panel.DrawToBitmap(b, new Rectangle(0, 0, panel.Width, panel.Height));
             }
             Assert.Empty(stand.Messages);
         }

@@ -200,7 +200,7 @@ namespace Soldevex.Tests
                 stand.LogIn("admin", "admin123");
                 string file = Path.Combine(stand.Dir, "offer.txt");
                 File.WriteAllText(file, "price list 2026");
-                using (FormMail mail = new FormMail("Offer", "<p>see the file</p>", "张三 <zhang@example.com>"))
+                using (FormMail mail = new FormMail("Offer", "<p>see the <a href=\"http://docserver.example/data/1000/r1/offer.txt\">file</a></p>", "张三 <zhang@example.com>"))
                 {
                     mail.Show();
                     Application.DoEvents();
@@ -213,6 +213,12 @@ namespace Soldevex.Tests
                 Assert.Contains("Subject: Offer", eml);
                 Assert.Contains("offer.txt", eml);
                 Assert.Contains(Convert.ToBase64String(File.ReadAllBytes(file)), eml);
+                // the link to an uploaded file points at the site, not at the editor's placeholder host
+                string html = string.Concat(eml.Split(new[] { "\r\n\r\n" }, StringSplitOptions.None).Select(part =>
+                {
+                    try { return System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(part.Split('-')[0])); } catch (FormatException) { return ""; }
+                }));
+                Assert.Contains("href=\"http://" + WinSrv.WebSrvSite + "/data/1000/r1/offer.txt\"", html);
             }
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Soldevex.Common;
 using Soldevex.Win;
@@ -46,6 +47,31 @@ namespace Soldevex.Tests
                 box.Text = "third";
                 form.AppEndEdit();
                 Assert.Equal("客户乙", ds.Tables[0].Rows[0]["item_name"]);
+            }
+        }
+
+        [Fact]
+        public void ATipIsNoTextAndTheFocusComingBackWithoutEnterTakesItAway()
+        {
+            DataSet ds = new DataSet();
+            ds.Tables.Add(Table("aop_item", "item_id", "item_name"));
+            ds.Tables[0].Rows.Add("1", "");
+            using (MyForm form = new MyForm())
+            {
+                MyTextBox box = new MyTextBox { BindTableName = "aop_item", BindColumnName = "item_name", InsideTextTip = "客户名称" };
+                form.Controls.Add(box);
+                form.AppDataSet = ds;
+                form.Show();
+                form.BindData();
+                Action<string> on = name => typeof(MyTextBox).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+                form.ActiveControl = box;
+                on("OnLostFocus");          // a wait bar takes the focus: the tip shows while the box stays the form's active control
+                Assert.Equal("", box.Text);
+                form.AppEndEdit();
+                Assert.Equal("", ds.Tables[0].Rows[0]["item_name"] + "");
+                on("OnGotFocus");           // Mono gives the focus back without Enter
+                box.AppendText("Beta Corp");
+                Assert.Equal("Beta Corp", box.Text);
             }
         }
 
