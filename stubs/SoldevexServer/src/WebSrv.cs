@@ -630,7 +630,9 @@ namespace SoldevexServer
             if (tag != "")
             {
                 p["tag"] = tag.Substring(tag.IndexOf(';') + 1);
-                sql += " AND EXISTS (SELECT 1 FROM aop_itemtag WHERE itemtag_item=T1.item_id AND itemtag_tag=@tag)";
+                // "00000000" (FormNoteTag's 无标签): the items without a tag.
+                sql += Equals(p["tag"], "00000000") ? " AND NOT EXISTS (SELECT 1 FROM aop_itemtag WHERE itemtag_item=T1.item_id)"
+                    : " AND EXISTS (SELECT 1 FROM aop_itemtag WHERE itemtag_item=T1.item_id AND itemtag_tag=@tag)";
             }
             // An ordinary user sees a book's customers as the book's read grant gives (FormProperty2's 查看): 0 none, 1 those the user takes part
             // in, 2 those the user or one of the members in the user's own aop_itemowns (本人及下属, as FormBranch lists them) takes part in; 3
