@@ -350,6 +350,14 @@ namespace SoldevexServer
                 deal.Tables.Add(AsText(notes));
                 return Answer(msg, deal);
             }
+            // The recycle bin with the whole count, page and page count for its footer (FormDestroy).
+            if (string.Equals(msg.Name, "ItemDestroy", StringComparison.OrdinalIgnoreCase))
+            {
+                Session s = Server.SessionOf(msg.Sid);
+                Dictionary<string, object> p = Params(s, msg);
+                int total = Convert.ToInt32(Server.Store.Scalar("SELECT count(*) FROM (" + Reads[msg.Name][0].Replace("aop_item: ", "").Replace(" LIMIT @rows", "") + ")", p));
+                return Answer(msg, Paged(Server.Store.Read(p, Reads[msg.Name]), total, 0, s.Rows));
+            }
             return Read(msg, Reads[msg.Name]);
         }
 
