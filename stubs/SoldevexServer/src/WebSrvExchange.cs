@@ -42,8 +42,8 @@ namespace SoldevexServer
 
         /// <summary>
         /// FormImport's rows into the book item_parent as customers of the type item_type: the columns item_* are the customer's,
-        /// itemman_* its contact's (added unless it has one of that name), itemnote_name a record of it. A row named as a live
-        /// customer of the book is skipped (item_skip) or updated with its non-empty values; with item_man a row is refused when
+        /// itemman_* its contact's (added unless it has one of that name), itemnote_name a record of it (unless it has one of that
+        /// text). A row named as a live customer of the book is skipped (item_skip) or updated with its non-empty values; with item_man a row is refused when
         /// a number or address of its contact belongs to another customer's contact. Answers the rows with oq_importresult.
         /// </summary>
         public static int ItemImport(ref Msg msg)
@@ -83,7 +83,8 @@ namespace SoldevexServer
                         Server.Store.Exec("INSERT INTO aop_itemman (itemman_org, itemman_id, itemman_item, itemman_no, " + string.Join(", ", manCols)
                             + ", itemman_firstuser, itemman_firstdate, itemman_lastuser, itemman_lastdate) VALUES (@org, @newid, @id, 10, @"
                             + string.Join(", @", manCols) + ", @uname, @now, @uname, @now)", p);
-                    if (p.ContainsKey("itemnote_name") && p["itemnote_name"].ToString() != "")
+                    if (p.ContainsKey("itemnote_name") && p["itemnote_name"].ToString() != "" && Convert.ToInt32(Server.Store.Scalar("SELECT count(*) FROM aop_item"
+                        + " WHERE item_root=@id AND type1_type='B12' AND item_body=@itemnote_name", p)) == 0)
                         Server.Store.Exec("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_body, item_root, item_own,"
                             + " item_firstuser, item_firstdate, item_lastuser, item_lastdate) VALUES (@newid, @org, (SELECT type1_id FROM aop_type1"
                             + " WHERE type1_org=@org AND type1_type='B12' AND type1_default='2'), 'B12', '', @itemnote_name, @id, @uid, @uname, @now, @uname, @now)", p);
