@@ -151,8 +151,8 @@ namespace SoldevexServer
             Session s = SessionOf(ctx.Request.QueryString["sid"]);
             Dictionary<string, string[]> what = new Dictionary<string, string[]> {
                 { "customers", new[] { "客户", "T1.type1_type='B22'" } },
-                { "notes", new[] { "记录", "T1.type1_type='B12' AND ifnull(T1.item_warndate,'')='' AND ifnull(T1.item_gpsname,'')=''" } },
-                { "todos", new[] { "待办", "T1.type1_type='B12' AND ifnull(T1.item_warndate,'')<>'' AND ifnull(T1.item_gpsname,'')=''" } },
+                { "notes", new[] { "记录", "T1.type1_type='B12' AND ifnull(T1.item_warn,'')<>'1' AND ifnull(T1.item_gpsname,'')=''" } },
+                { "todos", new[] { "待办", "T1.type1_type='B12' AND T1.item_warn='1' AND ifnull(T1.item_gpsname,'')=''" } },
                 { "deals", new[] { "商机", "T1.type1_type='C12'" } } };
             string[] parts = page.Split('-');
             bool month = parts[1] == "month";
