@@ -167,9 +167,10 @@ namespace SoldevexServer
             JObject txt;
             try { txt = JObject.Parse((string)m["msgTxt"] ?? ""); }
             catch (JsonException) { txt = new JObject { ["content"] = (string)m["msgTxt"] }; }
-            // the senders' texts differ: RemidnerModel, EntityMessage, a comment on a customer's record (PageCustNote2: text) and others
+            // the senders' texts differ: RemidnerModel, EntityMessage, a comment on a customer's record (PageCustNote2: text), a note's share
+            // or comment from its page (PageNoteItem: createtime) and others
             Func<string[], string> pick = names => names.Select(n => (string)txt[n]).FirstOrDefault(v => !string.IsNullOrEmpty(v)) ?? "";
-            string body = new JObject { ["title"] = pick(new[] { "title", "Subject", "UserName" }), ["content"] = pick(new[] { "content", "MessageText", "msgTxt", "title", "text" }),
+            string body = new JObject { ["title"] = pick(new[] { "title", "Subject", "UserName" }), ["content"] = pick(new[] { "content", "MessageText", "msgTxt", "title", "text", "createtime" }),
                 ["sendOwn"] = s.UserName, ["noticeId"] = (string)m["itemID"] }.ToString(Formatting.None);
             foreach (string to in ((string)m["userID"] ?? "").Split(',').Where(u => u != "").Distinct())
             {
