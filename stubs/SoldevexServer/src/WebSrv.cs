@@ -350,6 +350,14 @@ namespace SoldevexServer
                 deal.Tables.Add(AsText(notes));
                 return Answer(msg, deal);
             }
+            // The recycle bin with the whole count, page and page count for its footer (FormDestroy).
+            if (string.Equals(msg.Name, "ItemDestroy", StringComparison.OrdinalIgnoreCase))
+            {
+                Session s = Server.SessionOf(msg.Sid);
+                Dictionary<string, object> p = Params(s, msg);
+                int total = Convert.ToInt32(Server.Store.Scalar("SELECT count(*) FROM (" + Reads[msg.Name][0].Replace("aop_item: ", "").Replace(" LIMIT @rows", "") + ")", p));
+                return Answer(msg, Paged(Server.Store.Read(p, Reads[msg.Name]), total, 0, s.Rows));
+            }
             return Read(msg, Reads[msg.Name]);
         }
 
@@ -630,7 +638,9 @@ namespace SoldevexServer
             if (tag != "")
             {
                 p["tag"] = tag.Substring(tag.IndexOf(';') + 1);
-                sql += " AND EXISTS (SELECT 1 FROM aop_itemtag WHERE itemtag_item=T1.item_id AND itemtag_tag=@tag)";
+                // "00000000" (FormNoteTag's 无标签): the items without a tag.
+                sql += Equals(p["tag"], "00000000") ? " AND NOT EXISTS (SELECT 1 FROM aop_itemtag WHERE itemtag_item=T1.item_id)"
+                    : " AND EXISTS (SELECT 1 FROM aop_itemtag WHERE itemtag_item=T1.item_id AND itemtag_tag=@tag)";
             }
             // An ordinary user sees a book's customers as the book's read grant gives (FormProperty2's 查看): 0 none, 1 those the user takes part
             // in, 2 those the user or one of the members in the user's own aop_itemowns (本人及下属, as FormBranch lists them) takes part in; 3
