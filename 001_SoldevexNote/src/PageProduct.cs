@@ -274,18 +274,18 @@ new object[] { "", Page, 1, "part_name asc", searchWhere, searchNote, this.TsmSh
 
             // 现有数据
             int cur = this.dgvProDuct.Rows.Count;
-            // DS is null only on a fresh search. That first page becomes DS and sets up the pager
-            // with an empty copy of the schema. Later pages are merged into DS to append "load
-            // more" results.
+            // DS is null only on a fresh search. That first page becomes DS. Later pages are merged
+            // into DS to append "load more" results. Every page sets the pager's count (a save merges
+            // its search into DS) with an empty copy of the schema.
             if (DS == null)
             {
                 DS = AppDataSet;
-                this.pageBoxItem.FillCountData(AppDataSet.Clone(), false);
             }
             else
             {
                 DS.Merge(AppDataSet);
             }
+            this.pageBoxItem.FillCountData(AppDataSet.Clone(), false);
             // A page shorter than SessionUserRows is taken as the last one, so "load more" is
             // hidden.
             if (AppDataSet.Tables[0].Rows.Count < WinSrv.SessionUserRows)
