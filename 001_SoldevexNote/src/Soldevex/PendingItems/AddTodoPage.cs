@@ -52,6 +52,18 @@ namespace Soldevex.PendingItems
             Time_Select = TimeObj;
         }
 
+        /// <summary>
+        /// The callers title the form (Text) after its ClientSize is set, which gives the FixedSingle form a caption when
+        /// its handle is made: .NET keeps the ClientSize then, Mono the form's Size, so the body panel (docked to the
+        /// bottom) covered the tool bar. Under Mono the ClientSize is put back.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            Size client = ClientSize;
+            base.OnHandleCreated(e);
+            if (Type.GetType("Mono.Runtime") != null) ClientSize = client;
+        }
+
         private void AddTodoPage_Load(object sender, EventArgs e)
         {
             // Loaded even for a new entry, because saving adds rows to these tables and needs
