@@ -130,8 +130,11 @@ namespace Mono.WebKit {
 
 		internal Document(WebBrowser browser) : base(null, NodeType.Document) { this.browser = browser; doc = this; }
 
-		// The page's nodes, with an <html> and a <body> around them when the HTML has none.
+		// The page's nodes, with an <html> and a <body> around them when the HTML has none. Editing belongs to the window,
+		// not the page: a body made editable (contentEditable) leaves the new page's body editable too, as an editor that
+		// writes a new page (HtmlEditor.BodyHtml) after it was made editable expects.
 		internal void Load(string url, string html) {
+			string editable = (Body as Element)?.GetAttribute("contentEditable");
 			this.url = url; written = ""; active = null; selected = false;
 			kids.Clear();
 			foreach (var n in Html.Parse(html, this)) Add(n);
@@ -146,6 +149,7 @@ namespace Mono.WebKit {
 				foreach (var n in root.kids.Where(k => !(k is Element e && e.Is("head"))).ToList()) body.Add(n);
 				root.Add(body);
 			}
+			if (!string.IsNullOrEmpty(editable) && !((Element)Body).HasAttribute("contentEditable")) ((Element)Body).SetAttribute("contentEditable", editable);
 			browser.Changed();
 		}
 
