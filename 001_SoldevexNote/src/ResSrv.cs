@@ -526,7 +526,7 @@ namespace Soldevex.Note
                     string res_name = lvAttachment.SelectedItems[0].Name;
                     // A local path opens directly. Any other id is a server resource: the cache is
                     // tried first, then a download.
-                    if (res_id.Contains(":\\")) //打开本地的文件 c:/
+                    if (res_id.Contains(":\\") || (Type.GetType("Mono.Runtime") != null && Path.IsPathRooted(res_id))) //打开本地的文件 c:/ (Mono: /home/...)
                     {
                         Process.Start(res_id);
                     }
@@ -587,7 +587,7 @@ namespace Soldevex.Note
                     {
                         return;
                     }
-                    if (res_id.Contains(":\\")) //打开本地的文件 c:/
+                    if (res_id.Contains(":\\") || (Type.GetType("Mono.Runtime") != null && Path.IsPathRooted(res_id))) //打开本地的文件 c:/ (Mono: /home/...)
                     {
                         // An existing file at the destination is overwritten.
                         File.Copy(res_id, strFileName, true);
