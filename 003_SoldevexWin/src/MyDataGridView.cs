@@ -29,7 +29,6 @@ namespace Soldevex.Win
             this.ColumnHeaderMouseClick += new DataGridViewCellMouseEventHandler(MyDataGridView_ColumnHeaderMouseClick); 
             // Mono's grid keeps the row's edit open when it loses the focus (.NET's commits it).
             this.Validated += delegate { EndRowEdit(); };
-            this.CellBeginEdit += delegate(object sender, DataGridViewCellCancelEventArgs e) { _MonoOld = this[e.ColumnIndex, e.RowIndex].Value; };
             this.CellValueChanged += new DataGridViewCellEventHandler(MonoCellValueChanged);
             
         }
@@ -990,22 +989,42 @@ namespace Soldevex.Win
             return null;
         }
 
-        private object _MonoOld;
-
         /// <summary>
-        /// Mono's check and combo cells store what they show (True or False, the item's text): a check column with
-        /// TrueValue/FalseValue gets the other of the value it had when the edit began, a combo column its list's value.
+        /// Mono's combo cells store what they show (the item's text): a combo column gets its list's value.
         /// </summary>
         void MonoCellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             DataGridViewCell cell = this[e.ColumnIndex, e.RowIndex];
-            DataGridViewCheckBoxColumn check = Columns[e.ColumnIndex] as DataGridViewCheckBoxColumn;
-            bool shown;
-            object value = check != null && check.TrueValue != null && bool.TryParse(Convert.ToString(cell.Value), out shown) && Type.GetType("Mono.Runtime") != null
-                ? (Equals(Convert.ToString(_MonoOld), Convert.ToString(check.TrueValue)) ? check.FalseValue : check.TrueValue)
-                : MonoCell(Columns[e.ColumnIndex], cell.Value, false);
+            object value = MonoCell(Columns[e.ColumnIndex], cell.Value, false);
             if (value != null) cell.Value = value;
+        }
+
+        /// <summary>
+        /// Mono's check cell shows and toggles only a bool (or CheckState) value and stores the bool it shows (.NET's
+        /// applies TrueValue/FalseValue): under Mono a check column's cells are MonoCheckCells, which apply them.
+        /// </summary>
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            DataGridViewCheckBoxCell check = e.Column.CellTemplate as DataGridViewCheckBoxCell;
+            if (Type.GetType("Mono.Runtime") != null && check != null && !(check is MonoCheckCell))
+                e.Column.CellTemplate = new MonoCheckCell { TrueValue = check.TrueValue, FalseValue = check.FalseValue, ThreeState = check.ThreeState };
+            base.OnColumnAdded(e);
+        }
+
+        class MonoCheckCell : DataGridViewCheckBoxCell
+        {
+            protected override object GetValue(int rowIndex)
+            {
+                object value = base.GetValue(rowIndex);
+                return TrueValue == null || value is bool ? value : Equals(Convert.ToString(value), Convert.ToString(TrueValue));
+            }
+
+            protected override bool SetValue(int rowIndex, object value)
+            {
+                bool ticked;
+                return base.SetValue(rowIndex, TrueValue != null && bool.TryParse(Convert.ToString(value), out ticked) ? (ticked ? TrueValue : FalseValue) : value);
+            }
         }
 
         /// <summary>
