@@ -84,7 +84,7 @@ namespace Soldevex.Note
                 string strpic = web["type1_imag"].ToString().Trim();
                 int imgid = strpic == "" ? 7 : Convert.ToInt16(strpic);
                 new ImageBox().creatImage(imgid);
-                DataRow dr = dt.Rows.Add(Image.FromFile(Application.StartupPath + "\\TypePic4_0\\" + imgid + ".png"), web["type1_name"], web["type1_describe"], web["type1_id"], true, "A");
+                DataRow dr = dt.Rows.Add(Image.FromFile(Path.Combine(Application.StartupPath, "TypePic4_0", imgid + ".png")), web["type1_name"], web["type1_describe"], web["type1_id"], true, "A");
                 rows.Add(new DataPanelViewRow() { DataRow = dr, GroupDispalyText = "WEB应用", GroupValue = "WEB应用" });
             }
             bench = new PageWorkbenchItem(rows);
