@@ -483,8 +483,8 @@ namespace Soldevex.Note
                     this.myPanelBody.Controls.Remove(r);
                     r.Dispose();
                 }
-                this.Dispose();
                 this.Close();
+                this.Dispose();
             }
             catch { }
         }
@@ -582,8 +582,8 @@ namespace Soldevex.Note
                     this.myPanelBody.Controls.Remove(r);
                     r.Dispose();
                 }
-                this.Dispose();
                 this.Close();
+                this.Dispose();
             }
             catch { }
         }
