@@ -207,5 +207,20 @@ namespace Soldevex.Win
             }
             base.OnKeyDown(e);
         }
+
+        /// <summary>
+        /// While empty (the " " format) Mono's picker has no date part to type into, and its calendar (no day numbers are
+        /// drawn here) changes nothing when today is taken: under Mono a click on an empty picker shows the date first.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (IsEmpty && Type.GetType("Mono.Runtime") != null)
+            {
+                IsEmpty = false;
+                NotifyChanged();
+                Refresh();
+            }
+            base.OnMouseDown(e);
+        }
     }
 }
