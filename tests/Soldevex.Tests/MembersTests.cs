@@ -276,13 +276,14 @@ namespace Soldevex.Tests
                 MyTreeView tree = F<MyTreeView>(f, "mytreeCust");
                 tree.SelectedNode = Nodes(tree.Nodes).First(n => n.Text == "VIP客户");
                 Call(f, "myPictureBox2_Click");
-                // In the new row: read 无 and no write, picked as Mono's cells store a pick (the item's text, True).
+                // In the new row: read 无 (picked as Mono's combo cell stores a pick: the item's text) and write unticked.
                 MyDataGridView grid = F<MyDataGridView>(f, "dgvItem");
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["itemuser_name"].Value.ToString() == "普通用户");
                 row.Cells["itemown_open"].Value = "无";
                 grid.CurrentCell = row.Cells["itemown_new"];
                 grid.BeginEdit(false);
-                row.Cells["itemown_new"].Value = true;
+                ((IDataGridViewEditingCell)row.Cells["itemown_new"]).EditingCellFormattedValue = false; // a click's untick
+                ((IDataGridViewEditingCell)row.Cells["itemown_new"]).EditingCellValueChanged = true;
                 grid.EndEdit();
                 Leave(grid);
                 Call(f, "bOk_Click");
