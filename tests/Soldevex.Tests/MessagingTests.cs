@@ -72,6 +72,17 @@ namespace Soldevex.Tests
             return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }
 
+        /// <summary>The conversation list in a window of its own, once its load shows the given number of conversations.</summary>
+        DataPanelView ShowList(PageMessageItem page, int rows)
+        {
+            Form host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            DataPanelView list = LogInTests.Field<DataPanelView>(page, "dpvMsg");
+            Assert.True(Stand.Until(() => list.Rows.Count == rows, 10000), string.Join("\n", stand.Messages));
+            return list;
+        }
+
         [Fact]
         public void TheConversationListShowsWhatCameWithUnreadCountsFindsByNameAndDeletes()
         {
@@ -81,11 +92,7 @@ namespace Soldevex.Tests
             UserSends("g-list", "明天开会");
 
             PageMessageItem page = new PageMessageItem { Dock = DockStyle.Fill };
-            Form host = new Form();
-            host.Controls.Add(page);
-            host.Show();
-            DataPanelView list = LogInTests.Field<DataPanelView>(page, "dpvMsg");
-            Assert.True(Stand.Until(() => list.Rows.Count == 2, 10000), string.Join("\n", stand.Messages));
+            DataPanelView list = ShowList(page, 2);
             // the department's conversation stays first, then what came (JsonMsgDataGet), kept locally
             Assert.Equal("d1000", list.Rows[0].Key);
             DataRow row = list.Rows[1].DataRow;
@@ -110,7 +117,7 @@ namespace Soldevex.Tests
             Call(page, "dpvMsg_ItemMouseDoubleClick", list.Rows[0], new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
             Assert.True(FormMessagePlat.Instance().GroupDiaList.Single(r => r.Key == "d1000").IsSelected, string.Join("\n", stand.Messages));
             Assert.Equal("d1000", Members("d1000").Rows[0]["members_user"]);
-            host.Close();
+            page.FindForm().Close();
         }
 
         [Fact]
@@ -152,11 +159,7 @@ namespace Soldevex.Tests
         {
             Group("g-sent", false);   // on the server only, as after 删除聊天
             PageMessageItem page = new PageMessageItem { Dock = DockStyle.Fill };
-            Form host = new Form();
-            host.Controls.Add(page);
-            host.Show();
-            DataPanelView list = LogInTests.Field<DataPanelView>(page, "dpvMsg");
-            Assert.True(Stand.Until(() => list.Rows.Count == 1, 10000), string.Join("\n", stand.Messages));
+            DataPanelView list = ShowList(page, 1);
 
             // the chat window has the server's row of the group (as FormUserTree hands it)
             DataRow row = JSONHelper.JSONToDataTable(JArray.Parse(WinSrv.JsonGroupSet("queryGroup", JSONHelper.Serialize(new { groupId = "g-sent" }))), "aog_group").Rows[0];
@@ -167,7 +170,7 @@ namespace Soldevex.Tests
             IMPanelRow sent = (IMPanelRow)LogInTests.Field<IMPanelView>(plat, "impMsg").Rows.Last();
             Assert.True(Stand.Until(() => sent.MsgStatus == IMPanelRow.EMsgStatus.Send, 10000), sent.MsgStatus + " " + string.Join("\n", stand.Messages));
             Assert.True(Stand.Until(() => list.Rows.Any(r => r.Key == "g-sent" && r.DataRow["group_lastmessage"].ToString() == "报价单发你了")));
-            host.Close();
+            page.FindForm().Close();
         }
 
         [Fact]
@@ -177,18 +180,14 @@ namespace Soldevex.Tests
             BllProvider.Instance.Aog_groupBLL.Insert(new Aog_groupEx { group_id = "d1000", group_name = "示例公司", group_type = (int)MsgGroupType.Dept,
                 group_lastmessageId = "m-2", group_lastmessage = "周会改到三点", group_unreadcount = 2 });
             PageMessageItem page = new PageMessageItem { Dock = DockStyle.Fill };
-            Form host = new Form();
-            host.Controls.Add(page);
-            host.Show();
-            DataPanelView list = LogInTests.Field<DataPanelView>(page, "dpvMsg");
-            Assert.True(Stand.Until(() => list.Rows.Count == 1, 10000), string.Join("\n", stand.Messages));
+            DataPanelView list = ShowList(page, 1);
             Assert.Equal("2", list.Rows[0].DataRow["group_unreadcount"].ToString());
 
             // GroupSet opens it with the server's row of the group, which carries no count
             Call(page, "dpvMsg_ItemMouseDoubleClick", list.Rows[0], new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
             Assert.Equal(0, BllProvider.Instance.Aog_groupBLL.GetModel(t => t.group_id == "d1000").group_unreadcount);
             Assert.Equal("0", list.Rows[0].DataRow["group_unreadcount"].ToString());
-            host.Close();
+            page.FindForm().Close();
         }
 
         static IEnumerable<T> All<T>(Control parent)
