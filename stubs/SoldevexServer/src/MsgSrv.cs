@@ -63,7 +63,7 @@ namespace SoldevexServer
             Dictionary<string, object> p = Store.P("uid", s.UserId, "stamp", (string)Json(json)["lastMessageStamp"] ?? "");
             const string mine = "FROM aog_message M WHERE M.message_stamp>@stamp AND M.message_from<>@uid AND (M.message_to=@uid"
                 + " OR M.message_groupid IN (" + MyGroups + "))";
-            DataTable messages = Server.Store.Query("SELECT M.*, CASE WHEN M.message_from=@uid THEN 0 ELSE 1 END AS message_unread " + mine
+            DataTable messages = Server.Store.Query("SELECT M.*, 1 AS message_unread " + mine
                 + " ORDER BY M.message_stamp", p);
             DataTable groups = Groups("G.group_id IN (SELECT M.message_groupid " + mine + ")", p);
             return Result(1, JsonConvert.SerializeObject(new { aog_group = groups, aog_message = messages }));
