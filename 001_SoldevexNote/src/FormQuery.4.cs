@@ -29,7 +29,7 @@ namespace Soldevex.Note
         private string FindUser(string id)
         {
             if (dsUser.Tables.Count == 0) { dsUser = WinSrv.ItemDataGet("aov_itemuser"); }
-            DataRow[] dr = dsUser.Tables[0].Select("itemuser_id = '" + (id ?? "").Replace("'", "''") + "'");
+            DataRow[] dr = dsUser.Tables[0].Select("itemuser_id = '" + SqlEscape(id) + "'");
             return dr.Length > 0 ? dr[0]["itemuser_name"].ToString() : "";
         }
         private void txtUser_MouseDown(object sender, MouseEventArgs e)
