@@ -48,8 +48,9 @@ namespace Soldevex.Note
                 string dirPath = Application.StartupPath + "\\TypePic4_0\\";
                 string filePath = dirPath + id.ToString() + ".png";
                 // An existing file is never overwritten, so a changed icon in the list does not
-                // replace a file already on disk.
-                if (!File.Exists(filePath))
+                // replace a file already on disk. Under Mono File.Exists finds TypePic4_0/<id>.png while the loads read the
+                // backslash-named copy beside the program folder, which a copied folder lacks: there both are written each time.
+                if (!File.Exists(filePath) || Path.DirectorySeparatorChar == '/')
                 {
                     Image img = null;
                     // An id at or past the list count falls back to the TypeSet resource. A
