@@ -33,6 +33,8 @@ namespace Soldevex.Note
             // InitializeComponent sets the default title, so it must run before the
             // folder-specific title below or that title would be overwritten.
             InitializeComponent();
+            // Mono fills the 用户 column only on the grid's layout, which came before the other columns took their widths.
+            if (Type.GetType("Mono.Runtime") != null) dgvItem.PerformLayout();
             HasShadown = false;
             _ItemID = itemID;
             // With null or empty contents the designer title stays.
