@@ -179,6 +179,16 @@ namespace Soldevex.Note
             txtDec2.Tag = myLabel23;
         }
 
+        /// <summary>
+        /// Mono scales the form and its controls but not the body's MaximumSize (.NET scales it too): under Mono it is
+        /// scaled here, so the rows' pickers at their right stay inside the body.
+        /// </summary>
+        protected override void ScaleControl(System.Drawing.SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            if (Type.GetType("Mono.Runtime") != null) mplBody.MaximumSize = new System.Drawing.Size((int)Math.Round(mplBody.MaximumSize.Width * factor.Width), 0);
+        }
+
         private void FormQuery_Load(object sender, EventArgs e)
         {
             // Any type other than B2 switches to the business layout.
