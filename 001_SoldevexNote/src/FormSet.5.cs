@@ -821,9 +821,12 @@ namespace Soldevex.Note
                 // goes through to dtBus and is included in the next save.
                 for (int i = dataGridView1.Rows.Count - 1; i >= 0; i--)
                 {
-                    if (dataGridView1.Rows[i].Cells["strUType"].Value != null && dataGridView1.Rows[i].Cells["strUType"].Value.ToString() == "1")
+                    if (dataGridView1.Rows[i].Cells["strUType"].Value != null && dataGridView1.Rows[i].Cells["strUType"].Value.ToString() == "1"
+                        || Equals(dataGridView1.Rows[i].Cells["strUType"].Value, true)) // Mono's check cell stores True, .NET's TrueValue "1"
                     {
-                        dataGridView1.Rows.Remove(dataGridView1.Rows[i]);
+                        // Mono's Rows.Remove takes a bound row off the grid only (.NET's deletes it from dtBus): its row is deleted.
+                        if (Type.GetType("Mono.Runtime") != null) ((DataRowView)dataGridView1.Rows[i].DataBoundItem).Delete();
+                        else dataGridView1.Rows.Remove(dataGridView1.Rows[i]);
                     }
                 }
             }

@@ -22,7 +22,8 @@ namespace Soldevex.Note
             bool blnSales = false;
             for (int i = 0; i < dataGridView1.Rows.Count; i++)
             {
-                if (dataGridView1.Rows[i].Cells["strUType"].Value != null && dataGridView1.Rows[i].Cells["strUType"].Value.ToString() == "1")
+                if (dataGridView1.Rows[i].Cells["strUType"].Value != null && dataGridView1.Rows[i].Cells["strUType"].Value.ToString() == "1"
+                    || Equals(dataGridView1.Rows[i].Cells["strUType"].Value, true)) // Mono's check cell stores True, .NET's TrueValue "1"
                 {
                     blnSales = true;
                     break;

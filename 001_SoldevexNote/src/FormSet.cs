@@ -370,6 +370,8 @@ namespace Soldevex.Note
         public FormSet()
         {
             InitializeComponent();
+            // Mono's check cell raises no CurrentCellDirtyStateChanged when a click ticks it (.NET's does): its content click stands in.
+            if (Type.GetType("Mono.Runtime") != null) dataGridView1.CellContentClick += dataGridView1_CurrentCellDirtyStateChanged;
         }
 
         /// <summary>

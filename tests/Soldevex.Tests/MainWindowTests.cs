@@ -369,7 +369,16 @@ namespace Soldevex.Tests
             DataRow target = WinSrv.ItemDataGet("sales_plan", "10000000,10000001", DateTime.Now.Year.ToString(), "1").Tables[0].Rows.Cast<DataRow>().Single();
             Assert.Equal("10000001", target["salesplan_itemid"]);
             Assert.Equal(120m, Convert.ToDecimal(target["salesplan_fullyear"]));
-            Assert.True(stand.Messages.SequenceEqual(new[] { "保存成功！", "保存成功！" }), string.Join("\n", stand.Messages));
+
+            // 删除: the target ticked as a click ticks it (the check cell's content click) enables it; it and 保存 drop the target
+            DataGridView grid = LogInTests.Field<DataGridView>(set, "dataGridView1");
+            grid.CurrentCell = grid.Rows[0].Cells["strUType"];
+            Call(grid, "OnCellContentClick", new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0));
+            Assert.True(LogInTests.Field<Control>(set, "myButton2").Enabled);
+            LogInTests.Click(set, "myButton2_Click");
+            LogInTests.Click(set, "myButton1_Click");
+            Assert.Empty(WinSrv.ItemDataGet("sales_plan", "10000000,10000001", DateTime.Now.Year.ToString(), "1").Tables[0].Rows);
+            Assert.True(stand.Messages.SequenceEqual(new[] { "保存成功！", "保存成功！", "确定删除勾选的签单目标？", "保存成功！" }), string.Join("\n", stand.Messages));
             set.Close();
         }
 
