@@ -91,6 +91,7 @@ namespace Soldevex.Tests
             LogInTests.OnShown<FormNote>(f =>
             {
                 Loaded(f);
+                Assert.True(F<ToolStripItem>(f, "menuStripSave").Enabled && Editor(f).IsEditable);    // a new note is its maker's
                 Editor(f).DbItemName.Text = title;
                 Editor(f).BodyHtml = html;
                 id = f.AppID;
@@ -162,6 +163,7 @@ namespace Soldevex.Tests
         [Fact]
         public void NoteWrittenInTheEditorReadsBackAfterARestartGoesOnInItsWindowAndIsDeleted()
         {
+            stand.LogIn("user", "user123");                                       // an ordinary user, with the folder's rights
             PageNote page = Notes(0);
             Assert.Equal("我的笔记", F<TreeView>(page, "mtvRoot").Nodes.Cast<TreeNode>().Single().Text);
             const string html = "<p>本周 <b>进展</b></p><p>下周计划</p>";

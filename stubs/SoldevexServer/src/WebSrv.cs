@@ -543,12 +543,13 @@ namespace SoldevexServer
 
         /// <summary>
         /// 1 when the user holds right item_right ("1" open ... "8", in the order of FormListRight's columns: "5" share, "6" delete) on item_list or,
-        /// failing a grant there, on the nearest folder above it that has one. Administrators hold every right.
+        /// failing a grant there, on the nearest folder above it that has one. Administrators hold every right, as does the maker of a
+        /// new item (an empty item_list: FormNote asks before it adds the new row and its id).
         /// </summary>
         public static int ItemRightGet(ref Msg msg)
         {
             Session s = Server.SessionOf(msg.Sid);
-            if (s.UserId.EndsWith("000")) return 1;
+            if (s.UserId.EndsWith("000") || S(msg, "item_list") == "") return 1;
             string[] flags = { "itemown_open", "itemown_new", "itemown_edit", "itemown_move", "itemown_share", "itemown_delete", "itemown_admin", "itemown_audit" };
             int right = int.Parse(S(msg, "item_right"));
             string id = S(msg, "item_list");
