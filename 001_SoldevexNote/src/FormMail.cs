@@ -63,6 +63,8 @@ namespace Soldevex.Note
         public FormMail(string mailSubject, string mailBody, string mailAddr)
         {
             InitializeComponent();
+            // The editor lists the attachment cards of its NodeId (HtmlEditor.LoadFiles): this mail's own, not an earlier mail's.
+            DbMailBody.NodeId = WinSrv.NewGuid;
 
             DbMailSubject.Text = mailSubject;
             DbMailBody.BodyHtml = mailBody;

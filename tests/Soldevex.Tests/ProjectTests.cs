@@ -144,7 +144,7 @@ namespace Soldevex.Tests
         }
 
         /// <summary>Answers the next file dialog (Mono's own) with path, as a user typing it and pressing 打开 would.</summary>
-        static void Pick(string path)
+        internal static void Pick(string path)
         {
             Timer t = new Timer { Interval = 100 };
             t.Tick += delegate

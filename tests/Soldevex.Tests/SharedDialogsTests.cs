@@ -192,20 +192,38 @@ namespace Soldevex.Tests
             }
         }
 
+        /// <summary>A file from disk put into the mail's body by its editor's 附件.</summary>
+        static void Attach(FormMail mail, string file)
+        {
+            ProjectTests.Pick(file);
+            typeof(HtmlEditor).GetMethod("menuHtmlFile_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<MyHtmlEditor>(mail, "DbMailBody"), new object[] { null, EventArgs.Empty });
+        }
+
         [Fact]
         public void AMailGoesWithItsAttachmentOverSmtpToTheReceiver()
         {
             using (Stand stand = new Stand())
             {
                 stand.LogIn("admin", "admin123");
-                string file = Path.Combine(stand.Dir, "offer.txt");
+                string file = Path.Combine(stand.Dir, "offer.txt"), terms = Path.Combine(stand.Dir, "terms.txt"), memo = Path.Combine(stand.Dir, "memo.txt");
                 File.WriteAllText(file, "price list 2026");
+                File.WriteAllText(terms, "terms");
+                File.WriteAllText(memo, "memo");
                 using (FormMail mail = new FormMail("Offer", "<p>see the <a href=\"http://docserver.example/data/1000/r1/offer.txt\">file</a></p>", "张三 <zhang@example.com>"))
                 {
                     mail.Show();
                     Application.DoEvents();
                     Assert.Contains("admin@example.com", Field<ToolStripDropDownButton>(mail, "tsMenuEma").Text);
                     mail.lvAttachment.Items.Add(new ListViewItem("offer.txt") { Name = "offer.txt", Tag = new[] { file, "E09", "15", "15" } });
+                    Attach(mail, terms);
+                    LogInTests.Click(mail, "bSend_Click");
+                }
+                // A second mail of the run shows and sends its own attachment only, not the first one's (disposed with its window).
+                using (FormMail mail = new FormMail("Memo", "", "a@example.com"))
+                {
+                    mail.Show();
+                    Application.DoEvents();
+                    Attach(mail, memo);
                     LogInTests.Click(mail, "bSend_Click");
                 }
                 string eml = File.ReadAllText(Path.Combine(stand.Dir, "mail", "1.eml"));
@@ -214,11 +232,16 @@ namespace Soldevex.Tests
                 Assert.Contains("offer.txt", eml);
                 Assert.Contains(Convert.ToBase64String(File.ReadAllBytes(file)), eml);
                 // the link to an uploaded file points at the site, not at the editor's placeholder host
-                string html = string.Concat(eml.Split(new[] { "\r\n\r\n" }, StringSplitOptions.None).Select(part =>
+                Func<string, string> html = name => string.Concat(File.ReadAllText(Path.Combine(stand.Dir, "mail", name)).Split(new[] { "\r\n\r\n" }, StringSplitOptions.None).Select(part =>
                 {
                     try { return System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(part.Split('-')[0])); } catch (FormatException) { return ""; }
                 }));
-                Assert.Contains("href=\"http://" + WinSrv.WebSrvSite + "/data/1000/r1/offer.txt\"", html);
+                Assert.Contains("href=\"http://" + WinSrv.WebSrvSite + "/data/1000/r1/offer.txt\"", html("1.eml"));
+                Assert.Contains("/terms.txt?", html("1.eml"));
+                Assert.Contains("/memo.txt?", html("2.eml"));
+                Assert.DoesNotContain("terms.txt", html("2.eml"));
+                Assert.True(Stand.Until(() => Field<Control>(HtmlEditor.DDLAobj, "mplList").Controls.OfType<SingleDoc>().Where(d => Regex.IsMatch(Field<Control>(d, "mylab_FileName").Text, "terms|memo"))
+                    .Count(d => Field<Control>(d, "mylab_Over").Text.StartsWith("上传完成")) == 2, 15000));
             }
         }
     }
