@@ -110,8 +110,9 @@ namespace Soldevex.Note
             #region 更新本地数据-itemnote
 
             // Each column of the submitted row is copied by name, as a string. Columns that
-            // aop_itemnote lacks are skipped. item_root is always overwritten with AppID, so the
-            // copied note belongs to this customer.
+            // aop_itemnote lacks, and those the row leaves empty (a todo's item_no), are skipped.
+            // item_root is always overwritten with AppID, so the copied note belongs to this
+            // customer.
             DataRow crw = AppDataSet.Tables["aop_itemnote"].NewRow();
             DataTable tTable = CurDataRow.Table;
             for (int i = 0; i < tTable.Columns.Count; i++)
@@ -119,7 +120,7 @@ namespace Soldevex.Note
 
                 if (tTable.Columns[i].ColumnName != "item_root")
                 {
-                    if (AppDataSet.Tables["aop_itemnote"].Columns.Contains(tTable.Columns[i].ColumnName))
+                    if (AppDataSet.Tables["aop_itemnote"].Columns.Contains(tTable.Columns[i].ColumnName) && !CurDataRow.IsNull(i))
                     {
                         crw[tTable.Columns[i].ColumnName] = CurDataRow[tTable.Columns[i].ColumnName].ToString();
                     }

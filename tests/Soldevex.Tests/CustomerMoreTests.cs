@@ -143,6 +143,20 @@ namespace Soldevex.Tests
             Assert.Equal("type-B12-2", rec["item_type"]);
             Assert.True(stand.Messages.Count == 0, string.Join("\n", stand.Messages));
             Assert.Contains("约定下周签约", LogInTests.Field<Control>(notes.Controls[rec["item_id"].ToString()], "lbBody").Text);
+
+            bool closed = false;                                                    // 待办 +: a todo of the customer, saved in FormTask
+            LogInTests.OnShown<FormTask>(f =>
+            {
+                Type todo = typeof(Soldevex.PendingItems.AddTodoPage);
+                ((Control)todo.GetField("txt_ContentText", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Text = "寄样品";
+                todo.GetMethod("menuStripSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                closed = f.DialogResult == DialogResult.OK;
+                if (!closed) f.Close();
+            });
+            Call(panel, "myPictureBox2_Click", null, null);
+            Assert.True(closed && stand.Messages.Count == 0, string.Join("\n", stand.Messages));
+            Assert.Equal("共2条提醒", LogInTests.Field<Control>(panel, "mylab_ShowDotoList").Text);
+            Assert.Equal("寄样品", Stand.Q("SELECT item_body FROM aop_item WHERE item_root='c1' AND item_warn='1'").Rows[0][0]);
         }
 
         /// <summary>The customer fields dialog as settings' 预览 opens it (FormSet.tpc_Submited04).</summary>
