@@ -123,23 +123,35 @@ namespace Soldevex.Tests
 
             // as PageCust.Tms_OutputCust_Click opens it from the rows' menu with two rows chosen
             FormExport form = new FormExport("|c-1|c-2", new List<string> { "f-B21", "", "CONVERT(CHAR(20),T1.item_lastdate ,121)", "22", "", "1=1" });
-            form.Show();
-            F<TextBox>(form, "dbItemFile").Text = file;
             F<CheckBox>(form, "myCheckBoxNote").Checked = true;
-            Call(form, "bStart_Click");
-            ExpCard card = F<Control>(form, "myPanel8").Controls.OfType<ExpCard>().Single();
-            Assert.True(Until(() => F<Control>(card, "myPanel1").Visible, 20000));
-
-            IWorkbook book;
-            using (FileStream fs = File.OpenRead(file)) book = WorkbookFactory.Create(fs);
-            Func<string, List<string>> rows = name => Enumerable.Range(0, book.GetSheet(name).LastRowNum + 1)
-                .Select(i => string.Join(",", book.GetSheet(name).GetRow(i).Cells.Select(c => c.ToString()))).ToList();
+            Func<string, List<string>> rows = Export(form, file);
             Assert.StartsWith("客户名称,电话,手机,邮箱,地址,备注", rows("客户")[0]);
             Assert.Equal(new[] { "乙公司", "甲公司" }, rows("客户").Skip(1).Select(r => r.Split(',')[0]).OrderBy(r => r, StringComparer.Ordinal));
             Assert.Equal("乙公司,王五,,,13900000002,,,,,", rows("联系人").Single(r => r.StartsWith("乙")));
             Assert.Equal(2, rows("联系人").Count - 1);
             Assert.Equal(new[] { "客户名称,跟踪记录,记录人,记录时间", "乙公司,报价已发,管理员,2026-01-02 09:00:00" }, rows("跟踪记录"));
+
+            // 当前全部数据 under the tag filter 无标签 (FormNoteTag's "00000000"): the customers without a tag, as the list shows them
+            server::SoldevexServer.Server.Store.Exec("INSERT INTO aop_itemtag (itemtag_org, itemtag_id, itemtag_item, itemtag_tag) VALUES ('1000', 't-1', 'c-3', 'tag-B2-1')", null);
+            form = new FormExport("|c-1", new List<string> { "f-B21", "00000000", "CONVERT(CHAR(20),T1.item_lastdate ,121)", "22", "", "1=1" });
+            F<RadioButton>(form, "radioButtonAll").Checked = true;
+            rows = Export(form, Path.Combine(dir, "无标签.xls"));
+            Assert.Equal(new[] { "乙公司", "甲公司" }, rows("客户").Skip(1).Select(r => r.Split(',')[0]).OrderBy(r => r, StringComparer.Ordinal));
             Assert.Empty(stand.Messages);
+        }
+
+        /// <summary>The export started in its window into file; the workbook's rows by sheet, once the card shows it done.</summary>
+        static Func<string, List<string>> Export(FormExport form, string file)
+        {
+            form.Show();
+            F<TextBox>(form, "dbItemFile").Text = file;
+            Call(form, "bStart_Click");
+            ExpCard card = F<Control>(form, "myPanel8").Controls.OfType<ExpCard>().Last();    // below the earlier exports it lists
+            Assert.True(Until(() => F<Control>(card, "myPanel1").Visible, 20000));
+            IWorkbook book;
+            using (FileStream fs = File.OpenRead(file)) book = WorkbookFactory.Create(fs);
+            return name => Enumerable.Range(0, book.GetSheet(name).LastRowNum + 1)
+                .Select(i => string.Join(",", book.GetSheet(name).GetRow(i).Cells.Select(c => c.ToString()))).ToList();
         }
     }
 }

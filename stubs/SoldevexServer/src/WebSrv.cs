@@ -141,6 +141,14 @@ namespace SoldevexServer
         /// <summary>The folder @arg0 and every folder below it (by item_parent).</summary>
         const string Below = "WITH RECURSIVE below(id) AS (SELECT @arg0 UNION SELECT F.item_id FROM aop_item F JOIN below ON F.item_parent=below.id) SELECT id FROM below";
 
+        /// <summary>The condition on T1 of a search_tag ("name;id" or id), its id in p["tag"]: "00000000" (FormNoteTag's 无标签) the items without a tag.</summary>
+        static string Tagged(Dictionary<string, object> p, string tag)
+        {
+            p["tag"] = tag.Substring(tag.IndexOf(';') + 1);
+            return Equals(p["tag"], "00000000") ? " AND NOT EXISTS (SELECT 1 FROM aop_itemtag WHERE itemtag_item=T1.item_id)"
+                : " AND EXISTS (SELECT 1 FROM aop_itemtag WHERE itemtag_item=T1.item_id AND itemtag_tag=@tag)";
+        }
+
         /// <summary>Deleted items of a module (arg0 "B2"), of one type ("B12") or one deleted item (arg0 its id).</summary>
         const string Binned = "item_org=@org AND item_del='1' AND (item_id=@arg0 OR type1_type=@arg0 OR type1_type LIKE @arg0 || '_')";
 
@@ -636,13 +644,7 @@ namespace SoldevexServer
                 sql += " AND T1.type1_type=@module || '2'" + (type == "61" ? " AND T1.item_flowsta='0'" : "");
             }
             if (S(msg, "search_note") != "") sql += " AND (T1.item_parent IN (" + Below.Replace("@arg0", "@search_note") + ") OR ';' || T1.item_path || ';' LIKE '%;' || @search_note || ';%')";
-            if (tag != "")
-            {
-                p["tag"] = tag.Substring(tag.IndexOf(';') + 1);
-                // "00000000" (FormNoteTag's 无标签): the items without a tag.
-                sql += Equals(p["tag"], "00000000") ? " AND NOT EXISTS (SELECT 1 FROM aop_itemtag WHERE itemtag_item=T1.item_id)"
-                    : " AND EXISTS (SELECT 1 FROM aop_itemtag WHERE itemtag_item=T1.item_id AND itemtag_tag=@tag)";
-            }
+            if (tag != "") sql += Tagged(p, tag);
             // An ordinary user sees a book's customers as the book's read grant gives (FormProperty2's 查看): 0 none, 1 those the user takes part
             // in, 2 those the user or one of the members in the user's own aop_itemowns (本人及下属, as FormBranch lists them) takes part in; 3
             // or no grant all of them.

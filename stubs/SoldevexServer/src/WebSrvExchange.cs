@@ -113,11 +113,7 @@ namespace SoldevexServer
             else
             {
                 if (S(msg, "search_note") != "") where += " AND T1.item_parent IN (" + Below.Replace("@arg0", "@search_note") + ")";
-                if (tag != "")
-                {
-                    p["tag"] = tag.Substring(tag.IndexOf(';') + 1);
-                    where += " AND EXISTS (SELECT 1 FROM aop_itemtag WHERE itemtag_item=T1.item_id AND itemtag_tag=@tag)";
-                }
+                if (tag != "") where += Tagged(p, tag);
                 if (S(msg, "search_text") != "") where += " AND T1.item_name LIKE '%' || @search_text || '%'";
                 if (S(msg, "search_where").Trim() != "") where += " AND (" + Store.Translate(S(msg, "search_where")) + ")";
             }
