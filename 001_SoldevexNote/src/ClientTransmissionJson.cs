@@ -315,12 +315,8 @@ namespace Soldevex.Note
                     foreach (DataRow dr in groupTable.Rows)
                     {
                         string groupId = dr["group_id"].ToString();
-                        if (DeleteSession != null)
-                        {
-                            // Each group is raised as DeleteSession before UpdateSession, so
-                            // listeners drop the old entry before the refreshed row arrives.
-                            DeleteSession(groupId);
-                        }
+                        // UpdateSession refreshes a listed group where it stands (the dept group
+                        // keeps row 0) and adds one not yet listed.
                         var selectSession = FormMessagePlat.Instance().GroupDiaList.FirstOrDefault(t => t.Key == groupId);
                         if (UpdateSession != null)
                         {

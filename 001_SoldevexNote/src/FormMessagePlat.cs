@@ -85,6 +85,7 @@ namespace Soldevex.Note
         protected override void OnLoad(EventArgs e)
         {
             Client.Instance.TransJson.RecNewMsg += TransJson_RecNewMsg;
+            Client.Instance.TransJson.RecNewMsgOnWakeUp += TransJson_RecNewMsgOnWakeUp;
             GroupSet.Instance().AddMembers += GroupSet_AddMembers;
             GroupSet.Instance().DelMembers += GroupSet_DelMembers;
             base.OnLoad(e);
@@ -93,6 +94,7 @@ namespace Soldevex.Note
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             Client.Instance.TransJson.RecNewMsg -= TransJson_RecNewMsg;
+            Client.Instance.TransJson.RecNewMsgOnWakeUp -= TransJson_RecNewMsgOnWakeUp;
             GroupSet.Instance().AddMembers -= GroupSet_AddMembers;
             GroupSet.Instance().DelMembers -= GroupSet_DelMembers;
             _instance = null;
@@ -445,6 +447,19 @@ namespace Soldevex.Note
                 DataRow dr = this.msgTable.Rows[this.msgTable.Rows.Count - 1];
                 this.impMsg.Add(new IMPanelRow() { DataRow = dr, MsgStatus = IMPanelRow.EMsgStatus.NONE });
             }));
+        }
+
+        /// <summary>
+        /// Runs on the thread of the catch-up after a reconnect, once it has stored a group's messages: the open conversation
+        /// shows them and stays read, as when it is picked.
+        /// </summary>
+        private void TransJson_RecNewMsgOnWakeUp(DataRow row)
+        {
+            if (!this.IsHandleCreated || row["group_id"].ToString() != this.groupId)
+            {
+                return;
+            }
+            this.BeginInvoke((MethodInvoker)(() => this.ShowGroup(this.dpvGroup.Rows.First(t => t.Key == this.groupId))));
         }
     }
 }

@@ -350,8 +350,16 @@ namespace Soldevex.Tests
                 bool back = false;
                 Client.Instance.ReConnected += state => back = state;
                 Client.Instance.BeginConnect();
-                Group("g-back", false);
+                Group("a-back", false);                                          // its id before the department's: the catch-up brings it first
+                // the department's group as GroupSet makes it, with the department as its member
+                Store.Exec("INSERT INTO aog_group (group_id, group_name, group_type) VALUES ('d1000', '示例公司', @type);"
+                    + " INSERT INTO aog_members (members_id, members_user, members_groupid, members_type) VALUES ('m-d', 'd1000', 'd1000', 3)", SrvStore.P("type", (int)MsgGroupType.Dept));
+                DataPanelView list = ShowList(new PageMessageItem { Dock = DockStyle.Fill }, 1);
                 Stand.Until(() => false, 1000);
+                UserSends("a-back", "在吗");                                   // listed below the department's, and open in the chat window
+                Assert.True(Stand.Until(() => list.Rows.Count == 2));
+                FormMessagePlat plat = FormMessagePlat.Instance();
+                plat.OpenForm("a-back", list.Rows[1].DataRow, false);
 
                 int http = server::SoldevexServer.Server.HttpPort, push = server::SoldevexServer.Server.PushPort;
                 server::SoldevexServer.Server.Stop();
@@ -359,10 +367,16 @@ namespace Soldevex.Tests
                 server::SoldevexServer.Server.Start(http, push, stand.Dir);
                 lock (server::SoldevexServer.Server.Sessions)
                     server::SoldevexServer.Server.Sessions["sid-user"] = new server::SoldevexServer.Session { Sid = "sid-user", UserId = "10000001", Org = WinSrv.SessionOrg, UserName = "普通用户" };
-                UserSends("g-back", "你不在时的消息");
+                UserSends("a-back", "你不在时的消息");
+                UserSends("d1000", "部门通知");
 
-                Assert.True(Stand.Until(() => back && BllProvider.Instance.Aog_messageBLL.GetCount(t => t.message_groupid == "g-back") == 1, 20000), string.Join("\n", stand.Messages));
+                Assert.True(Stand.Until(() => back && BllProvider.Instance.Aog_messageBLL.GetCount(t => t.message_groupid == "a-back") == 2, 20000), string.Join("\n", stand.Messages));
                 Assert.True(Client.Instance.IsOnline);
+                // the department's group stays first; the open chat shows what the catch-up brought and stays read
+                Assert.True(Stand.Until(() => LogInTests.Field<IMPanelView>(plat, "impMsg").Rows.Any(r => Equals(r.DataRow["message_body"], "你不在时的消息"))));
+                Assert.Equal(new[] { "d1000", "a-back" }, list.Rows.Select(r => r.Key));
+                Assert.Equal(0, BllProvider.Instance.Aog_groupBLL.GetModel(t => t.group_id == "a-back").group_unreadcount);
+                list.FindForm().Close();
             }
             finally
             {
