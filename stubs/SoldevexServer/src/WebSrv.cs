@@ -141,6 +141,14 @@ namespace SoldevexServer
         /// <summary>The folder @arg0 and every folder below it (by item_parent).</summary>
         const string Below = "WITH RECURSIVE below(id) AS (SELECT @arg0 UNION SELECT F.item_id FROM aop_item F JOIN below ON F.item_parent=below.id) SELECT id FROM below";
 
+        /// <summary>The condition on T1 of a search_tag ("name;id" or id), its id in p["tag"]: "00000000" (FormNoteTag's 无标签) the items without a tag.</summary>
+        static string Tagged(Dictionary<string, object> p, string tag)
+        {
+            p["tag"] = tag.Substring(tag.IndexOf(';') + 1);
+            return Equals(p["tag"], "00000000") ? " AND NOT EXISTS (SELECT 1 FROM aop_itemtag WHERE itemtag_item=T1.item_id)"
+                : " AND EXISTS (SELECT 1 FROM aop_itemtag WHERE itemtag_item=T1.item_id AND itemtag_tag=@tag)";
+        }
+
         /// <summary>Deleted items of a module (arg0 "B2"), of one type ("B12") or one deleted item (arg0 its id).</summary>
         const string Binned = "item_org=@org AND item_del='1' AND (item_id=@arg0 OR type1_type=@arg0 OR type1_type LIKE @arg0 || '_')";
 
@@ -543,12 +551,13 @@ namespace SoldevexServer
 
         /// <summary>
         /// 1 when the user holds right item_right ("1" open ... "8", in the order of FormListRight's columns: "5" share, "6" delete) on item_list or,
-        /// failing a grant there, on the nearest folder above it that has one. Administrators hold every right.
+        /// failing a grant there, on the nearest folder above it that has one. Administrators hold every right, as does the maker of a
+        /// new item (an empty item_list: FormNote asks before it adds the new row and its id).
         /// </summary>
         public static int ItemRightGet(ref Msg msg)
         {
             Session s = Server.SessionOf(msg.Sid);
-            if (s.UserId.EndsWith("000")) return 1;
+            if (s.UserId.EndsWith("000") || S(msg, "item_list") == "") return 1;
             string[] flags = { "itemown_open", "itemown_new", "itemown_edit", "itemown_move", "itemown_share", "itemown_delete", "itemown_admin", "itemown_audit" };
             int right = int.Parse(S(msg, "item_right"));
             string id = S(msg, "item_list");
@@ -635,13 +644,7 @@ namespace SoldevexServer
                 sql += " AND T1.type1_type=@module || '2'" + (type == "61" ? " AND T1.item_flowsta='0'" : "");
             }
             if (S(msg, "search_note") != "") sql += " AND (T1.item_parent IN (" + Below.Replace("@arg0", "@search_note") + ") OR ';' || T1.item_path || ';' LIKE '%;' || @search_note || ';%')";
-            if (tag != "")
-            {
-                p["tag"] = tag.Substring(tag.IndexOf(';') + 1);
-                // "00000000" (FormNoteTag's 无标签): the items without a tag.
-                sql += Equals(p["tag"], "00000000") ? " AND NOT EXISTS (SELECT 1 FROM aop_itemtag WHERE itemtag_item=T1.item_id)"
-                    : " AND EXISTS (SELECT 1 FROM aop_itemtag WHERE itemtag_item=T1.item_id AND itemtag_tag=@tag)";
-            }
+            if (tag != "") sql += Tagged(p, tag);
             // An ordinary user sees a book's customers as the book's read grant gives (FormProperty2's 查看): 0 none, 1 those the user takes part
             // in, 2 those the user or one of the members in the user's own aop_itemowns (本人及下属, as FormBranch lists them) takes part in; 3
             // or no grant all of them.
