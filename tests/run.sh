@@ -6,10 +6,13 @@ cd "$(dirname "$0")/.."
 dotnet build Soldevex.sln -c Release -nologo -v q
 export MONO_IOMAP=all MONO_BROWSER_ENGINE=webkit
 dll=tests/Soldevex.Tests/bin/Release/Soldevex.Tests.dll
+runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 pass=0; fail=0
 for class in $(grep -ho 'public class [A-Za-z]*Tests\b' tests/Soldevex.Tests/*.cs | awk '{print $3}' | sort -u); do
   set +e
-  timeout 300 xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe "$dll" \
+  # Mono's file dialogs keep their last folder in $HOME/.mono; a folder gone since then stalls the dialog tests.
+  home=$(mktemp -d)
+  HOME=$home timeout 300 xvfb-run -a mono $runner "$dll" \
     -noappdomain -parallel none -class "Soldevex.Tests.$class" > /tmp/soldevex-$class.log 2>&1
   rc=$?
   set -e
