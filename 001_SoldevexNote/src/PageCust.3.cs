@@ -380,9 +380,9 @@ namespace Soldevex.Note
 				e.Cancel = true;
 				return;
 			}
-			string ix = dgvData.SelectedRows[0].Cells["item_id"].Value + "";
 			if (dgvData.SelectedRows.Count == 1)
 			{
+				string ix = dgvData.SelectedRows[0].Cells["item_id"].Value + "";
 				if (ix == string.Empty || ix == "Record")
 				{
 					e.Cancel = true;

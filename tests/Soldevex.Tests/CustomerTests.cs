@@ -467,6 +467,10 @@ namespace Soldevex.Tests
             page.dgvData.Rows[0].Selected = true;
             Call(page, "cmsCust_Opening", null, new System.ComponentModel.CancelEventArgs());
             Assert.Equal(new[] { false, true, false }, new[] { "cmsCustMove", "cmsCustOwn", "cmsCustDel" }.Select(m => LogInTests.Field<ToolStripItem>(page, m).Enabled));
+            // no row selected (a Ctrl+click took the selection off the current row): the handler's own notice
+            page.dgvData.ClearSelection();
+            Call(page, "cmsCust_Opening", null, new System.ComponentModel.CancelEventArgs());
+            Assert.Equal(new[] { "你必须要选中一行." }, stand.Messages);
         }
 
         [Fact]
