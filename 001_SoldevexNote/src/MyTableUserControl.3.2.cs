@@ -586,6 +586,9 @@ namespace Soldevex.Note
 
         private void MyTableUserControl_SizeChanged(object sender, EventArgs e)
         {
+            // Mono stretches an anchored child of a scrolling control over the control's scroll area, which holds the
+            // child itself, so the body never narrows: under Mono it is fitted to the control's width here.
+            if (Type.GetType("Mono.Runtime") != null) mypan_MainBody.Width = ClientSize.Width - mypan_MainBody.Left;
         }
 
         private void myPan_NoteDataList_ControlAdded(object sender, ControlEventArgs e)

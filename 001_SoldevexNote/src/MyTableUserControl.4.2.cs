@@ -191,6 +191,13 @@ namespace Soldevex.Note
             {
                 mypan_Bottom.Width = mypan_MainBody.Width - 20;
             }
+            // Mono keeps an AutoSize panel at its own width and stretches an anchored one over the body's whole scroll
+            // area: the right column is fitted to the body's width here.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                myPanel7.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+                myPanel7.Width = mypan_MainBody.ClientSize.Width - myPanel7.Left - mypan_MainBody.Padding.Right;
+            }
 
         }
 
