@@ -2200,8 +2200,8 @@ namespace Soldevex.Win
                     {
                         r["file_sta"] = "2";
                         r["file_lastdate"] = DateTime.Now;
+                        r.AcceptChanges();
                         r["file_upsize"] = filePos + fileBufferLength;
-                        AppFileTable.AcceptChanges();
                     }
                     // file_sta "0" marks the last chunk and "2" means more chunks follow.
                     Msg msg = WebMsg;

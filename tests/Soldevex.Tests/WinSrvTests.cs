@@ -148,8 +148,11 @@ namespace Soldevex.Tests
             }
         }
 
-        [Fact]
-        public void UploadLoop_SendsChunksUntilFinishedAndRetriesAfterAServerError()
+        [Theory]
+        [InlineData(1, "1,2,0")]
+        // A failed chunk is sent again from its own offset, so none is skipped.
+        [InlineData(2, "1,2,2,0")]
+        public void UploadLoop_SendsChunksUntilFinishedAndRetriesAfterAServerError(int failedAnswer, string sent)
         {
             // Completions post to the thread pool rather than to the test runner's threads.
             SynchronizationContext.SetSynchronizationContext(null);
@@ -170,8 +173,9 @@ namespace Soldevex.Tests
                 {
                     string sta = WinSrv.GetMsgValue(m, "file_sta").ToString();
                     stas.Add(sta);
-                    // The first answer is an error: the loop records it and tries again.
-                    if (stas.Count == 1) { m.ErrText = "磁盘已满"; return -1; }
+                    // That answer is an error: the loop records it and tries again.
+                    if (stas.Count == failedAnswer) { m.ErrText = "磁盘已满"; return -1; }
+                    if (sta == "1") return 1;
                     byte[] chunk = (byte[])WinSrv.GetMsgValue(m, "file_data");
                     got.Write(chunk, 0, chunk.Length);
                     return sta == "0" ? 0 : 1;
@@ -183,7 +187,7 @@ namespace Soldevex.Tests
 
                 for (int i = 0; i < 200 && r["file_sta"].ToString() != "3"; i++) Thread.Sleep(100);
                 Assert.Equal("3", r["file_sta"]);
-                Assert.Equal(new[] { "1", "2", "0" }, stas);
+                Assert.Equal(sent.Split(','), stas);
                 Assert.Equal(data, got.ToArray());
                 Assert.Equal(1, r["file_error"]);
                 Assert.Equal("磁盘已满", r["file_desc"]);
