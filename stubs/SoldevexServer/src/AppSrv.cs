@@ -1,5 +1,5 @@
 // Stand-in server (stubs/SoldevexServer): AppSrv.asmx, the log-in and account server. Method and parameter names are
-// the wire names of the client's proxy (003 App/AppSrv.cs); out parameters go back as response elements.
+// the wire names of the client's proxy (SoldevexWin's App/AppSrv.cs); out parameters go back as response elements.
 using System;
 using System.Data;
 using System.Security.Cryptography;
