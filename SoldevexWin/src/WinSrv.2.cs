@@ -2847,10 +2847,9 @@ namespace Soldevex.Win
                         }
                     }
 
-                    // file_upsize is advanced before the call. If the call fails, the completion
-                    // handler calls RejectChanges, which undoes only edits made after this
-                    // AcceptChanges.
-                    lock (AppFileTable) { drFile["file_sta"] = "2"; drFile["file_lastdate"] = DateTime.Now; drFile["file_upsize"] = filePos + chunkSize; AppFileTable.AcceptChanges(); }
+                    // file_upsize is advanced after this AcceptChanges. If the call fails, the completion
+                    // handler calls RejectChanges, which puts it back, so the chunk is sent again.
+                    lock (AppFileTable) { drFile["file_sta"] = "2"; drFile["file_lastdate"] = DateTime.Now; drFile.AcceptChanges(); drFile["file_upsize"] = filePos + chunkSize; }
 
                     //掉用远程操作
                     Msg msg = WebMsg;
