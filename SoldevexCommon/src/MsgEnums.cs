@@ -81,7 +81,7 @@ namespace Soldevex.Common
         NormalGroup = Normal,
         Public = 11,
         custom_group = CustomerGroup,
-        // the kept customer detail (MyTableUserControl.4.2.cs) passes this where its other version passes custom_group
+        // the kept customer detail (MyTableUserControl.EditAndRegion.cs) passes this where its other version passes custom_group
         批量分组 = CustomerGroup
     }
 
