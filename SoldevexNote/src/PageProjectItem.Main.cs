@@ -11,7 +11,7 @@ using Soldevex.Win;
 namespace Soldevex.Note
 {
     /// <summary>
-    /// The project page's state, its loading and saving, and the handlers PageProjectItem.3.cs
+    /// The project page's state, its loading and saving, and the handlers PageProjectItem.Designer.cs
     /// wires. The project (AppDataSet) has its steps in item_flowto ("id#position#name;"); each
     /// step is a button in mplMenu (StepArry), a tab of myTabControl1 and a TaskList (Items) of
     /// the project's tasks (dsTask). The task opened on the right is DsNote.
