@@ -23,7 +23,7 @@ namespace Soldevex.Win.Web {
 
         private const string NS = "http://tempuri.org/";
 
-        // Targets of the events with explicit accessors (WebSrv.cs, WebSrv.4.cs).
+        // Targets of the events with explicit accessors (WebSrv.cs, WebSrv.JsonEvents.cs).
         private JsonWarnSelectCompletedEventHandler ir; private JsonWarnListCompletedEventHandler it; private JsonWarnPeriodCompletedEventHandler iu;
         private JsonWarnPeriodACompletedEventHandler iv; private JsonWarnCountCompletedEventHandler iw; private JsonWarnCountACompletedEventHandler ix;
         private JsonItemUpgVerCompletedEventHandler iy; private JsonCustAnalyseCompletedEventHandler iz; private JsonImportUserCompletedEventHandler ja;
