@@ -1,6 +1,6 @@
 -- Stand-in server (stubs/SoldevexServer): schema of its own SQLite database.
 -- aop_org/aop_god hold organisations and accounts (AppSrv); the other aop_* tables hold the business data
--- the client reads and saves (WebSrv, gaps/server-contract.md §2); aog_* hold groups, members and messages (MsgSrv).
+-- the client reads and saves (WebSrv); aog_* hold groups, members and messages (MsgSrv).
 -- Where the client adds rows by position, the leading columns keep its order.
 
 CREATE TABLE aop_org (org_id varchar(20) PRIMARY KEY, org_name varchar(100), org_type varchar(2) DEFAULT '1',
