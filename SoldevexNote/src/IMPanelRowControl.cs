@@ -1078,8 +1078,7 @@ namespace Soldevex.Note
         /// </summary>
         private void cmsOperator_Opening(object sender, CancelEventArgs e)
         {
-            DataPanelViewRow panelRow = this.DataPanelRow;
-            DataRow msgRow = panelRow.DataRow;
+            DataRow msgRow = this.DataPanelRow.DataRow;
             MsgType msgType = (MsgType)ConvertHelper.ObjectToInt(msgRow["message_type"]);
             switch (msgType)
             {
@@ -1116,8 +1115,7 @@ namespace Soldevex.Note
         {
             // The menu is closed first so dialogs and clipboard work do not happen under it.
             cmsOperator.Close();
-            DataPanelViewRow panelRow = this.DataPanelRow;
-            DataRow msgRow = panelRow.DataRow;
+            DataRow msgRow = this.DataPanelRow.DataRow;
             MsgType msgType = (MsgType)ConvertHelper.ObjectToInt(msgRow["message_type"]);
             //复制
             if (e.ClickedItem == this.tsmCopy)
