@@ -15,53 +15,53 @@ namespace Soldevex.Win.Web {
         /// yet, or its handlers would be combined with another event's.
         /// </summary>
         public event UpgradeXmlGetCompletedEventHandler UpgradeXmlGetCompleted {
-            add { lz += value; }
-            remove { lz -= value; }
+            add { upgradeXmlGetCompleted += value; }
+            remove { upgradeXmlGetCompleted -= value; }
         }
         
         public event JsonUpgradeVerCompletedEventHandler JsonUpgradeVerCompleted {
-            add { ma += value; }
-            remove { ma -= value; }
+            add { jsonUpgradeVerCompleted += value; }
+            remove { jsonUpgradeVerCompleted -= value; }
         }
         
         public event JsonLoginCompletedEventHandler JsonLoginCompleted {
-            add { mb += value; }
-            remove { mb -= value; }
+            add { jsonLoginCompleted += value; }
+            remove { jsonLoginCompleted -= value; }
         }
         
         public event JsonItemUserGetCompletedEventHandler JsonItemUserGetCompleted {
-            add { mc += value; }
-            remove { mc -= value; }
+            add { jsonItemUserGetCompleted += value; }
+            remove { jsonItemUserGetCompleted -= value; }
         }
         
         public event JsonItemUserGetCompanyCompletedEventHandler JsonItemUserGetCompanyCompleted {
-            add { md += value; }
-            remove { md -= value; }
+            add { jsonItemUserGetCompanyCompleted += value; }
+            remove { jsonItemUserGetCompanyCompleted -= value; }
         }
         
         public event JsonItemNoteGetCompletedEventHandler JsonItemNoteGetCompleted {
-            add { me += value; }
-            remove { me -= value; }
+            add { jsonItemNoteGetCompleted += value; }
+            remove { jsonItemNoteGetCompleted -= value; }
         }
         
         public event JsonCacheNoteGetCompletedEventHandler JsonCacheNoteGetCompleted {
-            add { mf += value; }
-            remove { mf -= value; }
+            add { jsonCacheNoteGetCompleted += value; }
+            remove { jsonCacheNoteGetCompleted -= value; }
         }
         
         public event JsonCacheTagGetCompletedEventHandler JsonCacheTagGetCompleted {
-            add { mg += value; }
-            remove { mg -= value; }
+            add { jsonCacheTagGetCompleted += value; }
+            remove { jsonCacheTagGetCompleted -= value; }
         }
         
         public event JsonUpgradeDataGetCompletedEventHandler JsonUpgradeDataGetCompleted {
-            add { mh += value; }
-            remove { mh -= value; }
+            add { jsonUpgradeDataGetCompleted += value; }
+            remove { jsonUpgradeDataGetCompleted -= value; }
         }
         
         public event JsonItemDataGetCompletedEventHandler JsonItemDataGetCompleted {
-            add { mi += value; }
-            remove { mi -= value; }
+            add { jsonItemDataGetCompleted += value; }
+            remove { jsonItemDataGetCompleted -= value; }
         }
         
         /// <summary>
@@ -69,23 +69,23 @@ namespace Soldevex.Win.Web {
         /// handler added to one is not added to the other.
         /// </summary>
         public event JsonItemDataGetACompletedEventHandler JsonItemDataGetACompleted {
-            add { mj += value; }
-            remove { mj -= value; }
+            add { jsonItemDataGetACompleted += value; }
+            remove { jsonItemDataGetACompleted -= value; }
         }
         
         public event JsonCustInfoFromIDCompletedEventHandler JsonCustInfoFromIDCompleted {
-            add { mk += value; }
-            remove { mk -= value; }
+            add { jsonCustInfoFromIDCompleted += value; }
+            remove { jsonCustInfoFromIDCompleted -= value; }
         }
         
         public event JsonItemInsertCompletedEventHandler JsonItemInsertCompleted {
-            add { ml += value; }
-            remove { ml -= value; }
+            add { jsonItemInsertCompleted += value; }
+            remove { jsonItemInsertCompleted -= value; }
         }
         
         public event JsonItemUpdateCompletedEventHandler JsonItemUpdateCompleted {
-            add { mm += value; }
-            remove { mm -= value; }
+            add { jsonItemUpdateCompleted += value; }
+            remove { jsonItemUpdateCompleted -= value; }
         }
         
         /// <summary>
@@ -94,48 +94,48 @@ namespace Soldevex.Win.Web {
         /// must subscribe to each.
         /// </summary>
         public event JsonItemRemoveCompletedEventHandler JsonItemRemoveCompleted {
-            add { mn += value; }
-            remove { mn -= value; }
+            add { jsonItemRemoveCompleted += value; }
+            remove { jsonItemRemoveCompleted -= value; }
         }
         
         public event JsonItemDeleteCompletedEventHandler JsonItemDeleteCompleted {
-            add { mo += value; }
-            remove { mo -= value; }
+            add { jsonItemDeleteCompleted += value; }
+            remove { jsonItemDeleteCompleted -= value; }
         }
         
         public event JsonItemSelectCompletedEventHandler JsonItemSelectCompleted {
-            add { mp += value; }
-            remove { mp -= value; }
+            add { jsonItemSelectCompleted += value; }
+            remove { jsonItemSelectCompleted -= value; }
         }
         
         public event JsonItemSubSelectCompletedEventHandler JsonItemSubSelectCompleted {
-            add { mq += value; }
-            remove { mq -= value; }
+            add { jsonItemSubSelectCompleted += value; }
+            remove { jsonItemSubSelectCompleted -= value; }
         }
         
         public event JsonItemExeCompletedEventHandler JsonItemExeCompleted {
-            add { mr += value; }
-            remove { mr -= value; }
+            add { jsonItemExeCompleted += value; }
+            remove { jsonItemExeCompleted -= value; }
         }
         
         public event JsonItemTagGetCompletedEventHandler JsonItemTagGetCompleted {
-            add { ms += value; }
-            remove { ms -= value; }
+            add { jsonItemTagGetCompleted += value; }
+            remove { jsonItemTagGetCompleted -= value; }
         }
         
         public event JsonTagItemGetCompletedEventHandler JsonTagItemGetCompleted {
-            add { mt += value; }
-            remove { mt -= value; }
+            add { jsonTagItemGetCompleted += value; }
+            remove { jsonTagItemGetCompleted -= value; }
         }
         
         public event JsonItemOwnGetCompletedEventHandler JsonItemOwnGetCompleted {
-            add { mu += value; }
-            remove { mu -= value; }
+            add { jsonItemOwnGetCompleted += value; }
+            remove { jsonItemOwnGetCompleted -= value; }
         }
         
         public event JsonItemOwnSetCompletedEventHandler JsonItemOwnSetCompleted {
-            add { mv += value; }
-            remove { mv -= value; }
+            add { jsonItemOwnSetCompleted += value; }
+            remove { jsonItemOwnSetCompleted -= value; }
         }
         
         /// <summary>
@@ -143,32 +143,32 @@ namespace Soldevex.Win.Web {
         /// are not added here.
         /// </summary>
         public event JsonItemOwnSetNewCompletedEventHandler JsonItemOwnSetNewCompleted {
-            add { mw += value; }
-            remove { mw -= value; }
+            add { jsonItemOwnSetNewCompleted += value; }
+            remove { jsonItemOwnSetNewCompleted -= value; }
         }
         
         public event JsonItemManGetCompletedEventHandler JsonItemManGetCompleted {
-            add { mx += value; }
-            remove { mx -= value; }
+            add { jsonItemManGetCompleted += value; }
+            remove { jsonItemManGetCompleted -= value; }
         }
         
         public event JsonItemManImportCompletedEventHandler JsonItemManImportCompleted {
-            add { my += value; }
-            remove { my -= value; }
+            add { jsonItemManImportCompleted += value; }
+            remove { jsonItemManImportCompleted -= value; }
         }
         
         public event JsonItemTypeGetCompletedEventHandler JsonItemTypeGetCompleted {
-            add { mz += value; }
-            remove { mz -= value; }
+            add { jsonItemTypeGetCompleted += value; }
+            remove { jsonItemTypeGetCompleted -= value; }
         }
         
         /// <summary>
-        /// The target here follows mz in the naming sequence. Reusing any earlier name would merge
+        /// The target here is a field of its own. Sharing another event's would merge
         /// these handlers with that event's.
         /// </summary>
         public event JsonItemBlogGetCompletedEventHandler JsonItemBlogGetCompleted {
-            add { na += value; }
-            remove { na -= value; }
+            add { jsonItemBlogGetCompleted += value; }
+            remove { jsonItemBlogGetCompleted -= value; }
         }
     }
 }

@@ -24,25 +24,25 @@ namespace Soldevex.Win.Web {
         private const string NS = "http://tempuri.org/";
 
         // Targets of the events with explicit accessors (WebSrv.cs, WebSrv.JsonEvents.cs).
-        private JsonWarnSelectCompletedEventHandler ir; private JsonWarnListCompletedEventHandler it; private JsonWarnPeriodCompletedEventHandler iu;
-        private JsonWarnPeriodACompletedEventHandler iv; private JsonWarnCountCompletedEventHandler iw; private JsonWarnCountACompletedEventHandler ix;
-        private JsonItemUpgVerCompletedEventHandler iy; private JsonCustAnalyseCompletedEventHandler iz; private JsonImportUserCompletedEventHandler ja;
-        private ItemTypeGetCompletedEventHandler jb; private ItemType1GetCompletedEventHandler jc; private ItemFlowGetCompletedEventHandler jd;
-        private ItemColGetCompletedEventHandler je; private ItemTypeDelCompletedEventHandler jf; private ItemFlowStepGetCompletedEventHandler jg;
-        private JsonFlowItemTypeGetCompletedEventHandler jh; private JsonFlowItemStepGetCompletedEventHandler ji; private JsonFlowGetCompletedEventHandler jj;
-        private JsonItemTypeSelectCompletedEventHandler jk; private JsonItemTypeSelectACompletedEventHandler jl; private JsonItemTypeSelectBCompletedEventHandler jm;
-        private JsonItemFromMobileCompletedEventHandler jn; private JsonGetCheckInDirCompletedEventHandler jo; private JsonGetCheckInDataCompletedEventHandler jp;
-        private JsonQueryCheckInDataCompletedEventHandler jq; private JsonGetSysParametersCompletedEventHandler jr; private JsonItemDataGetRecentListCompletedEventHandler js;
-        private UpgradeXmlGetCompletedEventHandler lz; private JsonUpgradeVerCompletedEventHandler ma; private JsonLoginCompletedEventHandler mb;
-        private JsonItemUserGetCompletedEventHandler mc; private JsonItemUserGetCompanyCompletedEventHandler md; private JsonItemNoteGetCompletedEventHandler me;
-        private JsonCacheNoteGetCompletedEventHandler mf; private JsonCacheTagGetCompletedEventHandler mg; private JsonUpgradeDataGetCompletedEventHandler mh;
-        private JsonItemDataGetCompletedEventHandler mi; private JsonItemDataGetACompletedEventHandler mj; private JsonCustInfoFromIDCompletedEventHandler mk;
-        private JsonItemInsertCompletedEventHandler ml; private JsonItemUpdateCompletedEventHandler mm; private JsonItemRemoveCompletedEventHandler mn;
-        private JsonItemDeleteCompletedEventHandler mo; private JsonItemSelectCompletedEventHandler mp; private JsonItemSubSelectCompletedEventHandler mq;
-        private JsonItemExeCompletedEventHandler mr; private JsonItemTagGetCompletedEventHandler ms; private JsonTagItemGetCompletedEventHandler mt;
-        private JsonItemOwnGetCompletedEventHandler mu; private JsonItemOwnSetCompletedEventHandler mv; private JsonItemOwnSetNewCompletedEventHandler mw;
-        private JsonItemManGetCompletedEventHandler mx; private JsonItemManImportCompletedEventHandler my; private JsonItemTypeGetCompletedEventHandler mz;
-        private JsonItemBlogGetCompletedEventHandler na;
+        private JsonWarnSelectCompletedEventHandler jsonWarnSelectCompleted; private JsonWarnListCompletedEventHandler jsonWarnListCompleted; private JsonWarnPeriodCompletedEventHandler jsonWarnPeriodCompleted;
+        private JsonWarnPeriodACompletedEventHandler jsonWarnPeriodACompleted; private JsonWarnCountCompletedEventHandler jsonWarnCountCompleted; private JsonWarnCountACompletedEventHandler jsonWarnCountACompleted;
+        private JsonItemUpgVerCompletedEventHandler jsonItemUpgVerCompleted; private JsonCustAnalyseCompletedEventHandler jsonCustAnalyseCompleted; private JsonImportUserCompletedEventHandler jsonImportUserCompleted;
+        private ItemTypeGetCompletedEventHandler itemTypeGetCompleted; private ItemType1GetCompletedEventHandler itemType1GetCompleted; private ItemFlowGetCompletedEventHandler itemFlowGetCompleted;
+        private ItemColGetCompletedEventHandler itemColGetCompleted; private ItemTypeDelCompletedEventHandler itemTypeDelCompleted; private ItemFlowStepGetCompletedEventHandler itemFlowStepGetCompleted;
+        private JsonFlowItemTypeGetCompletedEventHandler jsonFlowItemTypeGetCompleted; private JsonFlowItemStepGetCompletedEventHandler jsonFlowItemStepGetCompleted; private JsonFlowGetCompletedEventHandler jsonFlowGetCompleted;
+        private JsonItemTypeSelectCompletedEventHandler jsonItemTypeSelectCompleted; private JsonItemTypeSelectACompletedEventHandler jsonItemTypeSelectACompleted; private JsonItemTypeSelectBCompletedEventHandler jsonItemTypeSelectBCompleted;
+        private JsonItemFromMobileCompletedEventHandler jsonItemFromMobileCompleted; private JsonGetCheckInDirCompletedEventHandler jsonGetCheckInDirCompleted; private JsonGetCheckInDataCompletedEventHandler jsonGetCheckInDataCompleted;
+        private JsonQueryCheckInDataCompletedEventHandler jsonQueryCheckInDataCompleted; private JsonGetSysParametersCompletedEventHandler jsonGetSysParametersCompleted; private JsonItemDataGetRecentListCompletedEventHandler jsonItemDataGetRecentListCompleted;
+        private UpgradeXmlGetCompletedEventHandler upgradeXmlGetCompleted; private JsonUpgradeVerCompletedEventHandler jsonUpgradeVerCompleted; private JsonLoginCompletedEventHandler jsonLoginCompleted;
+        private JsonItemUserGetCompletedEventHandler jsonItemUserGetCompleted; private JsonItemUserGetCompanyCompletedEventHandler jsonItemUserGetCompanyCompleted; private JsonItemNoteGetCompletedEventHandler jsonItemNoteGetCompleted;
+        private JsonCacheNoteGetCompletedEventHandler jsonCacheNoteGetCompleted; private JsonCacheTagGetCompletedEventHandler jsonCacheTagGetCompleted; private JsonUpgradeDataGetCompletedEventHandler jsonUpgradeDataGetCompleted;
+        private JsonItemDataGetCompletedEventHandler jsonItemDataGetCompleted; private JsonItemDataGetACompletedEventHandler jsonItemDataGetACompleted; private JsonCustInfoFromIDCompletedEventHandler jsonCustInfoFromIDCompleted;
+        private JsonItemInsertCompletedEventHandler jsonItemInsertCompleted; private JsonItemUpdateCompletedEventHandler jsonItemUpdateCompleted; private JsonItemRemoveCompletedEventHandler jsonItemRemoveCompleted;
+        private JsonItemDeleteCompletedEventHandler jsonItemDeleteCompleted; private JsonItemSelectCompletedEventHandler jsonItemSelectCompleted; private JsonItemSubSelectCompletedEventHandler jsonItemSubSelectCompleted;
+        private JsonItemExeCompletedEventHandler jsonItemExeCompleted; private JsonItemTagGetCompletedEventHandler jsonItemTagGetCompleted; private JsonTagItemGetCompletedEventHandler jsonTagItemGetCompleted;
+        private JsonItemOwnGetCompletedEventHandler jsonItemOwnGetCompleted; private JsonItemOwnSetCompletedEventHandler jsonItemOwnSetCompleted; private JsonItemOwnSetNewCompletedEventHandler jsonItemOwnSetNewCompleted;
+        private JsonItemManGetCompletedEventHandler jsonItemManGetCompleted; private JsonItemManImportCompletedEventHandler jsonItemManImportCompleted; private JsonItemTypeGetCompletedEventHandler jsonItemTypeGetCompleted;
+        private JsonItemBlogGetCompletedEventHandler jsonItemBlogGetCompleted;
 
         private SendOrPostCallback UploadFileOperationCompleted;
 
