@@ -382,16 +382,15 @@ namespace Soldevex.Note
 			}
 			if (dgvData.SelectedRows.Count == 1)
 			{
-				string ix = dgvData.SelectedRows[0].Cells["item_id"].Value + "";
-				if (ix == string.Empty || ix == "Record")
+				string itemId = dgvData.SelectedRows[0].Cells["item_id"].Value + "";
+				if (itemId == string.Empty || itemId == "Record")
 				{
 					e.Cancel = true;
 					return;
 				}
 			}
-			string jy = "";
-			int kc = dgvData.SelectedRows.Count;
-			if (kc == 0)
+			string itemIds = "";
+			if (dgvData.SelectedRows.Count == 0)
 			{
 				NotifyBoxShow("", "你必须要选中一行.");
 				return;
@@ -407,12 +406,12 @@ namespace Soldevex.Note
 						continue;
 					if (tmp.Contains("Record"))
 						continue;
-					jy = ((string.IsNullOrEmpty(jy) ? "" : jy + "|") + tmp);
+					itemIds = ((string.IsNullOrEmpty(itemIds) ? "" : itemIds + "|") + tmp);
 				}
 			}
-            cmsCustMove.Enabled = WinSrv.ItemRight(jy, "4");
-            cmsCustOwn.Enabled = WinSrv.ItemRight(jy, "5");
-            cmsCustDel.Enabled = WinSrv.ItemRight(jy, "6");
+            cmsCustMove.Enabled = WinSrv.ItemRight(itemIds, "4");
+            cmsCustOwn.Enabled = WinSrv.ItemRight(itemIds, "5");
+            cmsCustDel.Enabled = WinSrv.ItemRight(itemIds, "6");
 
 			if (!WinSrv.SessionAdmin)
 			{
