@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using System.Data;
 using System.Web.Services;
 using SQLiteORM;
@@ -58,7 +59,7 @@ namespace Soldevex.Note
             };
             Insert(read);
             //清楚一个月之前的数据
-            string sql = "DELETE FROM Aog_ReadMessage WHERE timestamp < '" + DateTime.Now.AddMonths(-1) + "'" +
+            string sql = "DELETE FROM Aog_ReadMessage WHERE timestamp < '" + DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'" +
                           " AND (SELECT COUNT(*) FROM Aog_ReadMessage) > 2000";
             // Cleanup runs only after a new mark. Rows older than one month are deleted only while
             // the table holds over 2000 rows.

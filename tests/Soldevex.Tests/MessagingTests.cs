@@ -337,6 +337,17 @@ namespace Soldevex.Tests
         }
 
         [Fact]
+        public void MarkingReadPastTwoThousandMarksDropsOnlyThoseOlderThanAMonth()
+        {
+            Aog_ReadMessageBll reads = BllProvider.Instance.Aog_ReadMessageBLL;
+            reads.ExecuteNonQuery("WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 2000)"
+                + " INSERT INTO Aog_ReadMessage (message_id, timestamp) SELECT 'old' || i, '2024-01-01 09:00:00.000' FROM n");
+            reads.Insert("m-read1");
+            reads.Insert("m-read2");
+            Assert.Equal(new[] { "m-read1", "m-read2" }, reads.GetList("old1,m-read1,m-read2").Rows.Cast<DataRow>().Select(r => r["message_id"].ToString()).OrderBy(id => id));
+        }
+
+        [Fact]
         public void WhenTheServerIsBackTheClientLogsInAgainReconnectsAndFetchesWhatItMissed()
         {
             System.Configuration.ApplicationSettingsBase settings = (System.Configuration.ApplicationSettingsBase)typeof(FormLogIn).Assembly
