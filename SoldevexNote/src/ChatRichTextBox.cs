@@ -344,16 +344,20 @@ namespace Soldevex.Note
                 foreach (var item in GifLsit)
                 {
                     // Only objects whose position lies in [SelectionStart, SelectionStart +
-                    // SelectionLength) are collected. Index still advances past every object, so
-                    // text runs stay aligned with Text.
+                    // SelectionLength) are collected. Index still advances past every object before
+                    // the selection end, so text runs stay aligned with Text.
+                    if (item.Index >= this.SelectionStart + this.SelectionLength)
+                    {
+                        break;
+                    }
                     if (item.Index >= this.SelectionStart && item.Index < this.SelectionStart + this.SelectionLength)
                     {
-                        if (item.Index - index > 0 && index >= this.SelectionStart)
+                        if (item.Index - Math.Max(index, this.SelectionStart) > 0)
                         {
                             //第一个表情，要先加文本
                             isFirst = true;
 
-                            var contentText = this.Text.Substring(index, item.Index - index);
+                            var contentText = this.Text.Substring(Math.Max(index, this.SelectionStart), item.Index - Math.Max(index, this.SelectionStart));
                             //第一个表情，要先加文本
                             if (!string.IsNullOrEmpty(contentText))
                             {
@@ -395,7 +399,7 @@ namespace Soldevex.Note
                 //末尾有文本
                 if (isFirst)
                 {
-                    var contentText = this.Text.Substring(index, this.Text.Length - index);
+                    var contentText = this.Text.Substring(index, this.SelectionStart + this.SelectionLength - index);
                     if (!string.IsNullOrEmpty(contentText))
                     {
                         PasteModel objModel = new PasteModel();
@@ -586,7 +590,7 @@ namespace Soldevex.Note
                 // Any selection is removed before inserting, so the pasted items replace it.
                 if (this.IsSelectedContent)
                 {
-                    this.Cut();
+                    this.SelectedText = "";
                 }
                 for (int i = 0; i < fileNames.Count; i++)
                 {
@@ -600,14 +604,14 @@ namespace Soldevex.Note
                 Bitmap bitmap = (Bitmap)data.GetData(typeof(Bitmap));
                 string guid = Soldevex.Win.WinSrv.NewGuid;
                 string path = Soldevex.Win.WinSrv.CachePathGet(guid) + guid + ".png"; ;
-                // The bitmap is written to the cache first so that it survives the Cut below and
+                // The bitmap is written to the cache first so that it survives the removal below and
                 // the inserted box has a FilePath. Copy later puts that path back on the clipboard
                 // as a "pic" entry.
                 bitmap.Save(path); //剪切板的图片存储到本地
 
                 if (this.IsSelectedContent)
                 {
-                    this.Cut();
+                    this.SelectedText = "";
                 }
 
                 SetImageSize(path);
@@ -624,7 +628,7 @@ namespace Soldevex.Note
                     //有格式，可能含有图片
                     if (this.IsSelectedContent)
                     {
-                        this.Cut();
+                        this.SelectedText = "";
                     }
 
                     // Entries are inserted at the caret in array order. The marker entry has an
@@ -692,14 +696,18 @@ namespace Soldevex.Note
 
                 foreach (var item in GifLsit)
                 {
+                    if (item.Index >= this.SelectionStart + this.SelectionLength)
+                    {
+                        break;
+                    }
                     if (item.Index >= this.SelectionStart && item.Index < this.SelectionStart + this.SelectionLength)
                     {
-                        if (item.Index - index > 0 && index >= this.SelectionStart)
+                        if (item.Index - Math.Max(index, this.SelectionStart) > 0)
                         {
                             //第一个表情，要先加文本
                             isFirst = true;
 
-                            var contentText = this.Text.Substring(index, item.Index - index);
+                            var contentText = this.Text.Substring(Math.Max(index, this.SelectionStart), item.Index - Math.Max(index, this.SelectionStart));
                             //第一个表情，要先加文本
                             if (!string.IsNullOrEmpty(contentText))
                             {
@@ -741,7 +749,7 @@ namespace Soldevex.Note
                 //末尾有文本
                 if (isFirst)
                 {
-                    var contentText = this.Text.Substring(index, this.Text.Length - index);
+                    var contentText = this.Text.Substring(index, this.SelectionStart + this.SelectionLength - index);
                     if (!string.IsNullOrEmpty(contentText))
                     {
                         PasteModel objModel = new PasteModel();
