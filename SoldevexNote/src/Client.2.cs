@@ -180,7 +180,7 @@ namespace Soldevex.Note
         {
             // Both worker loops stop once isOnLine is false. CloseTcpClient and the network
             // watcher set it.
-            while (isOnLine)
+            while (isOnLine && Thread.CurrentThread == onLineThread)
             {
                 try
                 {
@@ -224,6 +224,11 @@ namespace Soldevex.Note
                         do
                         {
                             length = netStream.Read(bytes, 0, bytes.Length);
+                            if (length == 0)
+                            {
+                                this.CloseTcpClient();
+                                break;
+                            }
                             builder.AppendFormat("{0}", Encoding.UTF8.GetString(bytes, 0, length));
                         } while (netStream.DataAvailable);
                         rData = builder.ToString();
