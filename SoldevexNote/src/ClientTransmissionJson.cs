@@ -179,9 +179,8 @@ namespace Soldevex.Note
                                     entity.group_lastmessagefromname = msg.messageBody.message_fromname;
                                     entity.group_lastmessagedate = msg.messageBody.message_lastdate;
                                     entity.group_lastmessageId = msg.messageBody.message_id;
-                                    // This takes the packet's messageType, while the insert path
-                                    // keeps the row's own value from the server.
-                                    entity.group_lastmessagetype = msg.messageType;
+                                    // This takes the message's own type, as the insert path does.
+                                    entity.group_lastmessagetype = ConvertHelper.ObjectToInt(msg.messageBody.message_type);
 
                                     // Copied back so listeners get the cumulative total rather
                                     // than just this message's share.
@@ -281,7 +280,6 @@ namespace Soldevex.Note
             {
                 //获取最大时间
                 string stamp = BllProvider.Instance.SystemSetBLL.GetLastMessageStamp;
-                BllProvider.Instance.SystemSetBLL.SetLastMessageStamp();
                 MsgDataGet msgEnt = new MsgDataGet(stamp);
                 DataSet wsDs = WinSrv.JsonMsgDataGet(JSONHelper.Serialize(msgEnt));
                 // These columns receive each group's last message summary, taken from aog_message
@@ -310,6 +308,7 @@ namespace Soldevex.Note
                 {
                     // Groups and messages are written from the same DataSet in one call.
                     BllProvider.Instance.Aog_groupBLL.Insert(wsDs);
+                    BllProvider.Instance.SystemSetBLL.SetLastMessageStamp();//保存最大时间
 
                     var groupTable = wsDs.Tables["aog_group"];
                     foreach (DataRow dr in groupTable.Rows)
