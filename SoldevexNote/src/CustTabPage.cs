@@ -416,7 +416,6 @@ namespace Soldevex.Note
                 if (strResult != "")
                 {
                     this.strResult = this.strResult.Substring(0, this.strResult.Length - 1);
-                    this.strResult = this.strResult.Substring(0, this.strResult.Length - 1);
                 }
 
                 // An empty selection closes the dialog with Cancel rather than OK.
@@ -451,8 +450,8 @@ namespace Soldevex.Note
                                     // TableObj and the shared cache, every system row under that
                                     // path prefix is removed.
                                     dataSet.Tables[0].Rows[j].Delete();
-                                    new DataTableSrv(TableObj).Delete("typetag_sys='1' AND typetag_path LIKE '" + item.Split(',')[2] + "%'");
-                                    new DataTableSrv(WinSrv.ItemCache.Tables["aop_typetag"]).Delete("typetag_sys='1' AND typetag_path LIKE '" + item.Split(',')[2] + "%'");
+                                    new DataTableSrv(TableObj).Delete("typetag_sys='1' AND typetag_path LIKE '" + item.Substring(item.LastIndexOf(',') + 1) + "%'");
+                                    new DataTableSrv(WinSrv.ItemCache.Tables["aop_typetag"]).Delete("typetag_sys='1' AND typetag_path LIKE '" + item.Substring(item.LastIndexOf(',') + 1) + "%'");
                                 }
                             }
                         }
@@ -731,8 +730,8 @@ namespace Soldevex.Note
                                     if (dataSet.Tables[0].Rows[j]["typetag_id"].ToString() == item.Split(',')[0])
                                     {
                                         dataSet.Tables[0].Rows[j].Delete();
-                                        new DataTableSrv(TableObj).Delete("typetag_sys='1' AND typetag_path LIKE '" + item.Split(',')[2] + "%'");
-                                        new DataTableSrv(WinSrv.ItemCache.Tables["aop_typetag"]).Delete("typetag_sys='1' AND typetag_path LIKE '" + item.Split(',')[2] + "%'");
+                                        new DataTableSrv(TableObj).Delete("typetag_sys='1' AND typetag_path LIKE '" + item.Substring(item.LastIndexOf(',') + 1) + "%'");
+                                        new DataTableSrv(WinSrv.ItemCache.Tables["aop_typetag"]).Delete("typetag_sys='1' AND typetag_path LIKE '" + item.Substring(item.LastIndexOf(',') + 1) + "%'");
                                     }
                                 }
                             }
