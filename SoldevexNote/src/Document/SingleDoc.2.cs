@@ -98,6 +98,8 @@ namespace Soldevex.Note.Document
             this.mylab_Over.Visible = false;
             int_CurrentState = 1;
             WC.DownloadFileAsync(new Uri(this._strDownPath), this._strSavePath);
+            WC.DownloadProgressChanged -= new DownloadProgressChangedEventHandler(WC_DownloadProgressChanged);
+            WC.DownloadFileCompleted -= new System.ComponentModel.AsyncCompletedEventHandler(WC_DownloadFileCompleted);
             WC.DownloadProgressChanged += new DownloadProgressChangedEventHandler(WC_DownloadProgressChanged);
             WC.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(WC_DownloadFileCompleted);
         }
@@ -131,6 +133,10 @@ namespace Soldevex.Note.Document
 
         private void WC_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
+            if (e.Cancelled || e.Error != null)
+            {
+                return;
+            }
             this.DownLoadOver();
             if (!bol_isOtherSave)
             {
@@ -294,7 +300,7 @@ namespace Soldevex.Note.Document
                         }
                     }
                 }
-                this.OnUpLoadOverFun(this._FileID, this.mylab_FileName.Text);
+                this.OnUpLoadOverFun(this.mylab_FileName.Text, this._FileID);
                 #endregion
             }
             else//检查成功后继续
@@ -457,7 +463,7 @@ namespace Soldevex.Note.Document
                             }
                         }
                     }
-                    this.OnUpLoadOverFun(this._FileID, this.mylab_FileName.Text);
+                    this.OnUpLoadOverFun(this.mylab_FileName.Text, this._FileID);
                     this.OnDeleteFileFun(this);
                     #endregion
                 }
@@ -562,7 +568,7 @@ namespace Soldevex.Note.Document
                     {
                         this.time_UpLoad.Enabled = false;
                     }
-                    this.OnUpLoadOverFun(this._FileID, this.mylab_FileName.Text);
+                    this.OnUpLoadOverFun(this.mylab_FileName.Text, this._FileID);
                 }
             }
             catch(Exception e2)
