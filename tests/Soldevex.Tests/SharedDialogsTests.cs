@@ -192,6 +192,30 @@ namespace Soldevex.Tests
             }
         }
 
+        [Fact]
+        public void ADownloadThatFailsIsNotTakenForADoneOne()
+        {
+            using (Stand stand = new Stand())
+            {
+                stand.LogIn("admin", "admin123");
+                // A stored file the server no longer has: the transfer fails and must not show 下载完成 nor go on to its md5 check.
+                string id = WinSrv.NewGuid;
+                DataRow row;
+                lock (WinSrv.AppFileTable)
+                    row = WinSrv.AppFileTable.Rows.Add(id, server::SoldevexServer.Server.BaseUrl + "/data/1000/" + id + "/gone.txt", "gone.txt",
+                        Path.Combine(stand.Dir, "gone.txt"), "", 0, 0L, 0L, "0", 0, "", DateTime.Now, DateTime.Now, "");
+                HtmlEditor.DDLAobj.DownLoadFile(id, 1, false);
+                SingleDoc doc = Field<Control>(HtmlEditor.DDLAobj, "mplList").Controls.OfType<SingleDoc>().Last();
+                bool ended = false;
+                Field<System.Net.WebClient>(doc, "WC").DownloadFileCompleted += delegate { ended = true; };
+                Assert.True(Stand.Until(() => ended, 10000));
+                Assert.DoesNotContain("下载完成", Field<Control>(doc, "mylab_Over").Text);
+                Assert.False(Field<Timer>(doc, "time_DownLoad").Enabled);
+                lock (WinSrv.AppFileTable) WinSrv.AppFileTable.Rows.Remove(row);
+                doc.Dispose();
+            }
+        }
+
         /// <summary>A file from disk put into the mail's body by its editor's 附件.</summary>
         static void Attach(FormMail mail, string file)
         {

@@ -109,6 +109,8 @@ namespace Soldevex.Note.Document
             this.mylab_Over.Visible = false;
             int_CurrentState = 1;
             this.WC.DownloadFileAsync(new Uri(_strDownPath), _strSavePath);
+            WC.DownloadProgressChanged -= new DownloadProgressChangedEventHandler(WC_DownloadProgressChanged);
+            WC.DownloadFileCompleted -= new AsyncCompletedEventHandler(WC_DownloadFileCompleted);
             WC.DownloadProgressChanged += new DownloadProgressChangedEventHandler(WC_DownloadProgressChanged);
             WC.DownloadFileCompleted += new AsyncCompletedEventHandler(WC_DownloadFileCompleted);
         }
@@ -138,6 +140,10 @@ namespace Soldevex.Note.Document
         }
         void WC_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            if (e.Cancelled || e.Error != null)
+            {
+                return;
+            }
             DownLoadOver();
             if (!bol_isOtherSave)
             {
@@ -298,7 +304,7 @@ namespace Soldevex.Note.Document
                         }
                     }
                 }
-                OnUpLoadOverFun(_FileID, this.mylab_FileName.Text);
+                OnUpLoadOverFun(this.mylab_FileName.Text, _FileID);
             }
             else
             {
@@ -330,7 +336,7 @@ namespace Soldevex.Note.Document
                         WinSrv.UploadFileAsync(_FileID);
                     }
                 };
-                showLogoFromSina.BeginInvoke(null, null);
+                showLogoFromSina();
                 if (dataRowFile["file_sta"].ToString() != "3")
                 {
                     this.mylab_Type.Image = Properties.Resources.Upanimate;
@@ -469,7 +475,7 @@ namespace Soldevex.Note.Document
                             }
                         }
                     }
-                    OnUpLoadOverFun(_FileID, this.mylab_FileName.Text);
+                    OnUpLoadOverFun(this.mylab_FileName.Text, _FileID);
                     OnDeleteFileFun(this);
                 }
                 else
@@ -615,7 +621,7 @@ namespace Soldevex.Note.Document
                     {
                         time_UpLoad.Enabled = false;
                     }
-                    OnUpLoadOverFun(_FileID, this.mylab_FileName.Text);
+                    OnUpLoadOverFun(this.mylab_FileName.Text, _FileID);
                 }
             }
             catch (Exception ec) {
