@@ -64,6 +64,11 @@ namespace Soldevex.Note
         {
             // Runs on the UI thread. From here the timer checks the target file once a second
             // (Interval 1000).
+            if (e.Error != null)
+            {
+                this.MessageBoxShow("导出失败！" + e.Error.Message);
+                return;
+            }
             timer1.Start();
         }
 
@@ -74,6 +79,11 @@ namespace Soldevex.Note
 
         void WC_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
+            if (e.Cancelled || e.Error != null)
+            {
+                this.MessageBoxShow("下载失败！" + (e.Error != null ? e.Error.Message : ""));
+                return;
+            }
             myLinkLabel1.Enabled = true;
             myLinkLabel1.LinkBehavior = System.Windows.Forms.LinkBehavior.SystemDefault;
             this.myLabel2.Visible = true;
