@@ -6,9 +6,21 @@ namespace Soldevex.Note
 {
     public partial class FormAtest : MyForm
     {
+        private Cursor imageCursor;
+
         public FormAtest()
         {
             InitializeComponent();
+        }
+
+        private Cursor ImageCursor()
+        {
+            if (imageCursor == null)
+            {
+                using (var bmp = Note.Properties.Resources.type01)
+                    imageCursor = new Cursor(bmp.GetHicon());
+            }
+            return imageCursor;
         }
 
         private void FormAtest_Load(object sender, EventArgs e)
@@ -20,8 +32,9 @@ namespace Soldevex.Note
         {
             // DoDragDrop blocks until the drop ends, so the form cursor has to be set before the
             // call.
-            this.Cursor = new Cursor(Note.Properties.Resources.type01.GetHicon());
-            myPanel1.DoDragDrop(Note.Properties.Resources.type01, DragDropEffects.Copy);
+            this.Cursor = ImageCursor();
+            using (var bmp = Note.Properties.Resources.type01)
+                myPanel1.DoDragDrop(bmp, DragDropEffects.Copy);
         }
 
         private void myPanel2_DragDrop(object sender, DragEventArgs e)
@@ -40,7 +53,8 @@ namespace Soldevex.Note
         /// </summary>
         private void myPanel1_DragEnter(object sender, DragEventArgs e)
         {
-            this.Cursor = new Cursor(Note.Properties.Resources.type01.GetHicon());
+            e.Effect = DragDropEffects.Copy;
+            this.Cursor = ImageCursor();
         }
 
         private void myPanel1_DragDrop(object sender, DragEventArgs e)
