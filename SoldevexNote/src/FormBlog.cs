@@ -151,7 +151,18 @@ namespace Soldevex.Note
                 // Inserting at index 0 puts the newest comment at the top once ReSort runs.
                 ChdList.Insert(0, page);
                 // This save runs synchronously on the UI thread, after the page is already shown.
-                WinSrv.ItemDataExe("itemblog_ins", new object[] { AppID, Content, Type });
+                try
+                {
+                    WinSrv.ItemDataExe("itemblog_ins", new object[] { AppID, Content, Type });
+                }
+                catch (Exception exp)
+                {
+                    ChdList.Remove(page);
+                    mplBlog.Controls.Remove(page);
+                    page.Dispose();
+                    AppDataSet.Tables["aop_itemblog"].Rows.Remove(newrow);
+                    MessageBoxShow(exp.Message, exp.ToString(), false);
+                }
                 ReSort();
                 myPanel4.AutoScrollPosition = new Point(0, 0);
                 Content = "";
