@@ -52,6 +52,7 @@ namespace Soldevex.Note
             // kept in the list for closing.
             tcpClient = new TcpClient();
             textBox1.Text = WinSrv.SessionID;
+            ListenClientConnect();
             Thread t = new Thread(ReceiveMessage);
             t.Start();
             theadList.Add(t);
@@ -64,6 +65,8 @@ namespace Soldevex.Note
                 // Connect only when the link is down; otherwise the open stream is reused.
                 if (!IsOnline(tcpClient))
                 {
+                    tcpClient.Close();
+                    tcpClient = new TcpClient();
                     tcpClient.Connect(serverEP);
                 }
                 NetworkStream nwStream = tcpClient.GetStream();
@@ -85,7 +88,8 @@ namespace Soldevex.Note
             }
             catch (Exception ex)
             {
-                throw ex;
+                richTextBox1.AppendText(ex.Message + "\n");
+                richTextBox1.ScrollToCaret();
             }
         }
 
