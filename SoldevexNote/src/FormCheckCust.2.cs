@@ -77,10 +77,14 @@ namespace Soldevex.Note
 
         private void bgw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            DataSet ds = e.Result as DataSet;
-            dataGridView1.DataSource = ds.Tables[0];
-
             CloseWaitBar();
+
+            DataSet ds = e.Error == null ? e.Result as DataSet : null;
+            if (ds == null || ds.Tables.Count == 0)
+            {
+                return;
+            }
+            dataGridView1.DataSource = ds.Tables[0];
         }
 
         private void FormCheckCust_Load(object sender, EventArgs e)
