@@ -580,7 +580,7 @@ namespace Soldevex.Note
             }
 
             dr["recplan_user"] = WinSrv.SessionUserID;
-            dr["recplan_rectype"] = "";
+            dr["recplan_rectype"] = (int)RecType.现金;
             dr["recplan_remark"] = "";
             AppDataSet.Tables["aop_recplan"].Rows.Add(dr);
 
