@@ -415,8 +415,9 @@ namespace Soldevex.Note
                     {
                         if (mylab.Tag.ToString() == "aop_itemowns")
                         {
-                            // Deleting is refused when the participant panel holds one control.
-                            if (this.myPanelOwn.Controls.Count == 1 && e.ClickedItem.Text == "删除")
+                            // Deleting is refused when the participant panel holds one participant
+                            // besides the add button.
+                            if (this.myPanelOwn.Controls.Count <= 2 && e.ClickedItem.Text == "删除")
                             {
                                 this.NotifyBoxShow("", "参与者不能为空！", false); return;
                             }
