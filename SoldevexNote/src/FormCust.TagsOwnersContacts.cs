@@ -397,11 +397,12 @@ namespace Soldevex.Note
                         if (rsult && label.Name != "")
                         {
                             new DataTableSrv(AppDataSet.Tables["aop_itemowns"]).Delete("itemowns_user='" + label.Name + "'");
-                            // Remaining owners are renumbered 10, 20, 30 in row order. Removing
-                            // the owner numbered 20 from 10, 20, 30 leaves 10, 20. Only values
-                            // that differ are written, so unchanged rows are not marked modified.
+                            // Remaining owners are renumbered 10, 20, 30 in their itemowns_no
+                            // order. Removing the owner numbered 20 from 10, 20, 30 leaves 10, 20.
+                            // Only values that differ are written, so unchanged rows are not marked
+                            // modified.
                             int m = 10;
-                            foreach (DataRow row in AppDataSet.Tables["aop_itemowns"].Rows)
+                            foreach (DataRow row in AppDataSet.Tables["aop_itemowns"].Select("", "itemowns_no"))
                             {
                                 if (row.RowState != DataRowState.Deleted)
                                 {                                    
@@ -510,14 +511,21 @@ namespace Soldevex.Note
                     this.mypan_OpenCloseBox.Visible = false;
                 }
                 this.Cursor = Cursors.WaitCursor;
-                int maxCardCount = 10;
-                // Example: 23 rows with 20 cards shown gives 20 + 10 > 23, so 3 cards are added,
-                // from rows 20 to 22.
-                if (myDataListContract.Controls.Count + 10 > AppDataSet.Tables["aop_itemman"].Rows.Count)
+                int currentPage = 0;
+                for (int shown = 0; currentPage < AppDataSet.Tables["aop_itemman"].Rows.Count && shown < myDataListContract.Controls.Count; currentPage++)
                 {
-                    maxCardCount = AppDataSet.Tables["aop_itemman"].Rows.Count - myDataListContract.Controls.Count;
+                    if (AppDataSet.Tables["aop_itemman"].Rows[currentPage].RowState != DataRowState.Deleted)
+                    {
+                        shown++;
+                    }
                 }
-                int currentPage = myDataListContract.Controls.Count;
+                int maxCardCount = 10;
+                // Example: 23 rows with the next row to show at 20 gives 20 + 10 > 23, so 3 rows
+                // are considered, from rows 20 to 22.
+                if (currentPage + 10 > AppDataSet.Tables["aop_itemman"].Rows.Count)
+                {
+                    maxCardCount = AppDataSet.Tables["aop_itemman"].Rows.Count - currentPage;
+                }
                 //增加联系人卡片
                 for (int i = currentPage; i < currentPage + maxCardCount; i++)
                 {
