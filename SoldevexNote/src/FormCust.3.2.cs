@@ -142,6 +142,8 @@ namespace Soldevex.Note
 
         #region 保存
 
+        private bool bol_lastSaveSucceeded;
+
         //保存并新建
         void menuStripAddandSave_Click(object sender, EventArgs e)
         {
@@ -149,6 +151,11 @@ namespace Soldevex.Note
             // AppID, then starts a fresh record in the same window.
             bol_isSaveAndAdd = true;
             menuStripSave_Click(null, null);
+            if (!bol_lastSaveSucceeded)
+            {
+                bol_isSaveAndAdd = false;
+                return;
+            }
             base.AppID = string.Empty;
             FormCust_Load(null, null);
             tbitemBody.Text = tbitemAddr.Text = string.Empty;
@@ -168,6 +175,7 @@ namespace Soldevex.Note
             {
                 try
                 {
+                    bol_lastSaveSucceeded = false;
                     base.OpenWaitBar("正在保存客户,请稍后...", 0);
                     this.menuStripSave.Enabled = false;
                     // Any text still in the reply box is posted as a follow-up note first, so it
@@ -332,6 +340,7 @@ namespace Soldevex.Note
                     // Change tracking is cleared only after the submit and the notice, so a failed
                     // save keeps the rows marked as changed.
                     base.AppDataSet.AcceptChanges();
+                    bol_lastSaveSucceeded = true;
                     //成功保存
                     if (!bol_isSaveAndAdd)
                     {
