@@ -145,6 +145,11 @@ namespace Soldevex.Note
             // after.
             bol_isSaveAndAdd = true;
             menuStripSave_Click(null, null);
+            if (AppDataSet.HasChanges())
+            {
+                bol_isSaveAndAdd = false;
+                return;
+            }
             // AppID is cleared before reloading, so the load runs without the id of the record
             // just saved.
             AppID = string.Empty;
@@ -564,6 +569,8 @@ namespace Soldevex.Note
         private void MenuClicked2(object sender, EventArgs e)
         {
             ToolStripMenuItem tsi = sender as ToolStripMenuItem;
+            if (tsi.Tag == null)
+                return;
             //生意机会 特殊情况另外处理
             if (tsi.Tag.ToString() == "C")
             {

@@ -357,6 +357,20 @@ namespace Soldevex.Tests
         }
 
         [Fact]
+        public void SaveAndNewThatTheNameStopsKeepsTheCustomerTyped()
+        {
+            Customer("c1", "甲公司", "f-B21");
+            PageCust page = Open();
+            Call(page, "Tms_AddCust_MouseDown", null, null);
+            FormCust form = Shown<FormCust>();
+            LogInTests.Field<Control>(form, "txt_CustomerName").Text = "甲公司";
+            LogInTests.Click(form, "menuStripAddandSave_Click");               // 保存并新建
+            Assert.Contains("重名", stand.Messages.Last());
+            Assert.Equal("甲公司", LogInTests.Field<Control>(form, "txt_CustomerName").Text);
+            form.Close();
+        }
+
+        [Fact]
         public void AContactIsAddedWithAWarningOnANumberInUseAndEditedWithTheCustomer()
         {
             Customer("c1", "甲公司", "f-B21");
