@@ -458,17 +458,18 @@ namespace Soldevex.Note
 
                 String[] arrAeraRecord = AeraRord.Split(';');
                 // The trailing ";" always adds one empty piece, so 31 pieces means 30 ids. The
-                // rebuild drops empty pieces and stops after the piece at index 31.
+                // rebuild drops empty pieces and keeps at most the 32 newest pieces.
                 if (arrAeraRecord.Length > 30)
                 {
                     AeraRord = "";
-                    for (int i = 0; i < arrAeraRecord.Length; i++)
+                    int start = Math.Max(0, arrAeraRecord.Length - 33);
+                    for (int i = start; i < arrAeraRecord.Length; i++)
                     {
                         if (arrAeraRecord[i].Trim() != "")
                         {
                             AeraRord = AeraRord + arrAeraRecord[i] + ";";
                         }
-                        if (i > 30)
+                        if (i > start + 30)
                         {
                             break;
                         }
