@@ -280,9 +280,9 @@ namespace Soldevex.Note
                         str_ItemParent = drsRootGroup[0]["item_id"].ToString();
                     }
                     this.AppDataSet.Tables[0].Rows[0]["item_parent"] = str_ItemParent;
-                    // This lookup accepts only B21. A fallback directory that matched only as B20
-                    // finds no row here, and [0] then throws.
-                    this.myLabelParent.Text = WinSrv.ItemCache.Tables["aop_item"].Select("type1_type ='B21'  AND item_del='0' AND item_id = '" + str_ItemParent + "'")[0]["item_name"].ToString();
+                    // This lookup accepts B21 and B20, the same types the fallback directory may
+                    // match.
+                    this.myLabelParent.Text = WinSrv.ItemCache.Tables["aop_item"].Select("type1_type in ('B21','B20')  AND item_del='0' AND item_id = '" + str_ItemParent + "'")[0]["item_name"].ToString();
                 }
 
                 // item_no is shown as a level image: 3, 2 and 1 pick their own images, and any
