@@ -294,9 +294,8 @@ namespace Soldevex.Note
 
                     // The resolved parent is written back into the row, so saving stores it.
                     AppDataSet.Tables[0].Rows[0]["item_parent"] = str_ItemParent;
-                    // The label lookup needs a non-deleted B21 item. A B20 parent found above
-                    // gives no row here, and [0] throws.
-                    myLabelParent.Text = WinSrv.ItemCache.Tables["aop_item"].Select("type1_type ='B21'  AND item_del='0' AND item_id = '" + str_ItemParent + "'")[0]["item_name"].ToString();
+                    // The label lookup needs a non-deleted B21 or B20 item, as the lookup above.
+                    myLabelParent.Text = WinSrv.ItemCache.Tables["aop_item"].Select("type1_type in ('B21','B20')  AND item_del='0' AND item_id = '" + str_ItemParent + "'")[0]["item_name"].ToString();
                 }
 
                 //--处理重要程度
