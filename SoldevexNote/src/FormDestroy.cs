@@ -40,7 +40,7 @@ namespace Soldevex.Note
                 Time_Start = DateTime.Parse("1900-01-01");
                 // The page box stays disabled until BW_RunWorkerCompleted runs, so no second load
                 // can start over AppDataSet meanwhile.
-                myPageBox1.Enabled = false;
+                bol_isClickMore = myPageBox1.Enabled = false;
                 BackgroundWorker bw = new BackgroundWorker();
                 bw.DoWork += BW_DoWork;
                 bw.RunWorkerCompleted += BW_RunWorkerCompleted;
@@ -97,19 +97,22 @@ namespace Soldevex.Note
                 // queried again.
                 ds = WinSrv.DeleteDataCount("ItemDestroy", _ItemType, 1,
                     Time_Start.ToString("yyyy-MM-dd 00:00:00"), Time_End.AddMinutes(1).ToString("yyyy-MM-dd HH:mm:ss"));
-                //移除空白行,如果有(预留空行)
-                for (int i = AppDataSet.Tables[0].Rows.Count - 1; i >= 0; i--)
+                this.Invoke((MethodInvoker)delegate
                 {
-                    if (AppDataSet.Tables[0].Rows[i]["item_id"].ToString() == string.Empty)
+                    //移除空白行,如果有(预留空行)
+                    for (int i = AppDataSet.Tables[0].Rows.Count - 1; i >= 0; i--)
                     {
-                        AppDataSet.Tables[0].Rows.RemoveAt(i);
-                        break;
+                        if (AppDataSet.Tables[0].Rows[i]["item_id"].ToString() == string.Empty)
+                        {
+                            AppDataSet.Tables[0].Rows.RemoveAt(i);
+                            break;
+                        }
                     }
-                }
-                // Row count before the merge, so the check below measures only the newly merged
-                // rows.
-                intScrollY = AppDataSet.Tables[0].Rows.Count;
-                AppDataSet.Merge(ds);
+                    // Row count before the merge, so the check below measures only the newly merged
+                    // rows.
+                    intScrollY = AppDataSet.Tables[0].Rows.Count;
+                    AppDataSet.Merge(ds);
+                });
             }
             else
             {
@@ -122,7 +125,7 @@ namespace Soldevex.Note
             // marker. With 50 user rows, a first load of 49 or more rows adds it.
             if (AppDataSet.Tables[0].Rows.Count >= intScrollY + WinSrv.SessionUserRows - 1)
             {
-                AppDataSet.Tables[0].Rows.Add(new object[] { });
+                this.Invoke((MethodInvoker)delegate { AppDataSet.Tables[0].Rows.Add(new object[] { }); });
             }
         }
 
@@ -239,9 +242,14 @@ namespace Soldevex.Note
                     }
                 }
             }
-            catch
+            catch (Exception e2)
             {
-
+                if (bol_isClickMore && !myPageBox1.Enabled)
+                {
+                    myPageBox1.Enabled = true;
+                    bol_isClickMore = lab_Process.Visible = false;
+                    MessageBoxShow(e2.Message);
+                }
             }
         }
 
@@ -249,7 +257,7 @@ namespace Soldevex.Note
         {
             // Ascending order puts the earliest item_lastdate first. It becomes Time_End, the
             // upper bound of the next page.
-            DataRow[] drCollection = AppDataSet.Tables[0].Select("1=1", "item_lastdate asc");
+            DataRow[] drCollection = AppDataSet.Tables[0].Select("item_lastdate IS NOT NULL", "item_lastdate asc");
             Time_End = DateTime.Parse(drCollection[0]["item_lastdate"].ToString());
 
             //线程池

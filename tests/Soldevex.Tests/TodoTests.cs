@@ -246,6 +246,23 @@ namespace Soldevex.Tests
         }
 
         [Fact]
+        public void TheRecycleBinLoadsItsNextPageFromItsLoadMoreRow()
+        {
+            for (int i = 0; i < 30; i++)
+                server::SoldevexServer.Server.Store.Exec("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_del, item_lastdate)"
+                    + " VALUES (@id, '1000', 'type-B12', 'B12', @id, '1', @date)", SrvStore.P("id", "bin-" + i, "date", DateTime.Today.AddDays(-i).ToString("yyyy-MM-dd HH:mm:ss")));
+            using (FormDestroy bin = new FormDestroy("B12"))
+            {
+                bin.Show();
+                MyDataGridView grid = F<MyDataGridView>(bin, "myDataItem");
+                Assert.True(Stand.Until(() => grid.Rows.Count == WinSrv.SessionUserRows + 1));    // a page and its 加载更多 row
+                grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["item_name"];
+                Call(bin, "myDataItem_MouseClick", grid, new MouseEventArgs(MouseButtons.Left, 1, grid.Width / 2 + 10, 0, 0));
+                Assert.True(Stand.Until(() => grid.Rows.Count == 30), grid.Rows.Count.ToString());
+            }
+        }
+
+        [Fact]
         public void TickingATodoMarksItDoneTheCalendarFollowsAndTheCustomersTodoLineUndoesIt()
         {
             string id = Add("周会", Day);
