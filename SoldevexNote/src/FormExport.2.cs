@@ -115,8 +115,14 @@ namespace Soldevex.Note
                         }
                         ds = CombArea(ds);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        Invoke((MethodInvoker)(delegate
+                        {
+                            CloseWaitBar();
+                            MessageBoxShow(ex.GetType().GUID.ToString(), ex.Message, ex.StackTrace, false);
+                        }));
+                        return;
                     }
 
                     // Writing the file and setting DialogResult touch controls, so they run back
