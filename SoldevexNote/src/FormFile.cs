@@ -171,7 +171,7 @@ namespace Soldevex.Note
             myLabel1.Visible = true;
             // Rows are taken in ascending res_lastdate order, which fixes the order in which the
             // cards are added to the panel.
-            DataRow[] rows = AppDataSet.Tables[0].Select("", "res_lastdate asc");
+            DataRow[] rows = AppDataSet.Tables.Count > 0 ? AppDataSet.Tables[0].Select("", "res_lastdate asc") : new DataRow[0];
             for (int i = 0; i < rows.Length; i++)
             {
                 //上传完成
