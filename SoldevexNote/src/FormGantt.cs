@@ -66,7 +66,7 @@ namespace Soldevex.Note
             {
                 if (stepList == "")
                 {
-                    Win.WinSrv.ItemDataGet
+                    AppDataSet = Win.WinSrv.ItemDataGet
                       ("aop_itemB12", AppID);
                     stepList = AppDataSet.Tables[0].Rows[0]["item_flowto"].ToString();
                 }
