@@ -54,6 +54,11 @@ namespace Soldevex.Note
 
         private void BW_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBoxShow(e.Error.Message, e.Error.ToString());
+                return;
+            }
             flowSet.Visible = false;
 
             //添加客户的虚拟属性
