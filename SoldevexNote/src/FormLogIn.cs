@@ -473,7 +473,10 @@ namespace Soldevex.Note
                                     Soldevex.Note.Properties.Settings.Default.OQPwd = "";
                                 }
 
+                                var oldPwd = Soldevex.Note.Properties.Settings.Default.OQOldPwd;
+                                Soldevex.Note.Properties.Settings.Default.OQOldPwd = "";
                                 Soldevex.Note.Properties.Settings.Default.Save();
+                                Soldevex.Note.Properties.Settings.Default.OQOldPwd = oldPwd;
                                 #endregion
                                 if (!UpgradeVer())
                                 {
