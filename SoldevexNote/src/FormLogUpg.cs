@@ -61,6 +61,11 @@ namespace Soldevex.Note
         {
             try
             {
+                if (this.intErrorCount > 3)
+                {
+                    return;
+                }
+
                 UpdateHelper.Instance.ZipFileName = Path.GetFileName(str_LocatFilePath);
                 UpdateHelper.Instance.Update(true);
             }
