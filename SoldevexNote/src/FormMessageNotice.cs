@@ -167,7 +167,16 @@ namespace Soldevex.Note
         void OpenDetail()
         {
             string o = row["message_body"].ToString();
-            JObject data = JObject.Parse(o);
+            JObject data;
+            try
+            {
+                data = JObject.Parse(o);
+            }
+            catch (Exception)
+            {
+                LogHelper.Write("MessageNotice 数据解析错误！" + o);
+                return;
+            }
             var id = ConvertHelper.ObjectToString(data["noticeId"]);
             // The read mark is inserted before the id check, so a message with no noticeId still
             // counts as read.
