@@ -302,6 +302,7 @@ namespace Soldevex.Note
                 {
                     ModelDragDrop(NSM.ImageModel, NSM.strUserID, NSM.strUserName, UserModelBoxTemp);
                     mypan_WinModel.Controls.Remove(NSM);
+                    mypan_WinNewModel.Controls.Remove(NSM);
                     break;
                 }
             }
@@ -323,6 +324,7 @@ namespace Soldevex.Note
             if (bol_isLoadOver)
             {
                 SettingModelNode(strModelID, strModelname, true, UserModelBox.Tag + "", false);
+                SettingModelNode(strModelID, strModelname, true, UserModelBox.Tag + "", true);
                 OnAddModel(UM);
             }
         }
