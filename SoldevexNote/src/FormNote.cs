@@ -982,7 +982,7 @@ namespace Soldevex.Note
         }
 
         /// <summary>
-        /// Runs on the UI thread once the load finishes. A new note (first row in Added state)
+        /// Runs on the UI thread once the load finishes. A new note (empty AppID or first row in Added state)
         /// checks rights against the parent folder _ItemParent. An existing note checks them
         /// against AppID. Right "3" governs editing, "4" the move-to-folder panel, "5" the share
         /// popup (IsOwner) and "6" deletion.
@@ -990,7 +990,7 @@ namespace Soldevex.Note
         private void bgwLoad_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             #region 状态设定
-            if (AppDataSet.Tables[0].Rows.Count > 0 && AppDataSet.Tables[0].Rows[0].RowState == DataRowState.Added)
+            if (this.AppID == "" || (AppDataSet.Tables[0].Rows.Count > 0 && AppDataSet.Tables[0].Rows[0].RowState == DataRowState.Added))
             {
                 if (!WinSrv.ItemRight(_ItemParent, "2"))
                 {
