@@ -45,10 +45,10 @@ namespace Soldevex.Note
                     mplPic.Controls.Clear();
                     for (int j = 0; j < picList.Count; j++)
                     {
-                        // The same TypePic instances are re-added on each load. isAdd keeps
-                        // Submited from being subscribed twice.
-                        if (!picList[j].isAdd)
+                        // The same TypePic instances are re-added on each load. Removing the
+                        // handler first keeps Submited from being subscribed twice.
                         {
+                            picList[j].Submited -= this.tpc_Submited;
                             picList[j].Submited += this.tpc_Submited;
                             picList[j].isAdd = true;
                         }
@@ -66,6 +66,8 @@ namespace Soldevex.Note
         #region [ = 子类图片被选中 = ]
         public void tpc_Submited(object sender, EventArgs e)
         {
+            // Only the form that currently holds the picture reports the selection.
+            if (((Control)sender).Parent != mplPic) { return; }
             this.Cursor = Cursors.WaitCursor;
             // Reports the picture's Tag to the owner under EventName. Tag must not be null.
             base.AppShareForm.AppCallForm(this.EventName, ((TypePic)sender).Tag.ToString());
