@@ -58,8 +58,21 @@ namespace Soldevex.Note
         private void myButton1_Click(object sender, EventArgs e)
         {
             // Blank input counts as 0.
-            MinNum = Convert.ToDouble(txtMin.Text.Trim() == "" ? "0" : txtMin.Text.Trim());
-            MaxNum = Convert.ToDouble(txtMax.Text.Trim() == "" ? "0" : txtMax.Text.Trim());
+            double min, max;
+            if (!double.TryParse(txtMin.Text.Trim() == "" ? "0" : txtMin.Text.Trim(), out min))
+            {
+                txtMin.Focus();
+                txtMin.SelectAll();
+                return;
+            }
+            if (!double.TryParse(txtMax.Text.Trim() == "" ? "0" : txtMax.Text.Trim(), out max))
+            {
+                txtMax.Focus();
+                txtMax.SelectAll();
+                return;
+            }
+            MinNum = min;
+            MaxNum = max;
             // Reversed bounds are swapped, so 50 and 10 become 10 and 50; after submit MinNum
             // never exceeds MaxNum.
             if (MinNum > MaxNum)

@@ -488,6 +488,19 @@ namespace Soldevex.Tests
         }
 
         [Fact]
+        public void TheSearchRangePickerKeepsTheRangeWhenABoxHoldsOnlyAPoint()
+        {
+            // FormQuery's amount range (myLabel23_MouseDown): 确定 with only "." typed takes nothing and leaves the picker open
+            FormNumber range = new FormNumber(0, 100);
+            range.Show();
+            LogInTests.Field<TextBox>(range, "txtMin").Text = ".";
+            LogInTests.Click(range, "myButton1_Click");
+            Assert.False(range.IsDisposed);
+            Assert.Equal(new[] { 0d, 100d }, new[] { range.MinNum, range.MaxNum });
+            range.Close();
+        }
+
+        [Fact]
         public void AnAdvancedSearchByMemberChangeDateAndANumberColumnNarrowsTheList()
         {
             server::SoldevexServer.Server.Store.Exec("INSERT INTO aop_typecol (typecol_org, typecol_id, typecol_type, typecol_name, typecol_column, typecol_no,"
