@@ -77,6 +77,10 @@ namespace Soldevex.Note
                     this.Close();
                 }
             }
+            else
+            {
+                RefreshItemTree();
+            }
         }
         /// <summary>
         /// 刷新OQ100数据树
@@ -171,6 +175,7 @@ namespace Soldevex.Note
 
         private void checkBoxAll_CheckedChanged(object sender, EventArgs e)
         {
+            if (myDataGridItem.BindTable == null) return;
             foreach (DataRow dr in myDataGridItem.BindTable.Rows)
             {
                 // Stored as "1"/"0" to match the checkbox column's TrueValue/FalseValue and the
@@ -312,6 +317,7 @@ namespace Soldevex.Note
             // Accounts are imported even when no list is loaded; notes and customers need a bound
             // list.
             if (myDataGridItem.BindTable == null) return;
+            bOk.Enabled = false;
             #region 导入笔记
             if (_ItemType == "B12")
             {
@@ -335,6 +341,7 @@ namespace Soldevex.Note
                         string orgid = dr["item_id"].ToString();
                         string err = "";
                         DataSet dsNote = HaoWebSrv.HaoItemNote(WinSrv.OQ100Org, WinSrv.OQ100Connect, orgid, ref err);
+                        if (!string.IsNullOrEmpty(err)) throw new Exception(err);
                         // Only a single-row result is imported.
                         if (dsNote.Tables["aop_item"].Rows.Count == 1)
                         {
@@ -434,6 +441,7 @@ namespace Soldevex.Note
                     // Reset for each customer so only this customer's follow-up notes are started
                     // after its save.
                     List<string> itemuids = new List<string>();
+                    List<string> remoteuids = new List<string>();
                     OpenWaitBar("客户导入中,请稍候（" + (drsI - i).ToString() + "/" + drsI.ToString() + "）...", 0, new EventHandler(bStop_Click));
                     Application.DoEvents();
                     DataRow dr = drs[i];
@@ -451,7 +459,9 @@ namespace Soldevex.Note
                             HaoWebSrv.HaoItemSign(WinSrv.OQ100Org, WinSrv.OQ100Connect, orgid);
                             throw new Exception("客户名称重复：" + err);
                         }
+                        err = "";
                         DataSet dsCust = HaoWebSrv.HaoItemCust(WinSrv.OQ100Org, WinSrv.OQ100Connect, orgid, ref err);
+                        if (!string.IsNullOrEmpty(err)) throw new Exception(err);
                         if (dsCust.Tables["aop_item"].Rows.Count == 1)
                         {
                             DataRow dr2 = dsCust.Tables["aop_item"].Rows[0];
@@ -567,6 +577,7 @@ namespace Soldevex.Note
                                 }
                                 drNew3["item_body"] = item_body;
                                 itemuids.Add(newitemnoteid);
+                                remoteuids.Add(dr3["item_id"].ToString());
                             }
                             // The customer, its contacts, follow-up notes and owner rows are saved
                             // in one call.
@@ -574,7 +585,7 @@ namespace Soldevex.Note
                             foreach (string itemuuid in itemuids)
                             {
                                 WinSrv.FileUpDownStart(itemuuid);
-                                HaoWebSrv.HaoItemSign(WinSrv.OQ100Org, WinSrv.OQ100Connect, itemuuid);
+                                HaoWebSrv.HaoItemSign(WinSrv.OQ100Org, WinSrv.OQ100Connect, remoteuids[itemuids.IndexOf(itemuuid)]);
                             }
                         }
                         HaoWebSrv.HaoItemSign(WinSrv.OQ100Org, WinSrv.OQ100Connect, orgid);
