@@ -231,7 +231,11 @@ namespace Soldevex.Note
         private void myButton1_Click(object sender, EventArgs e)
         {
             // The "rep" iframe exists only for note types other than "" and "1"; for those two
-            // types this lookup fails.
+            // types there is nothing to resize.
+            if (Note_type == "" || Note_type == "1")
+            {
+                return;
+            }
             HtmlDocument thisDocument = webBrowser1.Document.Window.Frames["ueditor_0"].Document.Window.Frames["rep"].Document;
             thisDocument.Window.Size = new System.Drawing.Size(this.Width-100, thisDocument.Body.ScrollRectangle.Size.Height);
         }
