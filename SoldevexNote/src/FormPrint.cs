@@ -176,6 +176,7 @@ namespace Soldevex.Note
                 {
                     string text3 = System.IO.File.ReadAllText(filePath + "\\index.txt");
                     this.webBrowser1.Navigate(filePath + "\\index.txt");
+                    while (this.webBrowser1.ReadyState != WebBrowserReadyState.Complete) Application.DoEvents();
 
                     this.webBrowser1.Document.OpenNew(true);
                     this.webBrowser1.Document.Write(text3);
@@ -203,6 +204,7 @@ namespace Soldevex.Note
         /// </summary>
         private void myCheckBox1_CheckedChanged(object sender, EventArgs e)
         {
+            if (this.DS == null || this.DS.Tables.Count == 0) return;
             this.SetValue();
         }
 
