@@ -66,6 +66,10 @@ namespace Soldevex.Note
         /// The upload tile, kept as the last control in flowLayoutPanel1.
         /// </summary>
         ProPic pr = new ProPic(true);
+        /// <summary>
+        /// The full category name behind the possibly shortened text of tsmAll.
+        /// </summary>
+        private string strKindName = "所有品类";
         
         public FormProduct(string id)
         {
@@ -91,6 +95,8 @@ namespace Soldevex.Note
             catch (Exception err)
             {
                 MessageBoxShow(err.GetType().GUID.ToString(), err.Message, err.StackTrace, false);
+                this.Close();
+                return;
             }
             // No row for the id means a new record. It defaults to own product ("1") and enabled
             // ("1"), with both audit pairs set to the current user and time.
@@ -195,9 +201,9 @@ namespace Soldevex.Note
                 txtPart_price1.Focus();
                 return;
             }
-            // The category is stored as the menu text, not the id in Tag, and tsmAll_TextChanged
-            // has already cut that text to at most 12 characters.
-            AppDataSet.Tables[0].Rows[0]["Part_kind"] = tsmAll.Text.Trim();  
+            // The category is stored as the full menu text, not the id in Tag. tsmAll_TextChanged
+            // keeps that full text in strKindName before cutting the shown text to 12 characters.
+            AppDataSet.Tables[0].Rows[0]["Part_kind"] = strKindName.Trim();  
             AppDataSet.Tables[0].Rows[0]["Part_No"] = txtPart_No.Text.Trim();
             AppDataSet.Tables[0].Rows[0]["Part_name"] = txtPart_name.Text.Trim();
             AppDataSet.Tables[0].Rows[0]["Part_price"] = txtPart_price.Text.Trim();
@@ -384,10 +390,12 @@ namespace Soldevex.Note
         {
             // A 15-character name keeps its first 12 characters. Setting Text here raises this
             // event once more, and it then stops because the length is 12.
-            if (tsmAll.Text.Length > 12)
+            string sText = tsmAll.Text;
+            if (sText.Length > 12)
             {
-                tsmAll.Text = tsmAll.Text.Substring(0, 12);
+                tsmAll.Text = sText.Substring(0, 12);
             }
+            strKindName = sText;
         }
 
         protected override void Dispose(bool disposing)

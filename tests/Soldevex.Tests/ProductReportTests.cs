@@ -160,6 +160,29 @@ namespace Soldevex.Tests
         }
 
         [Fact]
+        public void ProductKeepsTheFullNameOfALongCategory()
+        {
+            server::SoldevexServer.Server.Store.Exec("INSERT INTO aop_typecol1 VALUES ('r','1000','1','aop_part','r','','所有品类',0,'part_kind',null,null,null,null);"
+                + "INSERT INTO aop_typecol1 VALUES ('k1','1000','1','aop_part','r.k1','r','不锈钢六角螺丝及螺母垫片类',1,'part_kind',null,null,null,null)", new System.Collections.Generic.Dictionary<string, object>());
+            PageProduct page = new PageProduct { Dock = DockStyle.Fill };
+            host.Controls.Add(page);
+            host.Show();
+
+            // 新建产品 in the category picked from the form's category menu.
+            OnShown<FormProduct>(f =>
+            {
+                F<Control>(f, "txtPart_name").Text = "六角螺丝";
+                F<Control>(f, "txtPart_price").Text = "12";
+                F<Control>(f, "txtPart_price1").Text = "10";
+                ToolStripMenuItem kinds = F<ToolStripMenuItem>(f, "tsmAll");
+                Call(f, "tt_DropDownItemClicked", kinds, new ToolStripItemClickedEventArgs(kinds.DropDownItems[0]));
+                Call(f, "btnSave_Click");
+            });
+            Call(page, "Tsmi05_Click");
+            Assert.Equal("不锈钢六角螺丝及螺母垫片类", Q("SELECT part_kind FROM aop_part").Rows[0][0]);
+        }
+
+        [Fact]
         public void AttendanceMonthShowsEachDaysStateByMemberAndMonth()
         {
             DateTime d1 = DateTime.Today.AddDays(1 - DateTime.Today.Day).AddMonths(-1), d2 = d1.AddDays(1);
