@@ -54,9 +54,10 @@ namespace Soldevex.Note
             {
                 // The branches differ only in the admin flag and the disabled grid. The extra 50
                 // pixels of height let the page extend past the panel.
+                String newItemID = base.AppID == "" ? WinSrv.NewGuid : base.AppID;
                 if (WinSrv.IsAdminAuthority(base.AppID))
                 {
-                    this.formp3 = new FormProperty2(base.AppID, true);
+                    this.formp3 = new FormProperty2(newItemID, true);
                     this.formp3.TopLevel = false;
                     this.formp3.Show();
                     this.myPanel1.Controls.Add(this.formp3);
@@ -65,7 +66,7 @@ namespace Soldevex.Note
                 }
                 else
                 {
-                    this.formp3 = new FormProperty2(base.AppID, false);
+                    this.formp3 = new FormProperty2(newItemID, false);
                     this.formp3.TopLevel = false;
                     this.formp3.dgvItem.Enabled = false;
                     this.formp3.Show();
@@ -82,7 +83,7 @@ namespace Soldevex.Note
                 {
                     // The new key is assigned before the row is built, so item_id and any grant
                     // rows added later share it.
-                    base.AppID = WinSrv.NewGuid;
+                    base.AppID = newItemID;
 
                     DataRow dr = AppDataSet.Tables[0].NewRow();
                     dr["item_org"] = WinSrv.SessionOrg;     //所属组织
