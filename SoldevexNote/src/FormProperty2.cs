@@ -428,7 +428,7 @@ namespace Soldevex.Note
         {
             // Only the second table of the last loaded set is checked for added, modified or
             // deleted rows.
-            if (this._lastDS != null &&  this._lastDS.Tables.Count > 0 && this._lastDS.Tables[1].Rows.Count > 0)
+            if (this._lastDS != null &&  this._lastDS.Tables.Count > 1 && this._lastDS.Tables[1].Rows.Count > 0)
             {
                 foreach (DataRow dr in this._lastDS.Tables[1].Rows)
                 {
@@ -441,13 +441,17 @@ namespace Soldevex.Note
                             lock (this.AppDataSet)
                             {
                                 //提交之前的改变
-                                ThreadPool.QueueUserWorkItem((item) =>
-                                    {
-                                        // The save runs on a pool thread, so the prompt returns
-                                        // before the server call finishes.
-                                        this.UpdateDs();
-                                    }
-                                    );
+                                try
+                                {
+                                    // The save runs on the UI thread and finishes before the
+                                    // next folder's data is loaded.
+                                    this.UpdateDs();
+                                }
+                                catch (Exception exp)
+                                {
+                                    WinSrv.ItemCache.RejectChanges();
+                                    MessageBoxShow(exp.Message, exp.ToString(), false);
+                                }
                                 // Returning after the first changed row means one prompt per
                                 // folder switch. The selection change is never cancelled, whatever
                                 // the answer.
