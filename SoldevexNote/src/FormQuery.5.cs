@@ -951,11 +951,11 @@ namespace Soldevex.Note
                 {
                     if (!colList.ContainsKey(xn.Name))
                     {
-                        colList.Add(xn.Name, xn.Attributes["Value"].InnerXml);
+                        colList.Add(xn.Name, xn.Attributes["Value"].Value);
                     }
                     else
                     {
-                        colList[xn.Name] = xn.Attributes["Value"].InnerXml;
+                        colList[xn.Name] = xn.Attributes["Value"].Value;
                     }
 
 
@@ -1001,6 +1001,10 @@ namespace Soldevex.Note
             searchTag = "";
             searchUser = "";
             searPath = "";
+            if (dsComp.Tables.Count == 0)
+            {
+                dsComp = WinSrv.ItemTagGet(SearchType);
+            }
             foreach (KeyValuePair<string, string> key in colList)
             {
                 if (key.Value == "")
@@ -1377,7 +1381,7 @@ namespace Soldevex.Note
                 else if (result == "date_09")
                 {
                     DateTime d2 = DateTime.Now;
-                    result = "T1." + strName + " >= '" + d2.AddMonths(-3).ToString("yyyy-MM-01 00:00:00") + "' AND T1." + strName + " < '" + Convert.ToDateTime(d2.AddMonths(-2).ToString("yyyy-MM-01")).ToString("yyyy-MM-dd 23:59:59") + "'";
+                    result = "T1." + strName + " >= '" + d2.AddMonths(-3).ToString("yyyy-MM-01 00:00:00") + "' AND T1." + strName + " < '" + Convert.ToDateTime(d2.AddMonths(-2).ToString("yyyy-MM-01")).ToString("yyyy-MM-dd 00:00:00") + "'";
                 }
                 else if (result == "date_10")
                 {
