@@ -22,7 +22,7 @@ namespace Soldevex.Note
         }
         private void myTreeView1_BeforeSelect(object sender, TreeViewCancelEventArgs e)
         {
-            if (_lastDS != null && _lastDS.Tables.Count > 0 && _lastDS.Tables[1].Rows.Count > 0)
+            if (_lastDS != null && _lastDS.Tables.Count > 1 && _lastDS.Tables[1].Rows.Count > 0)
             {
                 foreach (DataRow row in _lastDS.Tables[1].Rows)
                 {
@@ -33,9 +33,9 @@ namespace Soldevex.Note
                         {
                             lock (this.AppDataSet)
                             {
-                                // The submit runs on a pool thread, so the tree selection goes
-                                // ahead without waiting for it.
-                                System.Threading.ThreadPool.QueueUserWorkItem((item) => this.UpdateDs());
+                                // The submit runs on the UI thread, so the tree selection waits
+                                // for it to finish.
+                                this.UpdateDs();
                             }
                         }
                         // Stop at the first changed row, so the prompt shows at most once per
