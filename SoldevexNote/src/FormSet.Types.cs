@@ -465,7 +465,7 @@ namespace Soldevex.Note
                     sflow = new SetWorkFlow(type1_id);
                     // the editor works on the type (aop_type1, aop_typeown, aop_typecol; empty for a new type)
                     sflow.AppDataSet = WinSrv.ItemType1Get(type1_id);
-                    sflow._totalWorkInfo = DsProject;
+                    sflow._totalWorkInfo = DsFlow;
                     // ischanged is set when the editor opens, whether or not anything is saved
                     // later.
                     ischanged = true;
@@ -742,6 +742,7 @@ namespace Soldevex.Note
                 if (type1_id == "")
                 {
                     DataRow newRow = dsWeb.Tables[0].NewRow();
+                    newRow["type1_id"] = type1_id;
                     dsWeb.Tables[0].Rows.Add(newRow);
                 }
                 // Select(...)[0] throws if no row matches, and this method has no handler of its
