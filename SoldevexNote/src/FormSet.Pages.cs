@@ -93,6 +93,10 @@ namespace Soldevex.Note
 					{
 						base.AppShareForm.AppCallForm("DelWeb", typeId);
 						((Control)mplWeb).Controls.Remove(value);
+						UsedWeb.Remove(value);
+						DelWeb.Remove(value);
+						((Control)mplUsWeb).Controls.Remove(value);
+						((Control)mplDelWeb).Controls.Remove(value);
 					}
 					// ResortWeb runs after panel membership has changed, and dsWeb is saved after
 					// that.
