@@ -58,7 +58,10 @@ public partial class FormSet : MyForm
                 if (MessageBox.Show("是否保存对标签的修改？", "提醒", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     myLinkLabel6_LinkClicked(null, null);
                 else
+                {
                     DsLabel.RejectChanges();
+                    DelArry = "";
+                }
             }
             button8.ForeColor = Color.Black;
             button8.BackColor = Color.FromArgb(242,242,242);
@@ -165,7 +168,10 @@ public partial class FormSet : MyForm
                 if (MessageBox.Show("是否保存对标签的修改？", "提醒", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     myLinkLabel6_LinkClicked(null, null);
                 else
+                {
                     DsLabel.RejectChanges();
+                    DelArry = "";
+                }
             }
             button7.ForeColor = Color.Black;
             button7.BackColor = Color.FromArgb(242, 242, 242);
@@ -207,7 +213,10 @@ public partial class FormSet : MyForm
                 if (MessageBox.Show("是否保存对标签的修改？", "提醒", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     myLinkLabel6_LinkClicked(null, null);
                 else
+                {
                     DsLabel.RejectChanges();
+                    DelArry = "";
+                }
             }
             button8.ForeColor = Color.Black;
             button8.BackColor = Color.FromArgb(242, 242, 242);
@@ -422,6 +431,8 @@ public partial class FormSet : MyForm
     {
         trwNote.LabelEdit = true;
         TreeNode tn = trwNote.SelectedNode;
+        if (tn == null)
+            return;
         if (tn.Level == 0)
         {
             NotifyBoxShow("", "主节点不允许编辑！", false);
