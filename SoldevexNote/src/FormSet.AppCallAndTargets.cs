@@ -114,14 +114,24 @@ namespace Soldevex.Note
                 {
                     BusCard MyControl = callState as BusCard;
                     int Index = BusList.IndexOf(MyControl);
+                    if (this.SelectIndex >= 0)
+                    {
+                        BusList[this.SelectIndex].Selected = false;
+                        this.SelectIndex = -1;
+                    }
                     BusList.Remove(MyControl);
                     this.myPanel33.Controls.Remove(MyControl);
                     this.Resort();
-                    DataRow[] drs = this.dsBus.Tables[0].Select("item_id='" + MyControl.Row["item_id"].ToString() + "'");
+                    // A loaded card is bound to its DsBusRight row, a new one to its dsBus row: both
+                    // copies are deleted.
+                    DataRow[] drs = this.DsBusRight.Tables[0].Select("item_id='" + MyControl.Row["item_id"].ToString() + "'");
+                    this.dsBus.Tables[0].Select("item_id='" + MyControl.Row["item_id"].ToString() + "'")[0].Delete();
                     drs[0].Delete();
-                    MyControl.Row.Delete();
-                    // Selects the card that moved into the removed card's position.
-                    this.BusList[Index].Selected = true;
+                    // Selects the card that moved into the removed card's position, if any.
+                    if (Index < this.BusList.Count)
+                    {
+                        this.AppCallForm("Select", this.BusList[Index]);
+                    }
                 }
                 else if (callMethod == "UpStep") //上移进度步骤
                 {
@@ -158,9 +168,15 @@ namespace Soldevex.Note
                 else if (callMethod == "ChangeValue") //值发生变化
                 {
                     BusCard MyControl = callState as BusCard;
-                    // The card's name is copied onto the dsBus row with the same item_id.
+                    // The card's name is copied onto the dsBus and DsBusRight rows with the same
+                    // item_id; an unchanged name leaves DsBusRight unchanged.
                     DataRow[] drs = this.dsBus.Tables[0].Select("item_id='" + MyControl.Row["item_id"].ToString() + "'");
                     drs[0]["item_name"] = MyControl.Row["item_name"].ToString();
+                    drs = this.DsBusRight.Tables[0].Select("item_id='" + MyControl.Row["item_id"].ToString() + "'");
+                    if (drs[0]["item_name"].ToString() != MyControl.Row["item_name"].ToString())
+                    {
+                        drs[0]["item_name"] = MyControl.Row["item_name"].ToString();
+                    }
                 }
                 else if (callMethod == "Select") //设置当前进度步骤为选中状态
                 {
@@ -479,6 +495,8 @@ namespace Soldevex.Note
             }
         }
 
+        private bool goalsTabReady;
+
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
@@ -495,9 +513,8 @@ namespace Soldevex.Note
                         }
                     }
 
-                    // Only the non-admin branch assigns DsUser, so this setup block is skipped on
-                    // later visits only in that case.
-                    if (DsUser == null)
+                    // This setup block runs once; later visits skip it.
+                    if (DsUser == null && !goalsTabReady)
                     {
                         //加载权限
                         if (WinSrv.IsAdminAuthority(WinSrv.SessionUserID))
@@ -552,6 +569,7 @@ namespace Soldevex.Note
                         // directly.
                         comboBox1.SelectedIndexChanged += new EventHandler(comboBox1_SelectedIndexChanged);
                         comboBox2.SelectedIndexChanged += new EventHandler(comboBox2_SelectedIndexChanged);
+                        goalsTabReady = true;
 
                         SearchInf();
                     }

@@ -344,8 +344,8 @@ namespace Soldevex.Tests
             List<BusCard> cards = LogInTests.Field<List<BusCard>>(set, "BusList");
             // a stage added after 方案报价 and named, moved up twice; 初步接洽 removed; the system stages stay
             set.AppCallForm("AddStep", cards[2]);
-            cards[3].Row["item_name"] = "合同审核";
-            set.AppCallForm("ChangeValue", cards[3]);
+            LogInTests.Field<TextBox>(cards[3], "myTextBox1").Text = "合同审核";       // named in its box, which the card leaves
+            LogInTests.Click(cards[3], "myTextBox1_Leave");
             set.AppCallForm("UpStep", cards[3]);
             set.AppCallForm("UpStep", cards[2]);
             Call(cards[0], "myLinkLabel2_MouseUp", null, null);
