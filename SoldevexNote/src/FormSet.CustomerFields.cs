@@ -582,7 +582,7 @@ namespace Soldevex.Note
                     // rightwards the target has shifted one place left, so inserting at the old
                     // dropIndex puts the label after the target. With [A,B,C,D], dropping A on B
                     // removes A to give [B,C,D], and inserting at 1 gives [B,A,C,D].
-                    if (dropIndex == ListClm.Count - 1)
+                    if (dropIndex == ListClm.Count)
                     {
                         ListClm.Add(lbOne);
                     }
