@@ -394,13 +394,9 @@ namespace Soldevex.Note
                         {
                             lock (AppDataSet)
                             {
-                                // The lambda reads the AppDataSet field when the pool thread runs
-                                // it, not when it is queued. The lock is held only while queuing,
-                                // and UpdateDs runs later without it.
-                                ThreadPool.QueueUserWorkItem((item) =>
-                                        {
-                                            UpdateDs();
-                                        });
+                                // The submit runs on the UI thread, so it saves this node's set
+                                // before AfterSelect loads the next one.
+                                UpdateDs();
                             }
                         }
                     }
@@ -733,7 +729,7 @@ namespace Soldevex.Note
             }
             else if (FirstPage == "Web")
             {
-                ml = (myLabel8);
+                ml = (myLabel18);
                 myLabel5_Click(ml, null);
                 myTabControl1_SelectedIndexChanged(null, null);
             }
