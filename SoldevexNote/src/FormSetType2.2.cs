@@ -141,6 +141,17 @@ namespace Soldevex.Note
             // Drops the copy made by Add, which discards the unsaved new row.
             if(temporaryTab!=null)
             {
+                // A rejected save may already have merged the new row into AppDataSet, so it is
+                // removed there as well.
+                string newId = temporaryTab.Rows[temporaryTab.Rows.Count - 1]["typecol_id"].ToString();
+                DataTable typecolTab = this.AppDataSet.Tables["aop_typecol"];
+                for (int i = typecolTab.Rows.Count - 1; i >= 0; i--)
+                {
+                    if (typecolTab.Rows[i].RowState == DataRowState.Added && typecolTab.Rows[i]["typecol_id"].ToString() == newId)
+                    {
+                        typecolTab.Rows.RemoveAt(i);
+                    }
+                }
                 temporaryTab.Dispose();
                 temporaryTab=null;
             }
