@@ -10,6 +10,8 @@ using System.Collections.Generic;
 namespace Soldevex.Note {
     public partial class FormSetType2 : MyForm {
 
+        private bool bol_SaveFailed;
+
         void BindListColumnFun() {
             this.mypan_ListColumnBox.Controls.Clear();
             int int_X = 3;
@@ -284,6 +286,9 @@ namespace Soldevex.Note {
                     }
                     if(!mylab_Save.Enabled) {
                         SaveDataFun();
+                        if(bol_SaveFailed) {
+                            return;
+                        }
                     } else {
                         return;
                     }
@@ -338,6 +343,7 @@ namespace Soldevex.Note {
 
 
         private void SaveDataFun() {
+            bol_SaveFailed = false;
             try {
                 List<string> dataList = new List<string>();
                 if(myGroupBox1.Visible) {
@@ -388,6 +394,7 @@ namespace Soldevex.Note {
                 WinSrv.ItemDataSet("", AppDataSet);
                 WinSrv.ItemCache.AcceptChanges();
             } catch(Exception ex) {
+                bol_SaveFailed = true;
                 MessageBoxShow(ex.Message, ex.ToString(), false);
             }
         }
