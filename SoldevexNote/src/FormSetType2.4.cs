@@ -59,7 +59,7 @@ namespace Soldevex.Note
 				this.BusNo += 10;
 				BusCard busCard2 = new BusCard();
 				busCard2.AppShareForm = this;
-				busCard2.Row = dataRow3;
+				busCard2.Row = dataRow2;
 				// The new card goes right after the card that asked for it; if that card is not in
 				// BusList, IndexOf gives -1 and it goes first.
 				this.BusList.Insert(num + 1, busCard2);
@@ -73,7 +73,16 @@ namespace Soldevex.Note
 			if (callMethod == "DelStep")
 			{
 				BusCard busCard3 = callState as BusCard;
+				int num5 = this.BusList.IndexOf(busCard3);
 				this.BusList.Remove(busCard3);
+				if (num5 >= 0 && num5 == this.SelectIndex)
+				{
+					this.SelectIndex = -1;
+				}
+				else if (num5 >= 0 && num5 < this.SelectIndex)
+				{
+					this.SelectIndex--;
+				}
 				this.myPanel33.Controls.Remove(busCard3);
 				this.Resort();
 				DataRow dataRow4 = this.dsBus.Tables[0].Select("item_id='" + busCard3.Row["item_id"].ToString() + "'")[0];
