@@ -201,6 +201,8 @@ namespace Soldevex.Note
                 for (int i = 0; i < Dr.Length; i++)
                 {
                     DataRow rowa = Dr[i];
+                    if (mypan_StopColumnBox.Controls.Find(rowa["typecol_id"].ToString(), false).Length > 0)
+                        continue;
                     SingleCustomerCtrl SCC = new SingleCustomerCtrl(rowa, 115, mypan_StopColumnBox.Width - 125, AppDataSet.Tables["aop_item"]);
                     SCC.Width = mypan_StopColumnBox.Width - 20;
                     SCC.Location = new Point(0, SCC.Height * mypan_StopColumnBox.Controls.Count);
@@ -486,6 +488,17 @@ namespace Soldevex.Note
         {
             if (temporaryTab != null)
             {
+                // A rejected save may already have merged the new row into AppDataSet, so it is
+                // removed there as well.
+                string newId = temporaryTab.Rows[temporaryTab.Rows.Count - 1]["typecol_id"].ToString();
+                DataTable typecolTab = AppDataSet.Tables["aop_typecol"];
+                for (int i = typecolTab.Rows.Count - 1; i >= 0; i--)
+                {
+                    if (typecolTab.Rows[i].RowState == DataRowState.Added && typecolTab.Rows[i]["typecol_id"].ToString() == newId)
+                    {
+                        typecolTab.Rows.RemoveAt(i);
+                    }
+                }
                 temporaryTab.Dispose();
                 temporaryTab = null;
             }
@@ -700,6 +713,7 @@ namespace Soldevex.Note
                     {
                         bool editlx = false;//记录是否换过类型
                         //如果类型改变，判断temp数据来修改column
+                        string esGrid = AppDataSet.Tables["aop_typecol"].Rows[i]["typecol_grid"].ToString();
                         AppDataSet.Tables["aop_typecol"].Rows[i]["typecol_grid"] = mychck_Grid.Checked == true ? "1" : "0";
 
                         #region 判断字段名称是否重复
@@ -778,6 +792,10 @@ namespace Soldevex.Note
                             if (column_CountMax >= 6 && newColumnName != "item_char")
                             {
                                 NotifyBoxShow("提醒", DbTypeColDbtype.Text, false);
+                                AppDataSet.Tables["aop_typecol"].Rows[i]["typecol_name"] = esName;
+                                AppDataSet.Tables["aop_typecol"].Rows[i]["typecol_grid"] = esGrid;
+                                if (temporaryTab != null)
+                                    AppDataSet.Tables["aop_typecol"].Rows.RemoveAt(i);
                                 return;
                             }
 
@@ -1476,6 +1494,7 @@ namespace Soldevex.Note
             catch (Exception ex)
             {
                 MessageBoxShow(ex.Message, ex.ToString(), false);
+                throw;
             }
         }
 
