@@ -428,8 +428,8 @@ namespace Soldevex.Note
             }
             try
             {
-                // If loading fails, the message is shown and loading continues. The catch below
-                // then falls back to the third duplicate-check option.
+                // If loading fails, the message is shown and loading stops. A failure reading the
+                // loaded data makes the catch below fall back to the third duplicate-check option.
                 base.AppDataSet = WinSrv.ItemDataGet("aop_type1", new object[]
 				{
 					base.AppID
@@ -438,10 +438,12 @@ namespace Soldevex.Note
             catch (WebException ex)
             {
                 this.MessageBoxShow(ex.GetType().GUID.ToString(), "网络中断或者不稳定，请检查您的网络。", ex);
+                return;
             }
             catch (Exception ex2)
             {
                 this.MessageBoxShow(ex2.Message, ex2.ToString(), false);
+                return;
             }
             try
             {
@@ -564,6 +566,10 @@ namespace Soldevex.Note
                 for (int i = 0; i < dr.Length; i++)
                 {
                     System.Data.DataRow RowObj = dr[i];
+                    if (this.mypan_StopColumnBox.Controls.ContainsKey(RowObj["typecol_id"].ToString()))
+                    {
+                        continue;
+                    }
                     SettingProperty.SingleCustomerCtrl ctrl2 = new SettingProperty.SingleCustomerCtrl(RowObj, 115, this.mypan_StopColumnBox.Width - 125, base.AppDataSet.Tables["aop_item"]);
                     ctrl2.Width = this.mypan_StopColumnBox.Width - 20;
                     ctrl2.Location = new Point(0, ctrl2.Height * this.mypan_StopColumnBox.Controls.Count);
