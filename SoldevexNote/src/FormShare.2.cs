@@ -136,9 +136,9 @@ namespace Soldevex.Note
                     // deleted.
                     new DataTableSrv(this.AppShareForm.AppDataSet.Tables["aop_itemowns"]).Delete("itemowns_username='" + EscapeFilterValue(itemText) + "'");
 
-                    // Surviving rows are renumbered 10, 20, 30 in table order.
+                    // Surviving rows are renumbered 10, 20, 30 in their current itemowns_no order.
                     int num = 10;
-                    foreach (DataRow row in this.AppShareForm.AppDataSet.Tables["aop_itemowns"].Rows)
+                    foreach (DataRow row in this.AppShareForm.AppDataSet.Tables["aop_itemowns"].Select("", "itemowns_no"))
                     {
                         if (row.RowState == DataRowState.Deleted)
                         {
