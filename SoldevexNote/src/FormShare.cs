@@ -156,12 +156,12 @@ namespace Soldevex.Note
                 if (!String.IsNullOrEmpty(user))
                 {
                     DataTableSrv s = new DataTableSrv(this.AppShareForm.AppDataSet.Tables["aop_itemowns"]);
-                    s.Delete("itemowns_username='" + user + "'");
+                    s.Delete("itemowns_username='" + user.Replace("'", "''") + "'");
 
-                    // Remaining rows are renumbered 10, 20, 30 in table order, so the gap left by
-                    // the deleted row closes.
+                    // Remaining rows are renumbered 10, 20, 30 in their itemowns_no order, so the gap
+                    // left by the deleted row closes.
                     int i = 10;
-                    foreach (DataRow row in this.AppShareForm.AppDataSet.Tables["aop_itemowns"].Rows)
+                    foreach (DataRow row in this.AppShareForm.AppDataSet.Tables["aop_itemowns"].Select("", "itemowns_no"))
                     {
                         if (row.RowState == DataRowState.Deleted) continue;
                         if (row["itemowns_no"].ToString() != i.ToString())

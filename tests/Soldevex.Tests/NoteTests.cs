@@ -277,6 +277,35 @@ namespace Soldevex.Tests
         }
 
         [Fact]
+        public void TheParticipantMadeOwnerInTheShareBoxStaysOwnerWhenAnotherIsTakenOut()
+        {
+            Q("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_no) VALUES ('10000002', '1000', 'type-B32', 'B32', '王五', 'd1000', 3)");
+            stand.LogIn();                                                        // the cache with the new member
+            PageNote page = Notes(0);
+            string id = Write(page, "周会", "<p>议程</p>");
+            Assert.True(Stand.Until(() => Rows(page).Count == 1));
+            PageNoteItem item = Select(page, 0);
+
+            Call(item, "TsmShare_MouseEnter");
+            LogInTests.OnShown<FormListGod>(g =>
+            {
+                foreach (MyTreeNode n in Nodes(F<TreeView>(g, "tvUser").Nodes).OfType<MyTreeNode>()) n.Checked = n.NodeID == "10000001" || n.NodeID == "10000002";
+                Call(g, "bOk_Click");
+            });
+            FormShare share = Application.OpenForms.OfType<FormShare>().Single();
+            Call(share, "menuOwnAdd_Click");
+            Func<string, MyLinkLabel> label = name => F<Control>(share, "mplBody").Controls.OfType<MyLinkLabel>().Single(l => l.Text == name);
+            F<ContextMenuStrip>(share, "cmsOwn").Tag = label("王五");
+            Call(share, "tsmOwn_Click");                                          // 主要参与者
+            F<ContextMenuStrip>(share, "cmsOwn").Tag = label("普通用户");
+            Call(share, "cmsOwnDel_Click");                                       // 删除
+            item.saveWk();
+
+            Assert.True(Stand.Until(() => Q("SELECT * FROM aop_itemowns WHERE itemowns_item=@id", "id", id).Rows.Count == 2));
+            Assert.Equal("10000002", Q("SELECT item_own FROM aop_item WHERE item_id=@id", "id", id).Rows[0][0]);
+        }
+
+        [Fact]
         public void NoteFiledUnderACustomerMailsAndTextsItsContacts()
         {
             Q("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_del, item_lastdate)"
