@@ -215,7 +215,7 @@ namespace Soldevex.Note
                 string strText = myControl.Text;
                 if (!string.IsNullOrEmpty(strText)) {
                     //删除下属数据
-                    new DataTableSrv(AppDataSet.Tables["aop_itemowns"]).Delete("itemowns_username='" + strText + "'");
+                    new DataTableSrv(AppDataSet.Tables["aop_itemowns"]).Delete("itemowns_username='" + strText.Replace("'", "''") + "'");
                     //界面删除数据
                     myPanelOwn.Controls.Remove(myControl);
                 }
@@ -278,7 +278,7 @@ namespace Soldevex.Note
                 string strText = myControl.Text;
                 if (!string.IsNullOrEmpty(strText)) {
                     //删除标签数据
-                    new DataTableSrv(AppDataSet.Tables["aop_itemtag"]).Delete("typetag_name='" + strText + "'");
+                    new DataTableSrv(AppDataSet.Tables["aop_itemtag"]).Delete("typetag_name='" + strText.Replace("'", "''") + "'");
                     //界面删除数据
                     myPanelTag.Controls.Remove(myControl);
                 }
@@ -294,7 +294,7 @@ namespace Soldevex.Note
                 string strText = myTextTag.OneValue.ToString();
                 if (!string.IsNullOrEmpty(strText)) {
                     //获取可选类型
-                    DataRow[] drRows = WinSrv.ItemCache.Tables["aop_typetag"].Select("typetag_type ='B3' AND typetag_name LIKE '" + strText + "%'", "typetag_name");
+                    DataRow[] drRows = WinSrv.ItemCache.Tables["aop_typetag"].Select("typetag_type ='B3' AND typetag_name LIKE '" + EscapeLikeValue(strText) + "%'", "typetag_name");
                     //显示下拉控件
                     listBoxTag.Items.Clear();
                     foreach (DataRow dr in drRows) {
@@ -332,7 +332,7 @@ namespace Soldevex.Note
                 if (!string.IsNullOrEmpty(strText)) {
                     string strTagID = "";
                     //查看是否存在类型
-                    DataRow[] drTypes = WinSrv.ItemCache.Tables["aop_typetag"].Select("typetag_type ='B3' AND typetag_sys='1' AND typetag_name = '" + strText + "'");
+                    DataRow[] drTypes = WinSrv.ItemCache.Tables["aop_typetag"].Select("typetag_type ='B3' AND typetag_sys='1' AND typetag_name = '" + strText.Replace("'", "''") + "'");
                     if (drTypes.Length == 0) {
                         //创建新标签类型 在系统标签下
                         string strSysTagID = WinSrv.ItemCache.Tables["aop_typetag"].Select("typetag_type ='B3' AND typetag_sys='1' AND typetag_parent=''")[0]["typetag_id"].ToString();
@@ -354,7 +354,7 @@ namespace Soldevex.Note
                     }
 
                     //查看是否该项目存在
-                    DataRow[] drRows = AppDataSet.Tables["aop_itemtag"].Select("typetag_name = '" + strText + "'");
+                    DataRow[] drRows = AppDataSet.Tables["aop_itemtag"].Select("typetag_name = '" + strText.Replace("'", "''") + "'");
                     // A tag name already on this employee is not added twice.
                     if (drRows.Length == 0) {
                         //创建内存项目
@@ -401,12 +401,12 @@ namespace Soldevex.Note
             if (!string.IsNullOrEmpty(strText)) {
                 string strTagID = "";
                 //查看是否存在类型
-                DataRow[] drTypes = WinSrv.ItemCache.Tables["aop_typetag"].Select("typetag_type ='B1' AND typetag_sys='1' AND typetag_name = '" + strText + "'");
+                DataRow[] drTypes = WinSrv.ItemCache.Tables["aop_typetag"].Select("typetag_type ='B3' AND typetag_sys='1' AND typetag_name = '" + strText.Replace("'", "''") + "'");
                 if (drTypes.Length == 0) {
                     //创建新标签类型 在系统标签下
-                    string strSysTagID = WinSrv.ItemCache.Tables["aop_typetag"].Select("typetag_type ='B1' AND typetag_sys='1' AND typetag_parent=''")[0]["typetag_id"].ToString();
+                    string strSysTagID = WinSrv.ItemCache.Tables["aop_typetag"].Select("typetag_type ='B3' AND typetag_sys='1' AND typetag_parent=''")[0]["typetag_id"].ToString();
                     strTagID = WinSrv.NewGuid;
-                    WinSrv.ItemCache.Tables["aop_typetag"].Rows.Add(new object[] { WinSrv.SessionOrg, strTagID, "B1", "1", strText, strText, strSysTagID, "", 10, WinSrv.SessionUserName, DateTime.Now });
+                    WinSrv.ItemCache.Tables["aop_typetag"].Rows.Add(new object[] { WinSrv.SessionOrg, strTagID, "B3", "1", strText, strText, strSysTagID, "", 10, WinSrv.SessionUserName, DateTime.Now });
                     //加载dsCache缓存
                     WinSrv.ItemDataSet("aop_typetag", WinSrv.ItemCache);
                     WinSrv.ItemCache.AcceptChanges();
@@ -416,7 +416,7 @@ namespace Soldevex.Note
                 }
 
                 //查看是否该项目存在
-                DataRow[] drRows = AppDataSet.Tables["aop_itemtag"].Select("typetag_name = '" + strText + "'");
+                DataRow[] drRows = AppDataSet.Tables["aop_itemtag"].Select("typetag_name = '" + strText.Replace("'", "''") + "'");
                 if (drRows.Length == 0) {
                     //创建内存项目
                     AppDataSet.Tables["aop_itemtag"].Rows.Add(new object[] { WinSrv.SessionOrg, WinSrv.NewGuid, AppID, strTagID, strText });
@@ -461,6 +461,7 @@ namespace Soldevex.Note
                 if (flg == DialogResult.Yes)
                 {
                     menuStripSave_Click(sender, e);
+                    return;
                 }
                 else if (flg == DialogResult.Cancel) return;
             }
@@ -768,6 +769,7 @@ namespace Soldevex.Note
                 LogHelper.Write(ex);
                 CloseWaitBar();
                 MessageBoxShow(ex.Message, ex.ToString());
+                menuStripSave.Enabled = true;
                 return;
             }
             finally
@@ -828,6 +830,18 @@ namespace Soldevex.Note
                 }
             }
             return true;
+        }
+
+        private static string EscapeLikeValue(string value)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (char c in value)
+            {
+                if (c == '[' || c == ']' || c == '*' || c == '%') sb.Append('[').Append(c).Append(']');
+                else if (c == '\'') sb.Append("''");
+                else sb.Append(c);
+            }
+            return sb.ToString();
         }
 
         private void myHeadControl1_MouseDown(object sender, MouseEventArgs e)
