@@ -83,6 +83,7 @@ namespace Soldevex.Note
             if (ofd.ShowDialog() == DialogResult.OK)
             {
                 lblTips.Text = "提示：数据正在读取中...";
+                isValidate = false;
                 
                 try
                 {
