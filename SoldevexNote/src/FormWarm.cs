@@ -109,6 +109,12 @@ namespace Soldevex.Note
             // A blank item_warn123 means index 1. A non-numeric value makes int.Parse throw, and a
             // value above 7 is out of range for the list.
             int iWarmStyle = this.AppShareForm.AppDataSet.Tables[Tables.aop_item.ToString()].Rows[0]["item_warn123"].ToString().Trim() == "" ? 1 : int.Parse(this.AppShareForm.AppDataSet.Tables[Tables.aop_item.ToString()].Rows[0]["item_warn123"].ToString());
+            if (iWarmStyle > 1 && iWarmStyle <= 7)
+            {
+                // item_warndate holds the send time, so the lead time is added back to show the start.
+                TimeSpan[] leads = { TimeSpan.Zero, TimeSpan.Zero, TimeSpan.FromMinutes(10), TimeSpan.FromMinutes(30), TimeSpan.FromHours(1), TimeSpan.FromDays(1), TimeSpan.FromDays(3), TimeSpan.FromDays(7) };
+                this.dtpTime.Value = this.dtpTime.Value.Add(leads[iWarmStyle]);
+            }
             this.cbxWarmStyle.SelectedIndex = iWarmStyle;
 
             // An empty or "0" item_warn means the item is not a to-do. Unknown codes show as in

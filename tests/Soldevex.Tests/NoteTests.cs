@@ -277,6 +277,23 @@ namespace Soldevex.Tests
         }
 
         [Fact]
+        public void AReminderSentHalfAnHourAheadKeepsItsTimeWhenItsStateIsChanged()
+        {
+            PageNote page = Notes(0);
+            string id = Write(page, "例会", "<p>九点</p>");
+            Q("UPDATE aop_item SET item_warn='1', item_warn123='3', item_warndate='2027-01-05 08:30:00' WHERE item_id=@id", "id", id);   // 提前30分钟 of 09:00
+            FormNote note = new FormNote(id);
+            note.Show(host);
+            Loaded(note);
+            Call(note, "TsmWarm_Click");
+            FormWarm warm = Application.OpenForms.OfType<FormWarm>().Single();
+            Call(warm, "cbxWarm01_Click", F<CheckBox>(warm, "cbxWarm02"), EventArgs.Empty);   // 已完成
+            Call(note, "menuStripSave_Click");
+            Assert.True(Stand.Until(() => "3".Equals(Q("SELECT item_warn FROM aop_item WHERE item_id=@id", "id", id).Rows[0][0])));
+            Assert.Equal(new DateTime(2027, 1, 5, 8, 30, 0), Q("SELECT item_warndate FROM aop_item WHERE item_id=@id", "id", id).Rows[0][0]);
+        }
+
+        [Fact]
         public void TheParticipantMadeOwnerInTheShareBoxStaysOwnerWhenAnotherIsTakenOut()
         {
             Q("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_no) VALUES ('10000002', '1000', 'type-B32', 'B32', '王五', 'd1000', 3)");
