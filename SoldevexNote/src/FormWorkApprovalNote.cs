@@ -428,6 +428,8 @@ namespace Soldevex.Note
 
 
             AddBlog(strValue, "1");
+            if (strValue.Length > 255)
+                return;
 
             tbBlog.Text = "";
 
@@ -462,6 +464,7 @@ namespace Soldevex.Note
                 {
                     if (!string.IsNullOrEmpty(blogName))
                     {
+                        WinSrv.ItemDataExe("itemblog_ins", AppID, blogName, strType);
                         // When no comments are loaded yet, the list is loaded from the server
                         // instead of a row being appended locally.
                         if (DsBlog == null)//没有加载if
@@ -475,7 +478,6 @@ namespace Soldevex.Note
                             page.Dock = DockStyle.Top;
                             DbChildBlog.Controls.Add(page);
                         }
-                        WinSrv.ItemDataExe("itemblog_ins", AppID, blogName, strType);
 
                     }
                     myPanel4.BackgroundImage = Resources.pDw;
