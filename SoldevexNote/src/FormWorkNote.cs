@@ -73,6 +73,11 @@ namespace Soldevex.Note
         }
         private void BW_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                this.NotifyBoxShow("提醒", e.Error.Message, false);
+                return;
+            }
             this.menuStrip.Enabled = true;
             this.UnBindData();
             if (this.AppID == "")
@@ -108,6 +113,8 @@ namespace Soldevex.Note
                 //初始化内容
                 System.Threading.ThreadPool.QueueUserWorkItem((item) =>
                 {
+                    try
+                    {
                     DataSet dsItemType = WinSrv.ItemType1Get(_typeID);
                     string itemBody = dsItemType.Tables[0].Rows[0]["type1_doc"].ToString();
                     this.type1_flow = dsItemType.Tables[0].Rows[0]["type1_flow"].ToString();
@@ -132,6 +139,11 @@ namespace Soldevex.Note
                         // count as a user edit.
                         this.RichBody.Modified = false;
                     }));
+                    }
+                    catch (Exception ex)
+                    {
+                        LogHelper.Write(ex);
+                    }
                 });
 
             }
@@ -269,6 +281,7 @@ namespace Soldevex.Note
                 }
                 else
                 {
+                    object oldParent = this.AppDataSet.Tables[0].Rows[0]["item_parent"];
                     //提交至服务器
                     try
                     {
@@ -286,7 +299,7 @@ namespace Soldevex.Note
                     }
                     catch { }
                     // This is set before the dialog opens. If the dialog is cancelled, nothing is
-                    // saved and the row keeps the change.
+                    // saved and the status and folder are put back.
                     this.AppDataSet.Tables[0].Rows[0]["item_flowsta"] = 2;//流转中   
                     string title = this.RichBody.DbItemName.Text;
                     FormFlowWorkSubmit fm = new FormFlowWorkSubmit(title, _typeID);
@@ -318,6 +331,10 @@ namespace Soldevex.Note
                         // SaveWorkFlow closes the form on success, and the notices below are sent
                         // after that.
                         SaveWorkFlow();
+                        if (this.DialogResult != DialogResult.OK)
+                        {
+                            return;
+                        }
                         //给审核人发送消息
                         string auditId = this.AppDataSet.Tables[0].Rows[0]["item_Own"].ToString();
                         DataRow drUser = WinSrv.ItemCache.Tables["aop_item"].Rows.Find(auditId);
@@ -351,6 +368,11 @@ namespace Soldevex.Note
                                 SendMsg(cc);
                             }
                         }
+                    }
+                    else
+                    {
+                        this.AppDataSet.Tables[0].Rows[0]["item_flowsta"] = "1";
+                        this.AppDataSet.Tables[0].Rows[0]["item_parent"] = oldParent;
                     }
                 }
 

@@ -123,6 +123,21 @@ namespace Soldevex.Tests
             Assert.Equal("同意。", Q("SELECT itemblog_name FROM aop_itemblog WHERE itemblog_item=@id", "id", item["item_id"]).Rows[0][0]);
         }
 
+        /// <summary>An approval whose submit is cancelled at the approver dialog and then saved stays not submitted.</summary>
+        [Fact]
+        public void ASubmitCancelledAtTheApproversAndThenSavedStaysUnsubmitted()
+        {
+            stand.LogIn("user", "user123");
+            FormWorkNote form = new FormWorkNote("", "", "type-B52-1|请假");
+            OnShown<FormFlowWorkSubmit>(f => true, f => Call(f, "btnCancel_Click"));
+            form.Show();
+            Assert.True(Stand.Until(() => F<Control>(form, "menuStrip").Enabled && F<string>(form, "type1_flow") != ""));
+            Call(form, "toolbtn_Submit_Click");
+            Call(form, "toolbtn_Save_Click");
+            DataRow item = Q("SELECT * FROM aop_item WHERE type1_type='B52'").Rows.Cast<DataRow>().Single();
+            Assert.Equal("1", item["item_flowsta"].ToString());
+        }
+
         /// <summary>A rejection needs a comment, sends the approval back to the submitter's 未提交 folder and tells the submitter.</summary>
         [Fact]
         public void ARejectedApprovalGoesBackToItsSubmitter()
