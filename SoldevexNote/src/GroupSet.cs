@@ -248,6 +248,12 @@ namespace Soldevex.Note
                     dtExt.Columns.Add("ImagePath");
                     dtExt.Rows[0]["ImagePath"] = imgPath;
 
+                    // 向会话列表加入追项
+                    if (AddGroupItem != null)
+                    {
+                        AddGroupItem(dtExt.Rows[0]);
+                    }
+
                     // 创建完成后加入本地缓存会话列表
                     this.InsertGroup(groupExModel);
 
@@ -903,9 +909,19 @@ namespace Soldevex.Note
             };
             act.BeginInvoke((rlt) =>
             {
+                bool failed = false;
+                try
+                {
+                    act.EndInvoke(rlt);
+                }
+                catch (Exception)
+                {
+                    failed = true;
+                }
+
                 // An empty reply means the deletion succeeded. Any other reply leaves the cache
                 // untouched while the row keeps its lowered count.
-                if (rlt.IsCompleted && string.IsNullOrEmpty(jsonRlt))
+                if (!failed && rlt.IsCompleted && string.IsNullOrEmpty(jsonRlt))
                 {
                     Aog_groupEx groupExModel = BllProvider.Instance.Aog_groupBLL.GetModel(t => t.group_id == groupId);
                     groupExModel.group_memberscount = ConvertHelper.ObjectToInt(groupRow["group_memberscount"]);

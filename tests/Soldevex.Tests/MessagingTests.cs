@@ -311,6 +311,19 @@ namespace Soldevex.Tests
         }
 
         [Fact]
+        public void ANewChatWithOneColleagueShowsInTheConversationList()
+        {
+            PageMessageItem page = new PageMessageItem { Dock = DockStyle.Fill };
+            DataPanelView list = ShowList(page, 1);
+            FormUserTree tree = new FormUserTree();
+            tree.Show();
+            Pick(tree, "10000001");
+            string groupId = FormMessagePlat.Instance().GroupDiaList.Single(r => r.IsSelected).Key;
+            Assert.Contains(list.Rows, r => r.Key == groupId);
+            page.FindForm().Close();
+        }
+
+        [Fact]
         public void ATaskAssignedToTheAdministratorPopsUpAndOpensWhenClicked()
         {
             Store.Exec("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_own, item_warn, item_warndate) VALUES"
