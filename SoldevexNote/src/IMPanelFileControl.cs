@@ -99,19 +99,26 @@ namespace Soldevex.Note
                 {
                     ThreadStart ts = new ThreadStart(() =>
                     {
-                        this.Invoke(new MethodInvoker(() => { this.pnlProgress.Visible = true; }));
-                        do
+                        try
                         {
-                            this.Invoke(new MethodInvoker(() =>
+                            this.Invoke(new MethodInvoker(() => { this.pnlProgress.Visible = true; }));
+                            do
                             {
-                                this.lblProgress.Width = this.imRow.Progress;
-                            }));
+                                this.Invoke(new MethodInvoker(() =>
+                                {
+                                    this.lblProgress.Width = this.imRow.Progress;
+                                }));
+                            }
+                            while (imRow.IsTransferFile);
+                            this.Invoke(new MethodInvoker(() => { this.pnlProgress.Visible = false; }));
                         }
-                        while (imRow.IsTransferFile);
-                        this.Invoke(new MethodInvoker(() => { this.pnlProgress.Visible = false; }));
+                        catch (InvalidOperationException)
+                        {
+                        }
                     }
                     );
                     Thread th = new Thread(ts);
+                    th.IsBackground = true;
                     th.Start();
                 }
             }
@@ -124,19 +131,26 @@ namespace Soldevex.Note
                 {
                     ThreadStart ts = new ThreadStart(() =>
                     {
-                        this.Invoke(new MethodInvoker(() => { this.pnlProgress.Visible = true; }));
-                        do
+                        try
                         {
-                            this.Invoke(new MethodInvoker(() =>
+                            this.Invoke(new MethodInvoker(() => { this.pnlProgress.Visible = true; }));
+                            do
                             {
-                                this.lblProgress.Width = this.imRow.Progress;
-                            }));
+                                this.Invoke(new MethodInvoker(() =>
+                                {
+                                    this.lblProgress.Width = this.imRow.Progress;
+                                }));
+                            }
+                            while (imRow.IsTransferFile);
+                            this.Invoke(new MethodInvoker(() => { this.pnlProgress.Visible = false; }));
                         }
-                        while (imRow.IsTransferFile);
-                        this.Invoke(new MethodInvoker(() => { this.pnlProgress.Visible = false; }));
+                        catch (InvalidOperationException)
+                        {
+                        }
                     }
                     );
                     Thread th = new Thread(ts);
+                    th.IsBackground = true;
                     th.Start();
                 }
             }
@@ -184,7 +198,7 @@ namespace Soldevex.Note
             string srcLocalFilePath = this.Tag.ToString();
             if (File.Exists(srcLocalFilePath))
             {
-                File.Copy(srcLocalFilePath, destFilePath);
+                File.Copy(srcLocalFilePath, destFilePath, true);
                 return;
             }
             this.imRow.IsTransferFile = true;
@@ -229,6 +243,21 @@ namespace Soldevex.Note
             try
             {
                 this.imRow.IsTransferFile = false;
+                if (e.Error != null || e.Cancelled)
+                {
+                    this.imRow.MsgStatus = IMPanelRow.EMsgStatus.UnSend;
+                    this.pnlProgress.Visible = false;
+                    this.lblProgress.Width = 0;
+                    if (e.Error != null)
+                    {
+                        LogHelper.Write(e.Error);
+                    }
+                    if (this.UploadFileError != null)
+                    {
+                        this.UploadFileError(null, null);
+                    }
+                    return;
+                }
                 this.imRow.MsgStatus = IMPanelRow.EMsgStatus.Send;
                 if (this.UploadFileCompleted != null)
                 {
@@ -274,6 +303,21 @@ namespace Soldevex.Note
             try
             {
                 this.imRow.IsTransferFile = false;
+                if (e.Error != null || e.Cancelled)
+                {
+                    this.imRow.MsgStatus = IMPanelRow.EMsgStatus.NONE;
+                    this.pnlProgress.Visible = false;
+                    this.lblProgress.Width = 0;
+                    if (e.Error != null)
+                    {
+                        LogHelper.Write(e.Error);
+                    }
+                    if (this.DownloadFileError != null)
+                    {
+                        this.DownloadFileError(null, null);
+                    }
+                    return;
+                }
                 if (this.DownloadFileCompleted != null)
                 {
                     this.DownloadFileCompleted(sender, e);
