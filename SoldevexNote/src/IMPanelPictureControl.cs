@@ -94,7 +94,8 @@ namespace Soldevex.Note
                                 this.pnlProgress.Visible = false;
                             }));
                         });
-                        Thread thread = new Thread(start);
+                        Thread thread = new Thread(o => { try { start(o); } catch (Exception ex) { LogHelper.Write(ex); } });
+                        thread.IsBackground = true;
                         thread.Start();
                     }
                 }
@@ -144,7 +145,8 @@ namespace Soldevex.Note
                                 this.pnlProgress.Visible = false;
                             }));
                         });
-                        Thread thread = new Thread(start);
+                        Thread thread = new Thread(o => { try { start(o); } catch (Exception ex) { LogHelper.Write(ex); } });
+                        thread.IsBackground = true;
                         thread.Start();
                     }
                 }
@@ -199,7 +201,7 @@ namespace Soldevex.Note
 
             if (File.Exists(existsFilePath))
             {
-                File.Copy(existsFilePath, destFilePath);
+                File.Copy(existsFilePath, destFilePath, true);
                 return;
             }
 
@@ -299,6 +301,17 @@ namespace Soldevex.Note
             try
             {
                 imRow.IsTransferFile = false;
+                if (e.Error != null || e.Cancelled)
+                {
+                    imRow.MsgStatus = IMPanelRow.EMsgStatus.SendFailed;
+                    pnlProgress.Visible = false;
+                    lblProgress.Width = 0;
+                    if (e.Error != null)
+                        LogHelper.Write(e.Error);
+                    if (this.UploadFileError != null)
+                        this.UploadFileError(null, null);
+                    return;
+                }
                 imRow.MsgStatus = IMPanelRow.EMsgStatus.Send;
 
                 if (UploadFileCompleted != null)
@@ -339,6 +352,19 @@ namespace Soldevex.Note
         {
             try
             {
+                if (e.Error != null || e.Cancelled)
+                {
+                    imRow.IsTransferFile = false;
+                    imRow.MsgStatus = IMPanelRow.EMsgStatus.NONE;
+                    pnlProgress.Visible = false;
+                    lblProgress.Width = 0;
+                    if (e.Error != null)
+                        LogHelper.Write(e.Error);
+                    if (this.DownloadFileError != null)
+                        this.DownloadFileError(null, null);
+                    return;
+                }
+
                 if (this.DownloadFileCompleted != null)
                     this.DownloadFileCompleted(sender, e);
 
