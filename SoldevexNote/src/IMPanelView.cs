@@ -90,12 +90,11 @@ namespace Soldevex.Note
             {
                 int rowIndex = 0;
 
-                // Returns 0 when no row controls exist; otherwise the value of the first
-                // dictionary entry, which follows enumeration order rather than the lowest
-                // RowIndex.
+                // Returns 0 when no row controls exist; otherwise the lowest RowIndex shown
+                // by any row control.
                 if (controlList.Count > 0)
                 {
-                    rowIndex = controlList.First().Value;
+                    rowIndex = controlList.Values.Min();
                 }
 
                 return rowIndex;
