@@ -125,6 +125,10 @@ namespace Soldevex.Note
         public void Clear()
         {
             itemList.Clear();
+            foreach (DataPanelViewRowControl control in controlList.Keys.ToList())
+            {
+                control.Dispose();
+            }
             controlList.Clear();
             pnlContent.Controls.Clear();
             displayRectangleHeight = 0;
@@ -212,7 +216,7 @@ namespace Soldevex.Note
                 item.IsSelected = false;
                 // IndexOf scans the list, so this loop is quadratic in the list length. A repeated
                 // reference gets the index of its first occurrence.
-                item.RowIndex = dpvrList.IndexOf(item);
+                item.RowIndex = dpvrList.IndexOf(item) + (isShowMore ? 1 : 0);
                 InsertItem(item.RowIndex, item);
             }
 
@@ -361,11 +365,11 @@ namespace Soldevex.Note
             InsertItem(rowIndex, item);
 
             //InsertItem 方法会刷新内存中  items 所对应的高度，但是不会刷新滚动条的高度
+            // Heights and scrollbar are brought up to date before any scrolling, because
+            // InsertItem does not refresh the scrollbar.
+            ContentLengthChange();
             if (isScroll)
             {
-                // Heights and scrollbar are brought up to date before scrolling, because
-                // InsertItem does not refresh the scrollbar.
-                ContentLengthChange();
                 FirstDisplayedScrollingRowIndex = item.RowIndex;
             }
         }
@@ -462,6 +466,7 @@ namespace Soldevex.Note
                 {
                     controlList.Remove(childItem);
                     pnlContent.Controls.Remove(childItem);
+                    childItem.Dispose();
                 }
             }
 
@@ -727,6 +732,7 @@ namespace Soldevex.Note
             {
                 pnlContent.Controls.Remove(childItem);
                 controlList.Remove(childItem);
+                childItem.Dispose();
                 if (item.RowType == DataPanelRowType.viewRow)
                 {
                     DataPanelViewRowControl control = SetItemTemplate(item);
