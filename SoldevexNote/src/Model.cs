@@ -414,15 +414,20 @@ namespace Soldevex.Note
         [Field]
         public string timestamp
         {
-            // Computed from the local clock on every read and has no setter, so nothing assigned
-            // or loaded is kept, and two reads give different values.
+            // Stored value; defaults to the local clock when the message object is created.
             get
             {
-                // Uses a 24-hour clock with three-digit milliseconds. In this custom format ':' is
-                // the culture's time separator, while '-' is a literal.
-                return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
+                return _timestamp;
+            }
+            set
+            {
+                _timestamp = value;
             }
         }
+
+        // Uses a 24-hour clock with three-digit milliseconds. In this custom format ':' is
+        // the culture's time separator, while '-' is a literal.
+        private string _timestamp = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
 
         /// <summary>
         /// web端服务 （车客来，云占位，健康饮食）生成的消息进入消息中心。
