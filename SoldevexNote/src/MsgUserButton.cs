@@ -108,12 +108,12 @@ namespace Soldevex.Note
         }
 
         /// <summary>
-        /// Single and double clicks raise ClickItem with the same arguments, so subscribers can't
-        /// tell them apart.
+        /// For a member button, single and double clicks raise ClickItem with the same arguments,
+        /// so subscribers can't tell them apart. Add and remove buttons raise it on single clicks only.
         /// </summary>
         private void picUser_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            if (this.ClickItem != null)
+            if (this.btnType == 0 && this.ClickItem != null)
             {
                 this.ClickItem(this.row, this.btnType);
             }
