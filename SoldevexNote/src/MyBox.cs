@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Soldevex.Note.Properties;
 
@@ -170,9 +171,13 @@ namespace Soldevex.Note
                 IsDown = false;
             }
         }
+        Cursor dragCursor;
+        IntPtr dragIcon = IntPtr.Zero;
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
         public void SetCursor(string type)
         {
-            Bitmap b = new Bitmap(147, 43);
+            Bitmap b = null;
             // item_addr always uses type01. An unknown type leaves a blank 147x43 bitmap.
             if (Row["typecol_column"].ToString() == "item_addr")
             {
@@ -202,7 +207,27 @@ namespace Soldevex.Note
             {
                 b = Resources.type06;
             }
-            this.Cursor = new Cursor(b.GetHicon());
+            if (b == null)
+            {
+                b = new Bitmap(147, 43);
+            }
+            IntPtr hIcon = b.GetHicon();
+            b.Dispose();
+            Cursor oldCursor = dragCursor;
+            IntPtr oldIcon = dragIcon;
+            dragCursor = new Cursor(hIcon);
+            dragIcon = hIcon;
+            this.Cursor = dragCursor;
+            if (oldCursor != null)
+            {
+                oldCursor.Dispose();
+                try
+                {
+                    DestroyIcon(oldIcon);
+                }
+                catch (DllNotFoundException) { }
+                catch (EntryPointNotFoundException) { }
+            }
         }
 
         private void myLabel2_MouseEnter(object sender, EventArgs e)
