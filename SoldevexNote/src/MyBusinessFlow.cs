@@ -383,20 +383,22 @@ namespace Soldevex.Note
                 // This is taken before flagDataRow can move, so the same-stage check below
                 // compares against the stage shown before the click.
                 string oldDirID = flagDataRow["item_id"].ToString();
+                DataRow oldFlagRow = flagDataRow;
                 if (StatuChanging != null)
                 {
                     isValidation = StatuChanging(currentRow);
                 }
                 if (isValidation)
                 {
+                    flagDataRow = currentRow;
                     if (StatuChanged != null)
                     {
                         // flagDataRow moves before StatuChanged runs, so a handler that reads
-                        // GetFlagDirDataRow or GetSelectedStatu already sees the new row. It stays
-                        // moved even if the handler returns false. With no StatuChanged handler
-                        // attached, it is not moved here.
-                        flagDataRow = currentRow;
+                        // GetFlagDirDataRow or GetSelectedStatu already sees the new row. It goes
+                        // back to the previous row if the handler returns false.
                         isValidation = StatuChanged(currentRow);
+                        if (!isValidation)
+                            flagDataRow = oldFlagRow;
                     }
                 }
                 //未验证通过 停止下面
@@ -559,8 +561,21 @@ namespace Soldevex.Note
             // Every bar and caption is rebuilt on each InitData, so all controls are dropped. The
             // designer-made picFlag is added back, because it is the one control that outlives a
             // rebuild.
+            List<Control> oldControls = new List<Control>();
+            foreach (Control c in this.Controls)
+            {
+                if (c != picFlag)
+                    oldControls.Add(c);
+            }
             this.Controls.Clear();
             this.Controls.Add(picFlag);
+            foreach (Control c in oldControls)
+            {
+                Font captionFont = (c is MyLabel && c.Text != "") ? c.Font : null;
+                c.Dispose();
+                if (captionFont != null)
+                    captionFont.Dispose();
+            }
         }
         #endregion
     }
