@@ -324,9 +324,9 @@ namespace Soldevex.Note
                 {
                     if (lb.Tag + "" == "aop_itemowns")
                     {
-                        // A delete is refused when the panel holds only one control, so the record
+                        // A delete is refused when the panel holds only one user label, so the record
                         // never loses its last shared user through this menu.
-                        if (myPanelOwn.Controls.Count == 1 && e.ClickedItem.Text == "删除")
+                        if (myPanelOwn.Controls.Count - (myPanelOwn.Controls.Contains(menuOwnAdd) ? 1 : 0) == 1 && e.ClickedItem.Text == "删除")
                         {
                             base.NotifyBoxShow("", "参与者不能为空！", false);
                             return;
@@ -732,9 +732,9 @@ namespace Soldevex.Note
                 return;
             }
             string ds_Top = DateTime.MaxValue.ToString("yyyy-MM-dd");//产品笔记默认从下拉那一个开始加载 该日期无用
-            // Always asks for page 1 with 20 rows in state '1'; reminders already shown are
-            // skipped by name, so a repeat click adds only ones missing from those 20.
-            DataSet ds = WinSrv.ItemDataGet("ItemCustNote", base.AppID, 20, 1, "'1'", ds_Top, "");//后一个参数必须要
+            // The second click asks for page 1 with 20 rows in state '1', each later click for the
+            // next page; reminders already shown are skipped by name.
+            DataSet ds = WinSrv.ItemDataGet("ItemCustNote", base.AppID, 20, int_DotoLoadCount - 1, "'1'", ds_Top, "");//后一个参数必须要
             if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
             {
                 this.mylab_ShowDotoList.Enabled = false;
