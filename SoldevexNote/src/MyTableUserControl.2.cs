@@ -349,6 +349,16 @@ namespace Soldevex.Note
         private void MenuClicked2(object sender, EventArgs e)
         {
             ToolStripMenuItem MenuItem = sender as ToolStripMenuItem;
+            if (MenuItem.Tag == null)
+            {
+                // Without a matching type row, only the to-do form can still be opened.
+                if (MenuItem.Text == "日程待办")
+                {
+                    //待办
+                    myPictureBox2_Click(null, null);
+                }
+                return;
+            }
             if (MenuItem.Tag.ToString() == "C")
             {
                 myPictureBox3_Click(null, null);
