@@ -221,7 +221,7 @@ namespace Soldevex.Note
                     }
                     // Writing the resolved parent marks the item row as changed.
                     base.AppDataSet.Tables[0].Rows[0]["item_parent"] = parentId;
-                    this.myLabelParent.Text = WinSrv.ItemCache.Tables["aop_item"].Select("type1_type ='B21'  AND item_del='0' AND item_id = '" + parentId + "'")[0]["item_name"].ToString();
+                    this.myLabelParent.Text = dataRows[0]["item_name"].ToString();
                 }
                 this.myPanelOwn.Controls.Clear();
                 foreach (DataRow row2 in base.AppDataSet.Tables["aop_itemowns"].Rows)
