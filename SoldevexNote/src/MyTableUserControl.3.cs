@@ -197,7 +197,7 @@ namespace Soldevex.Note
                     {
                         // When the parent is not a live B21 folder in the cache, the default
                         // folder of the item's type is used. If that is not a live B21 or B20
-                        // folder either, the first B21 by item_no is used.
+                        // folder either, the first live B21 by item_no is used.
                         string pitem_type = base.AppDataSet.Tables[0]
                           .Rows[0]["item_type"].ToString();
                         string new_parent = "";
@@ -214,7 +214,7 @@ namespace Soldevex.Note
                         if (drArray1.Length <= 0)
                         {
                             drArray1 = WinSrv.ItemCache.Tables["aop_item"]
-                               .Select("type1_type ='B21'", " item_no asc");
+                               .Select("type1_type ='B21' and item_del='0'", " item_no asc");
                             new_parent = drArray1[0]["item_id"].ToString();
                         }
 
@@ -222,7 +222,7 @@ namespace Soldevex.Note
                         base.AppDataSet.Tables[0].Rows[0]["item_parent"] = new_parent;
 
                         DataRow[] drArray2 = WinSrv.ItemCache.Tables["aop_item"]//重新获取父级的名字
-                         .Select("type1_type ='B21' "
+                         .Select("type1_type in ('B21','B20') "
                              + " AND item_del='0' AND item_id = '" + new_parent + "'"); 
                        myLabelParent.Text = drArray2[0]["item_name"].ToString();
                     }
