@@ -607,15 +607,16 @@ namespace Soldevex.Note
                 if (ListAeras.Length > 30)
                 {
                     aeras = "";
-                    // The list is rebuilt from the front, dropping blank entries. The loop stops
-                    // once index 31 has been handled, so at most 32 parts are kept.
-                    for (int i = 0; i < ListAeras.Length; i++)
+                    // The list is rebuilt from the newest entries, dropping blank entries. At most
+                    // 32 parts are kept, ending with the latest id.
+                    int start = Math.Max(0, ListAeras.Length - 33);
+                    for (int i = start; i < ListAeras.Length; i++)
                     {
                         if (ListAeras[i].Trim() != "")
                         {
                             aeras = aeras + ListAeras[i] + ";";
                         }
-                        if (i > 30)
+                        if (i - start > 30)
                         {
                             break;
                         }
