@@ -118,6 +118,10 @@ namespace Soldevex.Note
                 this.myPanel3.SizeChanged -= new EventHandler(myPanel3_SizeChanged);
                 this.tsm01.Tag = null;
                 this.tsm01.Text = "---省---";
+                this.tsm02.Tag = null;
+                this.tsm02.Text = "---市---";
+                this.tsm03.Tag = null;
+                this.tsm03.Text = "---区---";
                 // Item_to holds up to three region codes joined by '-'. Each part is matched
                 // against element 0 of the string[] that every drop-down item carries as its Tag;
                 // any other Tag type makes the cast throw.
@@ -511,9 +515,9 @@ namespace Soldevex.Note
 
 
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    MessageBoxShow(ex.GetType().GUID.ToString(), ex.Message, ex.StackTrace, true);
                 }
             }
         }
