@@ -560,8 +560,9 @@ namespace Soldevex.Note
                     OnSubmited();
                     itemCard.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBoxShow(ex.Message);
                 }
             }
         }
