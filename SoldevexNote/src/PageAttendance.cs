@@ -375,7 +375,7 @@ namespace Soldevex.Note
 
                         if (filePath.Length < 4)
                         {
-                            return;
+                            continue;
                         }
 
                         // The last two path pieces name the cache folder and the file. Example:
