@@ -110,7 +110,7 @@ namespace Soldevex.Note
                         OnSubmited();
                         itemCard.Close();
                     }
-                    catch { }
+                    catch { throw; }
                 }
             }
             catch (WebException ex)
@@ -145,13 +145,21 @@ namespace Soldevex.Note
                     this.Cursor = Cursors.WaitCursor;
                     int int_LoadMorCount = 10;
                     // At most 10 cards are added per click. For example, with 23 rows and 20 cards
-                    // shown, only 3 are loaded. The start index is the card count, so cards must
-                    // match the table rows in order.
+                    // shown, only 3 are loaded. The start index is the row after the last shown
+                    // card, counting only rows that are not deleted.
                     if (myDataListContract.Controls.Count + 10 > AppDataSet.Tables["aop_itemman"].Rows.Count)
                         int_LoadMorCount = AppDataSet.Tables["aop_itemman"].Rows.Count - myDataListContract.Controls.Count;
-                    int intStartIndex = myDataListContract.Controls.Count;
+                    int intStartIndex = 0;
+                    for (int intShown = 0; intStartIndex < AppDataSet.Tables["aop_itemman"].Rows.Count; intStartIndex++)
+                    {
+                        if (AppDataSet.Tables["aop_itemman"].Rows[intStartIndex].RowState == DataRowState.Deleted)
+                            continue;
+                        if (intShown == myDataListContract.Controls.Count)
+                            break;
+                        intShown++;
+                    }
                     //先给集合赋值
-                    for (int i = intStartIndex; i < intStartIndex + int_LoadMorCount; i++)
+                    for (int i = intStartIndex; i < intStartIndex + int_LoadMorCount && i < AppDataSet.Tables["aop_itemman"].Rows.Count; i++)
                     {
                         // Deleted rows stay in the table until AcceptChanges. They are skipped, so
                         // a batch can add fewer cards than int_LoadMorCount.
@@ -395,6 +403,8 @@ namespace Soldevex.Note
                     }
                 }
                 //增加下次跟进时间
+                try
+                {
                 string NextFollowDate = txtNextFollowData.Text.Replace("下次跟进时间：", "").Trim();
                 if (txtNextFollowData.Tag.ToString() != NextFollowDate)
                 {
@@ -404,6 +414,15 @@ namespace Soldevex.Note
                     timer1.Start();
                     WinSrv.ItemDataSet("B22", AppDataSet, false);
                     AppIsEditing = false;
+                }
+                }
+                catch (WebException ex)
+                {
+                    MessageBoxShow(ex.GetType().GUID.ToString(), "网络中断或者不稳定，请检查您的网络。", ex);
+                }
+                catch (Exception ex)
+                {
+                    MessageBoxShow(ex.GetType().GUID.ToString(), "系统发生了一个异常，请联系好笔头客服。", ex);
                 }
                 // The reply box is cleared whether or not a note was saved.
                 txt_ReplyMess.Focus();
@@ -583,7 +602,7 @@ namespace Soldevex.Note
             }
             // DateTime.MaxValue serves as the date bound, so no reminder is excluded by date.
             string strMaxDate = DateTime.MaxValue.ToString("yyyy-MM-dd");
-            DataSet ds = WinSrv.ItemDataGet("ItemCustNote", new object[] { base.AppID, 20, 1, "'1'", strMaxDate, "" });
+            DataSet ds = WinSrv.ItemDataGet("ItemCustNote", new object[] { base.AppID, 20, this.int_DotoLoadCount, "'1'", strMaxDate, "" });
             if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
             {
                 this.mylab_ShowDotoList.Enabled = false;
