@@ -82,10 +82,12 @@ namespace Soldevex.Note
                 }
                 catch (System.Net.WebException ex)
                 {
+                    boolean = false;
                     MessageBoxShow(ex.GetType().GUID.ToString(), "网络中断或者不稳定，请检查您的网络。", ex);
                 }
                 catch (Exception ex)
                 {
+                    boolean = false;
                     MessageBoxShow(ex.GetType().GUID.ToString(), "系统发生了一个异常，请联系云帆客服。", ex);
                 }
                 // Reached after both catch blocks, so the cursor is restored whether or not the
