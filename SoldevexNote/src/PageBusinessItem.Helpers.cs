@@ -99,10 +99,12 @@ namespace Soldevex.Note
 
         /// <summary>
         /// The clicked item's Tag must hold at least four parts. A fixed entry with no matching row
-        /// has no Tag and cannot be handled here.
+        /// has no Tag and is ignored here.
         /// </summary>
         private void MenuClicked2(object sender, EventArgs e)
         {
+            if ((sender as ToolStripMenuItem)?.Tag == null)
+                return;
             string str1 = (sender as ToolStripMenuItem).Tag.ToString().Split('|')[3].ToString();
             string str2 = (sender as ToolStripMenuItem).Tag.ToString().Split('|')[0].ToString();
             string str3 = (sender as ToolStripMenuItem).Tag.ToString().Split('|')[2].ToString();
