@@ -148,18 +148,15 @@ namespace Soldevex.Note
                         strMsg = "无标题";
                     }
                     string warnDateType = task.AppDataSet.Tables[0].Rows[0]["item_warn"].ToString().Trim();
-                    // Only items opened through OpenPlan carry a Tag. When the warn date has
-                    // changed, the item leaves its old card before it is added to the new one.
+                    // Only items opened through OpenPlan carry a Tag. The item leaves its old card
+                    // before it is added to the card for its warn date.
                     if (task.Tag != null)
                     {
-                        if (Convert.ToDateTime(task.Tag.ToString()).Date != Convert.ToDateTime(warnDate).Date)
+                        int num3 = (Convert.ToDateTime(task.Tag.ToString()).Date - dateTime.Date).Days;
+                        if ((num3 >= 0) && (num3 < 42))
                         {
-                            int num3 = (Convert.ToDateTime(task.Tag.ToString()).Date - dateTime.Date).Days;
-                            if ((num3 >= 0) && (num3 < 42))
-                            {
-                                this.items[num3].Remove(itemId);
-                                this.items[num3].MsgCount = this.items[num3].MsgCount - 1;
-                            }
+                            this.items[num3].Remove(itemId);
+                            this.items[num3].MsgCount = this.items[num3].MsgCount - 1;
                         }
                     }
                     int num2 = (Convert.ToDateTime(warnDate).Date - dateTime.Date).Days;
