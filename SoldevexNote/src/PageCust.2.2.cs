@@ -217,7 +217,7 @@ namespace Soldevex.Note
             }
             // If the only selected row is a header row or the load-more row, the menu is
             // suppressed.
-            string s = dgvData.SelectedRows[0].Cells["item_id"].Value + "";
+            string s = dgvData.SelectedRows.Count > 0 ? dgvData.SelectedRows[0].Cells["item_id"].Value + "" : "";
             if (dgvData.SelectedRows.Count == 1)
             {
                 if (s == string.Empty || s == "Record")
@@ -467,7 +467,7 @@ namespace Soldevex.Note
                             ids.Add(id);
                         }
                         DataTable dt = dgvData.DataSource as DataTable;
-                        Dictionary<string, string> dic = new Dictionary<string, string>();
+                        Dictionary<DataRow, string> dic = new Dictionary<DataRow, string>();
                         // Header rows ("Record") are collected with their item_warnenddate. Each
                         // header covers a month of customers and holds their count in item_sta.
                         for (int i = 0; i < dt.Rows.Count; i++)
@@ -475,7 +475,7 @@ namespace Soldevex.Note
                             string id = dt.Rows[i]["item_id"].ToString();
                             if (id != string.Empty && id == "Record")
                             {
-                                dic.Add(dt.Rows[i]["item_id"].ToString(), dt.Rows[i]["item_warnenddate"].ToString());
+                                dic.Add(dt.Rows[i], dt.Rows[i]["item_warnenddate"].ToString());
                             }
                         }
                         // Ids are processed last to first while rows are removed from dt.
@@ -483,7 +483,7 @@ namespace Soldevex.Note
                         {
                             WinSrv.ItemMove(ids[i], pId);
                             DataRow[] dr = dt.Select("item_id = '" + ids[i] + "'");
-                            if (dr.Length > 0)
+                            if (dr.Length > 0 && mtvRoot.SelectedNode != mtvRoot.Nodes[0] && pId != ((DataRow)mtvRoot.SelectedNode.Tag)["item_id"].ToString())
                             {
                                 // The date that places a customer under a header is the creation
                                 // date when IsCreatDate is set, otherwise the last-activity date.
@@ -491,7 +491,7 @@ namespace Soldevex.Note
                                 if (IsCreatDate) dateType = "item_firstdate";
                                 DateTime custDate = DateTime.Parse(dr[0][dateType].ToString());
                                 DateTime custLastDate = DateTime.Parse(dr[0][dateType].ToString());
-                                foreach (KeyValuePair<string, string> keyAndValue in dic)
+                                foreach (KeyValuePair<DataRow, string> keyAndValue in dic)
                                 {
                                     DateTime ss = DateTime.Parse(keyAndValue.Value);
                                     // A header covers from midnight of its own day up to the 1st
@@ -505,7 +505,7 @@ namespace Soldevex.Note
                                         {
                                             for (int j = dt.Rows.Count - 1; j >= 0; j--)
                                             {
-                                                if (keyAndValue.Key == dt.Rows[j]["item_id"].ToString())
+                                                if (keyAndValue.Key == dt.Rows[j])
                                                 {
                                                     dt.Rows[j]["item_sta"] = int.Parse(dt.Rows[j]["item_sta"].ToString()) - 1;
                                                     if (dt.Rows[j]["item_sta"].ToString() == "0")
@@ -614,13 +614,13 @@ namespace Soldevex.Note
             }
             DataTable dt = dgvData.DataSource as DataTable;
 
-            Dictionary<string, string> dic = new Dictionary<string, string>();
+            Dictionary<DataRow, string> dic = new Dictionary<DataRow, string>();
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 string id = dt.Rows[i]["item_id"].ToString();
                 if (id != string.Empty && id == "Record")
                 {
-                    dic.Add(dt.Rows[i]["item_id"].ToString(), dt.Rows[i]["item_warnenddate"].ToString());
+                    dic.Add(dt.Rows[i], dt.Rows[i]["item_warnenddate"].ToString());
                 }
             }
             for (int i = ids.Count - 1; i >= 0; i--)
@@ -638,7 +638,7 @@ namespace Soldevex.Note
                     if (IsCreatDate) dateType = "item_firstdate";
                     DateTime custDate = DateTime.Parse(dr[0][dateType].ToString());
                     DateTime custLastDate = DateTime.Parse(dr[0][dateType].ToString());
-                    foreach (KeyValuePair<string, string> keyAndValue in dic)
+                    foreach (KeyValuePair<DataRow, string> keyAndValue in dic)
                     {
                         DateTime ss = DateTime.Parse(keyAndValue.Value);
                         // This is the same header recount as in the move handler: the first header
@@ -650,7 +650,7 @@ namespace Soldevex.Note
                             {
                                 for (int j = dt.Rows.Count - 1; j >= 0; j--)
                                 {
-                                    if (keyAndValue.Key == dt.Rows[j]["item_id"].ToString())
+                                    if (keyAndValue.Key == dt.Rows[j])
                                     {
                                         dt.Rows[j]["item_sta"] = int.Parse(dt.Rows[j]["item_sta"].ToString()) - 1;
                                         if (dt.Rows[j]["item_sta"].ToString() == "0")
@@ -787,7 +787,7 @@ namespace Soldevex.Note
                 {
                     this.FirstDate = Convert.ToDateTime(this.StarDate).AddMonths(-1).ToString("yyyy-MM-dd HH:mm:ss");
                     this.LastDate = this.StarDate;
-                    if (Convert.ToDateTime(this.StarDate).AddMonths(-1) < Convert.ToDateTime(this.EndDate).AddMonths(-1))
+                    if (Convert.ToDateTime(this.StarDate).AddMonths(-1) < Convert.ToDateTime(this.EndDate))
                     {
                         this.FirstDate = this.EndDate;
                     }
