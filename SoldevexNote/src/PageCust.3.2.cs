@@ -192,10 +192,9 @@ namespace Soldevex.Note
                     row["item_lastdate"] = DateTime.Now;
                     row["type1_type"] = "B21";
                     row["type1_name"] = ((DataRow)mtvRoot.Nodes[0].Tag)["item_path"].ToString();
-                    // The path is the root node's path plus "." and the new id, e.g. "root.abc"
-                    // for id "abc", so every new folder sits directly under the root path even
-                    // though item_parent is the edited node's parent.
-                    dirRow["item_path"] = row["item_path"] = ((DataRow)mtvRoot.Nodes[0].Tag)["item_path"].ToString() + "." + newId;
+                    // The path is the parent node's path plus "." and the new id, e.g. "root.abc"
+                    // for id "abc" under the root, so the path matches item_parent.
+                    dirRow["item_path"] = row["item_path"] = ((DataRow)e.Node.Parent.Tag)["item_path"].ToString() + "." + newId;
                     AppDataSet.Tables[0].Rows.Add(row);
                     DirectoryDataSet.Tables[0].Rows.Add(dirRow);
                     e.Node.Tag = row;
