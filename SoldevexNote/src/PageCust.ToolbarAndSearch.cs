@@ -28,7 +28,7 @@ namespace Soldevex.Note
                 }
             }
             DataTable dt = dgvData.DataSource as DataTable;
-            Dictionary<string, string> strIds = new Dictionary<string, string>();
+            List<KeyValuePair<string, string>> strIds = new List<KeyValuePair<string, string>>();
             {//取目录日期
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
@@ -37,7 +37,7 @@ namespace Soldevex.Note
                     // item_warnenddate carries the header's date.
                     if (strKey != string.Empty && strKey == "Record")
                     {
-                        strIds.Add(dt.Rows[i]["item_id"].ToString(), dt.Rows[i]["item_warnenddate"].ToString());
+                        strIds.Add(new KeyValuePair<string, string>(dt.Rows[i]["item_id"].ToString(), dt.Rows[i]["item_warnenddate"].ToString()));
                     }
                 }
             }
@@ -72,7 +72,7 @@ namespace Soldevex.Note
                             {
                                 for (int j = dt.Rows.Count - 1; j >= 0; j--)
                                 {
-                                    if (kv.Key == dt.Rows[j]["item_id"].ToString())
+                                    if (kv.Key == dt.Rows[j]["item_id"].ToString() && kv.Value == dt.Rows[j]["item_warnenddate"].ToString())
                                     {
                                         // Each header row's item_sta holds the count of entries in
                                         // its month; deleting an entry lowers that count, and a
@@ -226,7 +226,7 @@ namespace Soldevex.Note
                 {
                     FirstDate = Convert.ToDateTime(StarDate).AddMonths(-1).ToString("yyyy-MM-dd HH:mm:ss");
                     LastDate = StarDate;
-                    if (Convert.ToDateTime(StarDate).AddMonths(-1) < Convert.ToDateTime(EndDate).AddMonths(-1))
+                    if (Convert.ToDateTime(StarDate).AddMonths(-1) < Convert.ToDateTime(EndDate))
                     {
                         FirstDate = EndDate;
                     }
@@ -540,7 +540,7 @@ namespace Soldevex.Note
                     dr["item_lastdate"] = DateTime.Now;
                     dr["type1_type"] = "B21";
                     dr["type1_name"] = ((DataRow)mtvRoot.Nodes[0].Tag)["item_path"].ToString();
-                    drDir["item_path"] = dr["item_path"] = ((DataRow)mtvRoot.Nodes[0].Tag)["item_path"].ToString() + "." + strkey;
+                    drDir["item_path"] = dr["item_path"] = ((DataRow)(e.Node.Parent.Tag ?? mtvRoot.Nodes[0].Tag))["item_path"].ToString() + "." + strkey;
                     AppDataSet.Tables[0].Rows.Add(dr);
                     DirectoryDataSet.Tables[0].Rows.Add(drDir);
                     e.Node.Tag = dr;
