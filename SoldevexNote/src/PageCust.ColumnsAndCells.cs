@@ -19,8 +19,8 @@ namespace Soldevex.Note
             try
             {
                 // Columns are built only while CustHeadNameList is empty. The list is filled
-                // before the field setup is read, so later calls do nothing even if no columns
-                // were built.
+                // before the field setup is read, so a failed call clears it again to let later
+                // calls retry.
                 if (this.CustHeadNameList.Count == 0)
                 {
                     for (int i = 0; i < newDs.Columns.Count; i++)
@@ -294,10 +294,12 @@ namespace Soldevex.Note
             }
             catch (System.Net.WebException error)
             {
+                this.CustHeadNameList.Clear();
                 this.MessageBoxShow(error.GetType().GUID.ToString(), "网络中断或者不稳定，请检查您的网络。", error);
             }
             catch (Exception error)
             {
+                this.CustHeadNameList.Clear();
                 this.MessageBoxShow(error.Message, error.ToString(), false);
             }
         }
