@@ -360,7 +360,8 @@ namespace Soldevex.Note
             this.scrRoot.BindControl = this.mtvRoot;
             this.scrRoot.UpdateScrollbar();
 
-            this.mtvRoot.SelectedNode = this.mtvRoot.Nodes[0];
+            if (this.mtvRoot.Nodes.Count > 0)
+                this.mtvRoot.SelectedNode = this.mtvRoot.Nodes[0];
             this.mySearchText.Text = "";
             ReTime();
             SearchInf(true);
