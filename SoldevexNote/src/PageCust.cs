@@ -426,7 +426,7 @@ namespace Soldevex.Note
             }
             scrRoot.BindControl = mtvRoot;
             scrRoot.UpdateScrollbar();
-            mtvRoot.SelectedNode = mtvRoot.Nodes[0];
+            if (mtvRoot.Nodes.Count > 0) mtvRoot.SelectedNode = mtvRoot.Nodes[0];
             mySearchText.Text = "";
             ReTime();
             SearchInf(true);

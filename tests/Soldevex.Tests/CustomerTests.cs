@@ -501,6 +501,18 @@ namespace Soldevex.Tests
         }
 
         [Fact]
+        public void AnOrdinaryUserWhomNoBookIsOpenStillOpensTheCustomerPage()
+        {
+            Customer("c1", "甲公司", "f-B21");
+            server::SoldevexServer.Server.Store.Exec("UPDATE aop_itemown SET itemown_open='0' WHERE itemown_item='f-B21'", null);
+            stand.LogIn("user", "user123");
+            Directory.CreateDirectory(stand.Dir + "/Data/" + WinSrv.SessionUserID);
+            PageCust page = Open();
+            Assert.Empty(LogInTests.Field<TreeView>(page, "mtvRoot").Nodes);
+            Assert.Empty(Ids(page));
+        }
+
+        [Fact]
         public void AnAdvancedSearchByMemberChangeDateAndANumberColumnNarrowsTheList()
         {
             server::SoldevexServer.Server.Store.Exec("INSERT INTO aop_typecol (typecol_org, typecol_id, typecol_type, typecol_name, typecol_column, typecol_no,"
