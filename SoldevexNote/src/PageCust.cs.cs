@@ -107,7 +107,7 @@ namespace Soldevex.Note
             if (e.RowIndex < 0) { return; }
             if (e.Button == MouseButtons.Right)
             {
-                if (dgvData.Rows[e.RowIndex].Cells["item_id"].Value.ToString().Contains("Record"))
+                if ((dgvData.Rows[e.RowIndex].Cells["item_id"].Value + "").Contains("Record"))
                 {
                     ReSelect();
                     return;
