@@ -42,7 +42,7 @@ namespace Soldevex.Note
      
             Graphics G = System.Drawing.Graphics.FromHwnd(this.Handle);
             G.PageUnit = GraphicsUnit.Pixel;
-            SizeF size = G.MeasureString(DbItemName.Text, new Font("微软雅黑", 8));
+            SizeF size = G.MeasureString(DbItemName.Text, DbItemName.Font);
             int labheight = 18;
             // Extra lines the title wraps onto. Example: a 250 px title with BoxWidth 100 gives
             // 250 / 110 = 2, so the label height becomes 18 × 3 = 54.
