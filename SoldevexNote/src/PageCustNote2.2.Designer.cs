@@ -123,7 +123,7 @@ namespace Soldevex.Note
                 }
                 else
                 {
-                    myPictureBox1.Visible = false;
+                    myPictureBox1.Visible = warnState == "3" || warnState == "2";
                 }
 
                 //取得相关评论
