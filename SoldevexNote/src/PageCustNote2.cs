@@ -242,17 +242,25 @@ namespace Soldevex.Note
         {
         }
 
+        private System.Drawing.Font lbBodyFont;
+
         private void myPanel5_SizeChanged(object sender, EventArgs e)
         {
             string ml = this.lbBody.Text;
+            var oldLbBody = this.lbBody;
             this.panelTop.Controls.Remove(this.lbBody);
+            oldLbBody.Dispose();
             this.lbBody = new MyLinkLabel();
             this.lbBody.Click += new System.EventHandler(this.lbBody_Click);
             this.lbBody.LinkBehavior = LinkBehavior.HoverUnderline;
             this.lbBody.AutoEllipsis = true;
             this.lbBody.Margin = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.lbBody.LinkColor = Color.Black;
-            this.lbBody.Font = new System.Drawing.Font("微软雅黑", 10F);
+            if (this.lbBodyFont == null)
+            {
+                this.lbBodyFont = new System.Drawing.Font("微软雅黑", 10F);
+            }
+            this.lbBody.Font = this.lbBodyFont;
             this.lbBody.Text = ml;
             this.lbBody.Dock = DockStyle.Top;
             this.panelTop.Controls.Add(this.lbBody);
