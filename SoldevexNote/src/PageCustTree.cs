@@ -463,7 +463,7 @@ namespace Soldevex.Note
                             break;
                         }
                     }
-                    for (int m = tempTable.Rows.Count - 1; m >= 0; m--)
+                    for (int m = 0; m < tempTable.Rows.Count; m++)
                     {
                         if ((dateKey != "") && (dateKey == tempTable.Rows[m]["item_id"].ToString()))
                         {
@@ -677,6 +677,7 @@ namespace Soldevex.Note
                 {
                     this.mypan_TableUserCtrlBox.Controls.Clear();
                     this.mypan_TableUserCtrlBox.Left = this.pBodyRight.Width;
+                    this.IsOpen = false;
                     if (this._tabUserControl != null)
                     {
                         this._tabUserControl.Tag = "";
@@ -758,15 +759,15 @@ namespace Soldevex.Note
                     return;
                 }
                 DataTable tempTable = this.dgvData.DataSource as DataTable;
-                Dictionary<string, string> dkDic = new Dictionary<string, string>();
-                // Only "Record" group rows are collected, keyed by item_id, with their
+                Dictionary<DataRow, string> dkDic = new Dictionary<DataRow, string>();
+                // Only "Record" group rows are collected, keyed by the row, with their
                 // item_warnenddate values.
                 for (int i = 0; i < tempTable.Rows.Count; i++)
                 {
                     string itemID = tempTable.Rows[i]["item_id"].ToString();
                     if ((itemID != string.Empty) && (itemID == "Record"))
                     {
-                        dkDic.Add(tempTable.Rows[i]["item_id"].ToString(), tempTable.Rows[i]["item_warnenddate"].ToString());
+                        dkDic.Add(tempTable.Rows[i], tempTable.Rows[i]["item_warnenddate"].ToString());
                     }
                 }
                 DataRow[] rows = tempTable.Select("item_id = '" + this.dgvData.SelectedRows[0].Cells["item_id"].Value + "'");
@@ -781,11 +782,11 @@ namespace Soldevex.Note
                     }
                     DateTime L_Date = DateTime.Parse(rows[0][strField].ToString());
                     DateTime NodeDate = DateTime.Parse(rows[0][strField].ToString());
-                    using (Dictionary<string, string>.Enumerator enumerator = dkDic.GetEnumerator())
+                    using (Dictionary<DataRow, string>.Enumerator enumerator = dkDic.GetEnumerator())
                     {
                         while (enumerator.MoveNext())
                         {
-                            KeyValuePair<string, string> pair = enumerator.Current;
+                            KeyValuePair<DataRow, string> pair = enumerator.Current;
                             DateTime dt = DateTime.Parse(pair.Value);
                             // A group matches when the customer's date is on or after the start of
                             // the group's day and before the first day of the following month. For
@@ -795,7 +796,7 @@ namespace Soldevex.Note
                             {
                                 for (int i = tempTable.Rows.Count - 1; i >= 0; i--)
                                 {
-                                    if (pair.Key == tempTable.Rows[i]["item_id"].ToString())
+                                    if (pair.Key == tempTable.Rows[i])
                                     {
                                         // The matched group's counter drops by one, and the group
                                         // row is removed when it reaches zero.
