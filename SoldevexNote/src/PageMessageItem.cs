@@ -165,8 +165,8 @@ namespace Soldevex.Note
         #region 数据面板事件
         /// <summary>
         /// Clears the search first, which returns to the tab that was in use before searching, then
-        /// selects and scrolls to the group in its list. The hit is looked up among listed rows, so
-        /// it has to be in dpvMsg or in the bundle.
+        /// selects and scrolls to the group in its list. A hit that is not listed opens from its own
+        /// row.
         /// </summary>
         void dpvSearch_ItemMouseClick(object sender, MouseEventArgs e)
         {
@@ -184,6 +184,12 @@ namespace Soldevex.Note
                     this.OpenArea(areaGroup);
                 }
                 var dpvRow = dpvArea.Rows.Where(t => t.Key == groupId).FirstOrDefault();
+                if (dpvRow == null)
+                {
+                    // Not listed (no last message yet): the chat opens from the hit's own row.
+                    FormMessagePlat.Instance().OpenForm(groupId, item.DataRow, false);
+                    return;
+                }
                 this.dpvArea.SetRowSelected(dpvRow.RowIndex);
                 this.dpvArea.FirstDisplayedScrollingRowIndex = dpvRow.RowIndex;
                 FormMessagePlat.Instance().OpenForm(groupId, dpvRow.DataRow, false);
@@ -191,6 +197,12 @@ namespace Soldevex.Note
             else
             {
                 var dpvRow = dpvMsg.Rows.Where(t => t.Key == groupId).FirstOrDefault();
+                if (dpvRow == null)
+                {
+                    // Not listed (no last message yet): the chat opens from the hit's own row.
+                    FormMessagePlat.Instance().OpenForm(groupId, item.DataRow, false);
+                    return;
+                }
                 this.dpvMsg.SetRowSelected(dpvRow.RowIndex);
                 this.dpvMsg.FirstDisplayedScrollingRowIndex = dpvRow.RowIndex;
                 // The dept group is opened through GroupSet.CreateGroup rather than
@@ -373,7 +385,8 @@ namespace Soldevex.Note
 
         private void cmsOperator_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            var item = this.dpvMsg.SelectedRows[0];
+            var dpv = IsShowSessionList() ? this.dpvMsg : this.dpvArea;
+            var item = tsmDel.Tag == null ? null : dpv.Rows.Where(t => t.Key == tsmDel.Tag.ToString()).FirstOrDefault();
             if (e.ClickedItem == this.tsmDel)
             {
                 try
@@ -407,11 +420,18 @@ namespace Soldevex.Note
                     MessageBoxShow(ex.GetType().GUID.ToString(), "系统发生了一个异常，请联系青禾客服。", ex);
                 }
             }
-            else if (e.ClickedItem == this.tsmSendMsg)
+            else if (e.ClickedItem == this.tsmSendMsg && item != null)
             {
-                OpenMsgForm(item);
+                if (IsShowSessionList())
+                {
+                    OpenMsgForm(item);
+                }
+                else
+                {
+                    FormMessagePlat.Instance().OpenForm(item.Key, item.DataRow, false);
+                }
             }
-            else if (e.ClickedItem == this.tsmUpdateGroupName)
+            else if (e.ClickedItem == this.tsmUpdateGroupName && item != null)
             {
                 FormUpdateGroupName fgn = new FormUpdateGroupName(item);
                 fgn.ShowDialog();
@@ -424,10 +444,9 @@ namespace Soldevex.Note
         /// </summary>
         private void GrabMsgData()
         {
-            // The new stamp is stored before the download starts, so the next login asks only for
-            // messages after this point even if this download fails.
+            // The new stamp is stored once the download is stored, so a failed download is asked
+            // for again at the next login.
             string lstMsgStamp = BllProvider.Instance.SystemSetBLL.GetLastMessageStamp;
-            BllProvider.Instance.SystemSetBLL.SetLastMessageStamp();
             // Runs on a thread-pool thread through BeginInvoke. Only the final binding is
             // marshalled to the UI thread.
             Action act = () =>
@@ -470,13 +489,16 @@ namespace Soldevex.Note
                     DataTable allGroupDt = null;
 
                     // A second hop onto the thread pool. The catch blocks below do not cover
-                    // exceptions thrown inside this work item.
+                    // this work item, so it catches its own exceptions.
                     ThreadPool.QueueUserWorkItem((obj) =>
                      {
+                         try
+                         {
                          if (rltDs.Tables["aog_group"].Rows.Count > 0)
                          {
                              BllProvider.Instance.Aog_groupBLL.Insert(rltDs);
                          }
+                         BllProvider.Instance.SystemSetBLL.SetLastMessageStamp();
                          // Reads back every stored group that has a last message, not only this
                          // download's, ordered by group_lastmessagedate. That order is the list
                          // order, apart from the dept row and the bundle.
@@ -567,6 +589,11 @@ namespace Soldevex.Note
                          {
                              dpvMsg.DataSource<PageMessageItemChildRow>(rowList);
                          }));
+                         }
+                         catch (Exception ex)
+                         {
+                             MessageBoxShow(ex.GetType().GUID.ToString(), "系统发生了一个异常，请联系青禾客服。", ex);
+                         }
                      });
                 }
                 catch (System.Net.WebException ex)
@@ -663,8 +690,11 @@ namespace Soldevex.Note
                 else
                 {
                     var dpvRow = dpvMsg.Rows.Where(t => t.Key == groupId).FirstOrDefault();
-                    dpvRow.DataRow["group_unreadcount"] = row["group_unreadcount"];
-                    this.dpvMsg.Refresh(dpvRow.RowIndex, false);
+                    if (dpvRow != null)
+                    {
+                        dpvRow.DataRow["group_unreadcount"] = row["group_unreadcount"];
+                        this.dpvMsg.Refresh(dpvRow.RowIndex, false);
+                    }
                 }
             }));
         }
@@ -674,8 +704,13 @@ namespace Soldevex.Note
         /// <param name="row"></param>
         private void TransJson_AddSession(DataRow row)
         {
-            // Not marshalled here. When TransJson_UpdateSession calls it, it already runs inside
-            // that Invoke.
+            // Calls from another thread are marshalled here. When TransJson_UpdateSession calls
+            // it, it already runs inside that Invoke.
+            if (this.InvokeRequired)
+            {
+                this.Invoke((MethodInvoker)(() => TransJson_AddSession(row)));
+                return;
+            }
             var groupId = row["group_id"].ToString();
             var groupType = (MsgGroupType)row["group_type"].ObjectToInt();
             if (groupType == MsgGroupType.Area)
