@@ -196,7 +196,7 @@ namespace Soldevex.Note
 
 
                     //通知列表重新为选中项赋值
-                    if (this.ParentDataList.SelectedItems[0] == this || (!this.ParentDataList.Controls.Contains(this)))
+                    if ((this.ParentDataList.SelectedItems.Count > 0 && this.ParentDataList.SelectedItems[0] == this) || (!this.ParentDataList.Controls.Contains(this)))
                         this.ParentDataList.OnSelectedIndexChanged(e);
                     if (_eventDelegate != null)
                         _eventDelegate(true,e);
@@ -261,6 +261,8 @@ namespace Soldevex.Note
                     if (child == this)
                         isSelf = true;
                 }
+                if (!isSelf && !WinSrv.ItemRight(this.AppID, "6"))
+                    strRem = strRem + strDel + this.Row["item_name"].ToString();
                 if (strRem.Trim() == "")
                 {
                     if (this.NotifyBoxShow("", "确定删除选定的笔记？", true) == DialogResult.OK)
