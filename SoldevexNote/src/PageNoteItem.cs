@@ -455,7 +455,7 @@ namespace Soldevex.Note
                 List<MyHtmlEditor.CustomColumMod> custom = RichBody.GetCustomComunValue();
 
                 // Custom values are written by column name. A name that is not in the table
-                // throws, and the catch at the end absorbs it, so the steps after it do not run.
+                // throws, and the catch at the end reports it, so the steps after it do not run.
                 for (int i = 0; i < custom.Count; i++)
                 {
                     this.AppDataSet.Tables[0].Rows[0][custom[i].strColunmName] = custom[i].strColunmValue;
@@ -494,7 +494,15 @@ namespace Soldevex.Note
                 // flags below are reset before the server has the data.
                 bwkSave = new BackgroundWorker();
                 bwkSave.DoWork += new DoWorkEventHandler(this.bwkSave_DoWork);
-                bwkSave.RunWorkerAsync();
+                // The worker saves a copy; the page's own rows are accepted here, on the UI thread,
+                // once the server has them, so the next save doesn't send them again.
+                DataSet saving = this.AppDataSet;
+                bwkSave.RunWorkerCompleted += delegate(object s, RunWorkerCompletedEventArgs r)
+                {
+                    if (r.Error != null) this.MessageBoxShow("保存失败,请重试！");
+                    else saving.AcceptChanges();
+                };
+                bwkSave.RunWorkerAsync(saving.Copy());
              
                 if (userids.Trim() != "")
                 {
@@ -528,8 +536,10 @@ namespace Soldevex.Note
                 this.AppIsEditing = false;
                 isChanged = false;
             }
-            catch
+            catch (Exception ex)
             {
+                LogHelper.Write(ex);
+                this.MessageBoxShow("保存失败,请重试！");
             }
         }
 
@@ -872,11 +882,11 @@ namespace Soldevex.Note
         }
 
         /// <summary>
-        /// Runs on a worker thread and passes AppDataSet as it stands when the worker reaches it.
+        /// Runs on a worker thread and passes the copy of AppDataSet taken when the save started.
         /// </summary>
         private void bwkSave_DoWork(object sender, DoWorkEventArgs e)
         {
-            WinSrv.ItemDataSet("B12", this.AppDataSet);
+            WinSrv.ItemDataSet("B12", (DataSet)e.Argument);
         }
 
         /// <summary>

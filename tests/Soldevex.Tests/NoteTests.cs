@@ -294,6 +294,31 @@ namespace Soldevex.Tests
         }
 
         [Fact]
+        public void ANoteSharedAndSavedOnThePageIsSavedAgainAfterTheNextEdit()
+        {
+            PageNote page = Notes(0);
+            string id = Write(page, "客户拜访", "<p>谈价格</p>");
+            Assert.True(Stand.Until(() => Rows(page).Count == 1));
+            PageNoteItem item = Select(page, 0);
+            Call(item, "TsmShare_MouseEnter");
+            LogInTests.OnShown<FormListGod>(g =>
+            {
+                Nodes(F<TreeView>(g, "tvUser").Nodes).OfType<MyTreeNode>().Single(n => n.NodeID == "10000001").Checked = true;
+                Call(g, "bOk_Click");
+            });
+            Call(Application.OpenForms.OfType<FormShare>().Single(), "menuOwnAdd_Click");
+            item.saveWk();
+            Assert.True(Stand.Until(() => !F<BackgroundWorker>(item, "bwkSave").IsBusy));
+            Assert.Equal(2, Q("SELECT * FROM aop_itemowns WHERE itemowns_item=@id", "id", id).Rows.Count);
+
+            Editor(item).BodyHtml = "<p>价格谈妥</p>";                             // typed on, then saved again
+            Editor(item).Modified = true;
+            item.saveWk();
+            Assert.True(Stand.Until(() => !F<BackgroundWorker>(item, "bwkSave").IsBusy));
+            Assert.Equal("<p>价格谈妥</p>", Q("SELECT item_body FROM aop_item WHERE item_id=@id", "id", id).Rows[0][0]);
+        }
+
+        [Fact]
         public void TheParticipantMadeOwnerInTheShareBoxStaysOwnerWhenAnotherIsTakenOut()
         {
             Q("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_no) VALUES ('10000002', '1000', 'type-B32', 'B32', '王五', 'd1000', 3)");
