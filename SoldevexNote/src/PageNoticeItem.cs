@@ -451,15 +451,18 @@ namespace Soldevex.Note
                 // that write to finish.
                 bwkSave = new BackgroundWorker();
                 bwkSave.DoWork += new DoWorkEventHandler(bwkSave_DoWork);
-                bwkSave.RunWorkerAsync();
+                bwkSave.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bwkSave_RunWorkerCompleted);
+                bwkSave.RunWorkerAsync(AppDataSet);
                 OnSubmited();
                 RichBody.DbItemName.Modified = false;
                 RichBody.Modified = false;
                 AppIsEditing = false;
                 isChanged = false;
             }
-            catch
+            catch (Exception ex)
             {
+                LogHelper.Write(ex);
+                MessageBoxShow("保存失败,请重试！");
             }
             #endregion
         }
@@ -757,7 +760,15 @@ namespace Soldevex.Note
         /// </summary>
         private void bwkSave_DoWork(object sender, DoWorkEventArgs e)
         {
-            WinSrv.ItemDataSet("B12",AppDataSet, false);       
+            WinSrv.ItemDataSet("B12", (System.Data.DataSet)e.Argument, false);       
+        }
+
+        private void bwkSave_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                MessageBoxShow("保存失败,请重试！");
+            }
         }
 
         private void myLabelParent_TextChanged(object sender, EventArgs e)
