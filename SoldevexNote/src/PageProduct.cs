@@ -224,20 +224,23 @@ namespace Soldevex.Note
             {
                 // SearchInf writes display text into the fetched rows, so every row's flag
                 // and status are turned back into codes before saving. Any value other than the
-                // exact display text becomes "2" or "0". Only AppDataSet, the page fetched last,
-                // is sent.
-                for (int i = 0; i < AppDataSet.Tables[0].Rows.Count; i++)
+                // exact display text or code "1" becomes "2" or "0". DS, every page loaded so
+                // far, is sent.
+                for (int i = 0; i < DS.Tables[0].Rows.Count; i++)
                 {
-                    AppDataSet.Tables[0].Rows[i]["Part_flag"] = AppDataSet.Tables[0].Rows[i]["Part_flag"].ToString() == "自有产品" ? "1" : "2";
-                    AppDataSet.Tables[0].Rows[i]["Part_sta"] = AppDataSet.Tables[0].Rows[i]["Part_sta"].ToString() == "已启用" ? "1" : "0";
+                    DS.Tables[0].Rows[i]["Part_flag"] = DS.Tables[0].Rows[i]["Part_flag"].ToString() == "自有产品" || DS.Tables[0].Rows[i]["Part_flag"].ToString() == "1" ? "1" : "2";
+                    DS.Tables[0].Rows[i]["Part_sta"] = DS.Tables[0].Rows[i]["Part_sta"].ToString() == "已启用" || DS.Tables[0].Rows[i]["Part_sta"].ToString() == "1" ? "1" : "0";
                     // Ids is a ";"-joined list and the match is by substring.
-                    if (Ids.Contains(AppDataSet.Tables[0].Rows[i]["part_id"].ToString()))
+                    if (Ids.Contains(DS.Tables[0].Rows[i]["part_id"].ToString()))
                     {
                         // Deleting a product only sets its status to "0"; the row is kept.
-                        AppDataSet.Tables[0].Rows[i]["Part_sta"] = "0";
+                        DS.Tables[0].Rows[i]["Part_sta"] = "0";
                     }
                 }
-                WinSrv.ItemDataSet("aop_part", AppDataSet, true);
+                WinSrv.ItemDataSet("aop_part", DS, true);
+                Page = 1;
+                dgvProDuct.DataSource = null;
+                DS = null;
                 SearchInf(null, null);
             }
         }
@@ -265,7 +268,7 @@ namespace Soldevex.Note
             AppDataSet = WinSrv.ItemDataGet("aop_part",
 new object[] { "", Page, 1, "part_name asc", searchWhere, searchNote, this.TsmShow.Checked});
             // Each fetched page's codes become display text here, before it is merged into the
-            // grid's DS, as 启用, 删除 and 设置品类 expect of AppDataSet's rows.
+            // grid's DS, as 启用, 删除 and 设置品类 expect of DS's rows.
             foreach (DataRow row in AppDataSet.Tables[0].Rows)
             {
                 row["Part_flag"] = row["Part_flag"].ToString() == "1" ? "自有产品" : "竞品";
@@ -375,18 +378,21 @@ new object[] { "", Page, 1, "part_name asc", searchWhere, searchNote, this.TsmSh
             var result = NotifyBoxShow("", "确定启用：" + Names.Trim() + " ?", true);
             if (result == DialogResult.OK)
             {
-                for (int i = 0; i < AppDataSet.Tables[0].Rows.Count; i++)
+                for (int i = 0; i < DS.Tables[0].Rows.Count; i++)
                 {
                     // Same code conversion as in delete. The selected rows are then set to status
                     // "1".
-                    AppDataSet.Tables[0].Rows[i]["Part_flag"] = AppDataSet.Tables[0].Rows[i]["Part_flag"].ToString() == "自有产品" ? "1" : "2";
-                    AppDataSet.Tables[0].Rows[i]["Part_sta"] = AppDataSet.Tables[0].Rows[i]["Part_sta"].ToString() == "已启用" ? "1" : "0";
-                    if (Ids.Contains(AppDataSet.Tables[0].Rows[i]["part_id"].ToString()))
+                    DS.Tables[0].Rows[i]["Part_flag"] = DS.Tables[0].Rows[i]["Part_flag"].ToString() == "自有产品" || DS.Tables[0].Rows[i]["Part_flag"].ToString() == "1" ? "1" : "2";
+                    DS.Tables[0].Rows[i]["Part_sta"] = DS.Tables[0].Rows[i]["Part_sta"].ToString() == "已启用" || DS.Tables[0].Rows[i]["Part_sta"].ToString() == "1" ? "1" : "0";
+                    if (Ids.Contains(DS.Tables[0].Rows[i]["part_id"].ToString()))
                     {
-                        AppDataSet.Tables[0].Rows[i]["Part_sta"] = "1";
+                        DS.Tables[0].Rows[i]["Part_sta"] = "1";
                     }
                 }
-                WinSrv.ItemDataSet("aop_part", base.AppDataSet, true);
+                WinSrv.ItemDataSet("aop_part", DS, true);
+                Page = 1;
+                dgvProDuct.DataSource = null;
+                DS = null;
                 this.SearchInf(null, null);
             }
         }
@@ -508,18 +514,21 @@ new object[] { "", Page, 1, "part_name asc", searchWhere, searchNote, this.TsmSh
                 if (ft.ShowDialog() == DialogResult.OK)
                 {
                     string Kind = ft.Message.ToString();
-                    for (int i = 0; i < AppDataSet.Tables[0].Rows.Count; i++)
+                    for (int i = 0; i < DS.Tables[0].Rows.Count; i++)
                     {
                         // Same code conversion. The selected rows then get the chosen category,
                         // stored as its name, which is what the category filter matches on.
-                        AppDataSet.Tables[0].Rows[i]["Part_flag"] = AppDataSet.Tables[0].Rows[i]["Part_flag"].ToString() == "自有产品" ? "1" : "2";
-                        AppDataSet.Tables[0].Rows[i]["Part_sta"] = AppDataSet.Tables[0].Rows[i]["Part_sta"].ToString() == "已启用" ? "1" : "0";
-                        if (Ids.Contains(AppDataSet.Tables[0].Rows[i]["part_id"].ToString()))
+                        DS.Tables[0].Rows[i]["Part_flag"] = DS.Tables[0].Rows[i]["Part_flag"].ToString() == "自有产品" || DS.Tables[0].Rows[i]["Part_flag"].ToString() == "1" ? "1" : "2";
+                        DS.Tables[0].Rows[i]["Part_sta"] = DS.Tables[0].Rows[i]["Part_sta"].ToString() == "已启用" || DS.Tables[0].Rows[i]["Part_sta"].ToString() == "1" ? "1" : "0";
+                        if (Ids.Contains(DS.Tables[0].Rows[i]["part_id"].ToString()))
                         {
-                            AppDataSet.Tables[0].Rows[i]["part_kind"] = Kind;
+                            DS.Tables[0].Rows[i]["part_kind"] = Kind;
                         }
                     }
-                    WinSrv.ItemDataSet("aop_part", AppDataSet,true);
+                    WinSrv.ItemDataSet("aop_part", DS,true);
+                    Page = 1;
+                    dgvProDuct.DataSource = null;
+                    DS = null;
                     SearchInf(null, null);
                 }
             }

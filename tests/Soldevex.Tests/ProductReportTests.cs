@@ -141,6 +141,30 @@ namespace Soldevex.Tests
             Assert.Equal("螺丝类", Q("SELECT part_kind FROM aop_part").Rows[0][0]);
         }
 
+        [Fact]
+        public void ProductOfTheFirstPageIsDisabledAfterLoadMore()
+        {
+            // 21 products: a page of 20 and, after 加载更多, one more.
+            string sql = "INSERT INTO aop_typecol1 VALUES ('r','1000','1','aop_part','r','','所有品类',0,'part_kind',null,null,null,null);";
+            for (int i = 1; i <= 21; i++)
+                sql += "INSERT INTO aop_part (part_org, part_id, part_name, part_flag, part_sta) VALUES ('1000','p" + i.ToString("00") + "','产品" + i.ToString("00") + "','1','1');";
+            server::SoldevexServer.Server.Store.Exec(sql, new System.Collections.Generic.Dictionary<string, object>());
+            PageProduct page = new PageProduct { Dock = DockStyle.Fill };
+            host.Controls.Add(page);
+            host.Show();
+            DataGridView grid = F<DataGridView>(page, "dgvProDuct");
+            Assert.True(Stand.Until(() => grid.Rows.Count == 20), string.Join("\n", stand.Messages));
+            page.GetType().GetMethod("pageBoxItem_OnWinAlertDatePage", All).Invoke(page, null);     // 加载更多
+            Assert.Equal(21, grid.Rows.Count);
+
+            // 删除 the first product of the first page.
+            grid.ClearSelection();
+            Pick(page, grid);
+            Call(page, "tsmDel_Click");
+            Assert.Equal("0 1", Q("SELECT part_sta || ' ' || part_flag FROM aop_part WHERE part_id='p01'").Rows[0][0]);
+            Assert.Equal(0, Q("SELECT * FROM aop_part WHERE part_sta<>'1' AND part_id<>'p01'").Rows.Count);
+        }
+
         /// <summary>A check-in (item_warn 0 visit, 1 sign-in, 2 sign-out) of a member at a time, the day's hour due in item_warndate.</summary>
         static string CheckIn(string own, int warn, DateTime at, DateTime due)
         {
