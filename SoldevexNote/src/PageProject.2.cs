@@ -429,10 +429,13 @@ namespace Soldevex.Note
 					LoadType = "加载更多";
 				}
 				searchType = tsMenuSearchText.Tag.ToString();
-				searchWhere = "T1.Item_flowsta = '0'";
-				if (Tsm_CustToMan.Tag != null && Tsm_CustToMan.Tag.ToString().Trim() != "")
+				if (reduction)
 				{
-					searchWhere = searchWhere + " and " + Tsm_CustToMan.Tag.ToString();
+					searchWhere = "T1.Item_flowsta = '0'";
+					if (Tsm_CustToMan.Tag != null && Tsm_CustToMan.Tag.ToString().Trim() != "")
+					{
+						searchWhere = searchWhere + " and " + Tsm_CustToMan.Tag.ToString();
+					}
 				}
 				searchSort = Tsm_CustToUpdatetime.Tag.ToString();
 				searchNote = ((DataRow)mtvRoot.SelectedNode.Tag)["item_id"].ToString();
@@ -445,9 +448,9 @@ namespace Soldevex.Note
 					FirstDate = EndDate;
 					LastDate = StarDate;
 				}
-				// Orders by date text, then by id, both descending. These are the same keys the
-				// footer-click keyset compares.
-				OpenItemDetail(searchNote, searchTag, "CONVERT(CHAR(20),T1." + searchSort + " ,121) DESC,T1.ITEM_ID DESC", searchType, searchText, searchWhere, FirstDate, LastDate, IsCreatDate ? "T1.item_firstdate" : "T1.item_lastdate");
+				// Orders by date text, then by id, both in the SortStyle direction. These are the
+				// same keys the footer-click keyset compares.
+				OpenItemDetail(searchNote, searchTag, "CONVERT(CHAR(20),T1." + searchSort + " ,121) " + (SortStyle ? "DESC" : "ASC") + ",T1.ITEM_ID " + (SortStyle ? "DESC" : "ASC"), searchType, searchText, searchWhere, FirstDate, LastDate, IsCreatDate ? "T1.item_firstdate" : "T1.item_lastdate");
 			}
 			catch (Exception exception)
 			{
@@ -501,6 +504,13 @@ namespace Soldevex.Note
 
 		private void Bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				((MyForm)base.ParentForm).CloseWaitBar();
+				Cursor = Cursors.Default;
+				MessageBox.Show(e.Error.Message);
+				return;
+			}
 			object[] array = e.Result as object[];
 			DataSet dataSet = array[0] as DataSet;
 			// num marks where the new rows will start. When appending, the previous footer row is
@@ -776,7 +786,7 @@ namespace Soldevex.Note
 			string appID = pageProjectItem.AppID;
 			for (int i = 0; i < dataGridView1.Rows.Count; i++)
 			{
-				if (dataGridView1.Rows[i].Cells["strId"].Value.ToString() == appID)
+				if (dataGridView1.Rows[i].Cells["strId"].Value != null && dataGridView1.Rows[i].Cells["strId"].Value.ToString() == appID)
 				{
 					dataGridView1.Rows[i].Cells["strName"].Value = itemName;
 					dataGridView1.Rows[i].Cells["strWarn"].Value = itemWarn;
@@ -1140,12 +1150,13 @@ namespace Soldevex.Note
 					dataGridView1.Rows[num].Cells["strIsopen"].Value = true;
 					if ((bool)dataGridView1.Rows[num].Cells["strIsload"].Value)
 					{
-						for (int i = num; i < dataGridView1.Rows.Count; i++)
+						for (int i = num + 1; i < dataGridView1.Rows.Count; i++)
 						{
-							if (dataGridView1.Rows[i].Cells["strSta"].Value.ToString() == "1")
+							if (!(dataGridView1.Rows[i].Cells["strSta"].Value.ToString() == "1"))
 							{
-								dataGridView1.Rows[i].Visible = true;
+								break;
 							}
+							dataGridView1.Rows[i].Visible = true;
 						}
 					}
 					else
@@ -1310,7 +1321,7 @@ namespace Soldevex.Note
 		{
 			for (int i = 0; i < dataGridView1.Rows.Count; i++)
 			{
-				if (!(dataGridView1.Rows[i].Cells["strId"].Value.ToString() == strId))
+				if (dataGridView1.Rows[i].Cells["strId"].Value == null || !(dataGridView1.Rows[i].Cells["strId"].Value.ToString() == strId))
 				{
 					continue;
 				}
@@ -1385,7 +1396,7 @@ namespace Soldevex.Note
 					if (dataGridView1.Rows.Count > 1)
 					{
 						searchWhere = "T1.Item_flowsta = '0'";
-						if (Tsm_CustToMan.Tag != null)
+						if (Tsm_CustToMan.Tag != null && Tsm_CustToMan.Tag.ToString().Trim() != "")
 						{
 							searchWhere = searchWhere + " and " + Tsm_CustToMan.Tag.ToString();
 						}
@@ -1398,7 +1409,7 @@ namespace Soldevex.Note
 						// real row because the footer row is always last. "<" is for descending
 						// and ">" for ascending; both must match the sort order passed to
 						// OpenItemDetail.
-						string text2 = pageProject.searchWhere = text + (string.IsNullOrEmpty(searchWhere) ? "" : " AND ") + "CONVERT(CHAR(20),T1." + searchSort + " ,121)+T1.item_id " + (SortStyle ? "< '" : ">'") + LastDate + "." + dataGridView1.Rows[dataGridView1.Rows.Count - 2].Cells["strId"].Value.ToString() + "' ";
+						string text2 = pageProject.searchWhere = text + (string.IsNullOrEmpty(searchWhere) ? "" : " AND ") + "CONVERT(CHAR(20),T1." + searchSort + " ,121)+T1.item_id " + (SortStyle ? "< '" : ">'") + (SortStyle ? LastDate : FirstDate) + "." + dataGridView1.Rows[dataGridView1.Rows.Count - 2].Cells["strId"].Value.ToString() + "' ";
 					}
 					SearchInf(reduction: false);
 					return;
@@ -1731,7 +1742,7 @@ namespace Soldevex.Note
 						bool flag = false;
 						for (int num2 = 0; num2 < dataGridView1.Rows.Count; num2++)
 						{
-							if (dataGridView1.Rows[num2].Cells["strId"].Value.ToString() == array[0])
+							if (dataGridView1.Rows[num2].Cells["strId"].Value != null && dataGridView1.Rows[num2].Cells["strId"].Value.ToString() == array[0])
 							{
 								flag = true;
 								index = num2;
@@ -1843,8 +1854,12 @@ namespace Soldevex.Note
 				// An empty DataSet makes the completion handler take its first-page branch,
 				// because Tables.Count == 0.
 				dataSt = new DataSet();
-				// The sort direction and date column follow the dialog, unlike SearchInf, which
-				// always sorts descending.
+				searchWhere = "T1.Item_flowsta = '0'";
+				if (Tsm_CustToMan.Tag != null && Tsm_CustToMan.Tag.ToString().Trim() != "")
+				{
+					searchWhere = searchWhere + " and " + Tsm_CustToMan.Tag.ToString();
+				}
+				// The sort direction and date column follow the dialog.
 				OpenItemDetail(searchNote, searchTag, "CONVERT(CHAR(20),T1." + searchSort + " ,121) " + (SortStyle ? "DESC" : "ASC") + ",T1.ITEM_ID " + (SortStyle ? "DESC" : "ASC"), searchType, searchText, searchWhere, FirstDate, LastDate, "T1." + searchSort);
 			}
 		}
@@ -2104,9 +2119,9 @@ namespace Soldevex.Note
 					string item13 = "item_path";
 					DataRow obj14 = dataRow;
 					string item14 = "item_path";
-					// item_path is the first root node's path plus "." plus the new id, and
+					// item_path is the parent node's path plus "." plus the new id, and
 					// cmsNoteDel_Click relies on this for prefix deletion.
-					string item15 = ((DataRow)mtvRoot.Nodes[0].Tag)["item_path"].ToString() + "." + newGuid;
+					string item15 = ((DataRow)e.Node.Parent.Tag)["item_path"].ToString() + "." + newGuid;
 					object obj15 = obj14[item14] = item15;
 					obj13[item13] = obj15;
 					base.AppDataSet.Tables[0].Rows.Add(dataRow);
@@ -2813,19 +2828,19 @@ namespace Soldevex.Note
 			Tsm_CustToUpdatetime.Name = "Tsm_CustToUpdatetime";
 			Tsm_CustToUpdatetime.Padding = new Padding(1);
 			Tsm_CustToUpdatetime.Size = new Size(83, 29);
-			Tsm_CustToUpdatetime.Tag = "item_firstdate";
+			Tsm_CustToUpdatetime.Tag = "item_lastdate";
 			Tsm_CustToUpdatetime.Text = "更新日期";
 			Tsm_CustToUpdatetime.TextImageRelation = TextImageRelation.TextBeforeImage;
 			Tsm_CustToUpdatetime.DropDownItemClicked += Tsm_CustToUpdatetime_DropDownItemClicked;
 			// tm01
 			tm01.Name = "tm01";
 			tm01.Size = new Size(134, 24);
-			tm01.Tag = "item_firstdate";
+			tm01.Tag = "item_lastdate";
 			tm01.Text = "更新日期";
 			// tm02
 			tm02.Name = "tm02";
 			tm02.Size = new Size(134, 24);
-			tm02.Tag = "item_lastdate";
+			tm02.Tag = "item_firstdate";
 			tm02.Text = "创建日期";
 			// myPanel2
 			myPanel2.BorderColor = Color.Transparent;
