@@ -301,9 +301,12 @@ namespace Soldevex.Note
                     this.LoadType = "加载更多";
                 }
                 this.searchType = this.tsMenuSearchText.Tag.ToString();
-                this.searchWhere = "T1.Item_flowsta = '0'";
-                if (this.Tsm_CustToMan.Tag != null && this.Tsm_CustToMan.Tag.ToString().Trim() != "")
-                    this.searchWhere = this.searchWhere + " and " + this.Tsm_CustToMan.Tag.ToString();
+                if (reduction)
+                {
+                    this.searchWhere = "T1.Item_flowsta = '0'";
+                    if (this.Tsm_CustToMan.Tag != null && this.Tsm_CustToMan.Tag.ToString().Trim() != "")
+                        this.searchWhere = this.searchWhere + " and " + this.Tsm_CustToMan.Tag.ToString();
+                }
                 this.searchSort = this.Tsm_CustToUpdatetime.Tag.ToString();
                 this.searchNote = ((DataRow) this.mtvRoot.SelectedNode.Tag)["item_id"].ToString();
                 this.searchTag = this.Tsm_CustToTag.Tag.ToString();
@@ -313,7 +316,7 @@ namespace Soldevex.Note
                     this.FirstDate = this.EndDate;
                     this.LastDate = this.StarDate;
                 }
-                this.OpenItemDetail(this.searchNote, this.searchTag, "CONVERT(CHAR(20),T1." + this.searchSort + " ,121) DESC,T1.ITEM_ID DESC", this.searchType, this.searchText, this.searchWhere, this.FirstDate, this.LastDate, this.IsCreatDate ? "T1.item_firstdate" : "T1.item_lastdate");
+                this.OpenItemDetail(this.searchNote, this.searchTag, "CONVERT(CHAR(20),T1." + this.searchSort + " ,121) " + (this.SortStyle ? "DESC" : "ASC") + ",T1.ITEM_ID " + (this.SortStyle ? "DESC" : "ASC"), this.searchType, this.searchText, this.searchWhere, this.FirstDate, this.LastDate, this.IsCreatDate ? "T1.item_firstdate" : "T1.item_lastdate");
             }
             catch (Exception ex)
             {
@@ -586,7 +589,7 @@ namespace Soldevex.Note
             string appId = pageProjectItem.AppID;
             for (int index = 0; index < this.dataGridView1.Rows.Count; ++index)
             {
-                if (this.dataGridView1.Rows[index].Cells["strId"].Value.ToString() == appId)
+                if (this.dataGridView1.Rows[index].Cells["strId"].Value != null && this.dataGridView1.Rows[index].Cells["strId"].Value.ToString() == appId)
                 {
                     this.dataGridView1.Rows[index].Cells["strName"].Value = (object) str1;
                     this.dataGridView1.Rows[index].Cells["strWarn"].Value = (object) str2;
@@ -1125,9 +1128,9 @@ namespace Soldevex.Note
                     if (this.dataGridView1.Rows.Count > 1)
                     {
                         this.searchWhere = "T1.Item_flowsta = '0'";
-                        if (this.Tsm_CustToMan.Tag != null)
+                        if (this.Tsm_CustToMan.Tag != null && this.Tsm_CustToMan.Tag.ToString().Trim() != "")
                             this.searchWhere = this.searchWhere + " and " + this.Tsm_CustToMan.Tag.ToString();
-                        this.searchWhere += (string.IsNullOrEmpty(this.searchWhere) ? "" : " AND ") + "CONVERT(CHAR(20),T1." + this.searchSort + " ,121)+T1.item_id " + (this.SortStyle ? "< '" : ">'") + this.LastDate + "." + this.dataGridView1.Rows[this.dataGridView1.Rows.Count - 2].Cells["strId"].Value.ToString() + "' ";
+                        this.searchWhere += (string.IsNullOrEmpty(this.searchWhere) ? "" : " AND ") + "CONVERT(CHAR(20),T1." + this.searchSort + " ,121)+T1.item_id " + (this.SortStyle ? "< '" : ">'") + (this.SortStyle ? this.LastDate : this.FirstDate) + "." + this.dataGridView1.Rows[this.dataGridView1.Rows.Count - 2].Cells["strId"].Value.ToString() + "' ";
                     }
                     this.SearchInf(false);
                 }
@@ -1403,7 +1406,7 @@ namespace Soldevex.Note
                         bool flag = false;
                         for (int index2 = 0; index2 < this.dataGridView1.Rows.Count; ++index2)
                         {
-                            if (this.dataGridView1.Rows[index2].Cells["strId"].Value.ToString() == strArray[0])
+                            if (this.dataGridView1.Rows[index2].Cells["strId"].Value != null && this.dataGridView1.Rows[index2].Cells["strId"].Value.ToString() == strArray[0])
                             {
                                 flag = true;
                                 index1 = index2;
@@ -1504,6 +1507,9 @@ namespace Soldevex.Note
             }
             this.dataGridView1.Rows.Clear();
             this.dataSt = new DataSet();
+            this.searchWhere = "T1.Item_flowsta = '0'";
+            if (this.Tsm_CustToMan.Tag != null && this.Tsm_CustToMan.Tag.ToString().Trim() != "")
+                this.searchWhere = this.searchWhere + " and " + this.Tsm_CustToMan.Tag.ToString();
             this.OpenItemDetail(this.searchNote, this.searchTag, "CONVERT(CHAR(20),T1." + this.searchSort + " ,121) " + (this.SortStyle ? "DESC" : "ASC") + ",T1.ITEM_ID " + (this.SortStyle ? "DESC" : "ASC"), this.searchType, this.searchText, this.searchWhere, this.FirstDate, this.LastDate, "T1." + this.searchSort);
         }
 
@@ -2563,7 +2569,7 @@ namespace Soldevex.Note
             this.Tsm_CustToUpdatetime.Name = "Tsm_CustToUpdatetime";
             this.Tsm_CustToUpdatetime.Padding = new System.Windows.Forms.Padding(1);
             this.Tsm_CustToUpdatetime.Size = new System.Drawing.Size(83, 29);
-            this.Tsm_CustToUpdatetime.Tag = "item_firstdate";
+            this.Tsm_CustToUpdatetime.Tag = "item_lastdate";
             this.Tsm_CustToUpdatetime.Text = "更新日期";
             this.Tsm_CustToUpdatetime.TextImageRelation = System.Windows.Forms.TextImageRelation.TextBeforeImage;
             this.Tsm_CustToUpdatetime.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.Tsm_CustToUpdatetime_DropDownItemClicked);
@@ -2572,14 +2578,14 @@ namespace Soldevex.Note
             // 
             this.tm01.Name = "tm01";
             this.tm01.Size = new System.Drawing.Size(134, 24);
-            this.tm01.Tag = "item_firstdate";
+            this.tm01.Tag = "item_lastdate";
             this.tm01.Text = "更新日期";
             // 
             // tm02
             // 
             this.tm02.Name = "tm02";
             this.tm02.Size = new System.Drawing.Size(134, 24);
-            this.tm02.Tag = "item_lastdate";
+            this.tm02.Tag = "item_firstdate";
             this.tm02.Text = "创建日期";
             // 
             // myPanel2
