@@ -238,6 +238,11 @@ namespace Soldevex.Note
 				else
 				{
 					pnlSubMenu.Visible = false;
+					foreach (Control cc in panel2.Controls)
+					{
+						if (cc is PageAttendance) cc.Visible = false;
+					}
+					webBrowser1.Visible = true;
 					url = row["menu_url"].ToString();
 
 					SearchInf(url);
