@@ -424,13 +424,14 @@ namespace Soldevex.Note {
                                     // This path tests bol_IsToplevel instead of the node text used
                                     // by the cmsUser menu.
                                     if (!item_.bol_IsToplevel && item_.NodeID != item_parent_) { //移除 , 若在全部栏目中不移除
-                                        this.ParentDataList.Remove(this);
-                                        this.ParentDataList.Items.Remove(this);
+                                        this.ParentDataList.Remove(myControlChild);
+                                        this.ParentDataList.Items.Remove(myControlChild);
 
                                         var Tables = this.ParentDataList.BindTable;
                                         Tables.AcceptChanges();
 
-                                        if (null != this.EnveType) { this.EnveType(this, e); }
+                                        var child_ = myControlChild as PageUserChild;
+                                        if (null != child_ && null != child_.EnveType) { child_.EnveType(child_, e); }
                                     }
                                 }
                             }
