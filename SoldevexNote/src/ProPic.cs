@@ -116,7 +116,10 @@ namespace Soldevex.Note
                 // A cached file that already exists is reused without downloading again.
                 if (!File.Exists(strCachepath))
                 {
-                    Image iImage = Image.FromStream(WebRequest.Create(strUrl).GetResponse().GetResponseStream());
+                    using (WebResponse wrs = WebRequest.Create(strUrl).GetResponse())
+                    using (Stream st = wrs.GetResponseStream())
+                    {
+                    Image iImage = Image.FromStream(st);
                     // The picture is copied to a new Bitmap so the stream-backed image can be
                     // disposed before saving.
                     Bitmap destRect = new Bitmap(iImage.Width, iImage.Height);
@@ -129,9 +132,9 @@ namespace Soldevex.Note
                     destRect.Save(strCachepath);
                     g.Dispose();
                     destRect.Dispose();
+                    }
                 }
-                strPath = strCachepath;
-                e.Result = 1;
+                e.Result = strCachepath;
             }
             catch
             {
@@ -142,6 +145,11 @@ namespace Soldevex.Note
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             string Result = Convert.ToString(e.Result);
+            if (Result != "0" && Result != "")
+            {
+                try { strPath = Result; }
+                catch { Result = "0"; }
+            }
             // Only an exception sets "0"; an early return gives an empty string and shows nothing.
             if (Result == "0")//有错误
 
