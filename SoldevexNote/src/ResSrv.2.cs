@@ -822,8 +822,7 @@ namespace Soldevex.Note
             {
                 BackgroundColor = Color.FromArgb(245, 245, 245);
             }
-            // Cleared even in refresh-only mode, where no baseline is re-added. The change
-            // handlers then find no entries until the next full build.
+            // Cleared on every build; refresh-only mode records the baselines again.
             CCMOrigionList.Clear();
             CCMList.Clear();
             #endregion
@@ -844,7 +843,7 @@ namespace Soldevex.Note
             // The read-back list includes every row with a column name, including inactive rows
             // that get no control. Those read back as empty, or as the numeric or date
             // placeholder.
-            for (int i = 0; i < dataTableCol.Rows.Count; i++)
+            for (int i = 0; dataTableCol != null && i < dataTableCol.Rows.Count; i++)
             {
                 if (dataTableCol.Rows[i]["typecol_column"].ToString() != string.Empty)
                 {
@@ -921,15 +920,21 @@ namespace Soldevex.Note
                         {
                             // Refresh-only mode matches on the direct child's Name. In edit
                             // layouts that child is the wrapper panel, so the text is set on the
-                            // panel rather than the inner editor.
+                            // inner editor, and its baseline is recorded again.
                             if (parentPanel.Controls[j].Name == colColumn)
                             {
-                                parentPanel.Controls[j].Text = strResultValue;
+                                Control target = (parentPanel.Controls[j] is MyPanel && parentPanel.Controls[j].Controls.Count > 0)
+                                    ? parentPanel.Controls[j].Controls[0] : parentPanel.Controls[j];
+                                target.Text = strResultValue;
                                 try
                                 {
-                                    CheckData(colDbType, strResultValue, colDefault, colBox, colFormat, colColumn, parentPanel.Controls[j]);
+                                    CheckData(colDbType, strResultValue, colDefault, colBox, colFormat, colColumn, target);
                                 }
                                 catch (Exception ex) { string exMsg = ex.Message; }
+                                CustomColumMod ccmMod = new CustomColumMod();
+                                ccmMod.strColunmName = colColumn;
+                                ccmMod.strColunmValue = target.Text;
+                                CCMOrigionList.Add(ccmMod);
                                 break;
                             }
                         }
