@@ -833,7 +833,7 @@ namespace Soldevex.Note
             #region "初始化自定义字段集合"
             // CCMList gets one entry per system field plus item_body and item_addr, the same
             // filter the layout loop applies.
-            for (int i = 0; i < dataTableCol.Rows.Count; i++)
+            for (int i = 0; dataTableCol != null && i < dataTableCol.Rows.Count; i++)
             {
                 if (dataTableCol.Rows[i]["typecol_column"].ToString() != string.Empty)
                 {
@@ -937,7 +937,7 @@ namespace Soldevex.Note
                 {
                     // When not loading, the existing controls are kept and only their text is
                     // refreshed, from the first data row if it has this column, otherwise from the
-                    // default. No controls are created and no original values are recorded.
+                    // default. No controls are created; the original values are recorded again.
                     string load_value = col_default;
 
                     if (dataTableObj != null && dataTableObj.Rows.Count > 0 && dataTableObj.Columns.Contains(col_column))
@@ -950,14 +950,31 @@ namespace Soldevex.Note
                     {
                         if (parentPanel.Controls[j].Name == col_column)
                         {
-                            parentPanel.Controls[j].Text = load_value;
+                            Control target = (parentPanel.Controls[j] is MyPanel && parentPanel.Controls[j].Controls.Count > 0)
+                                ? parentPanel.Controls[j].Controls[0] : parentPanel.Controls[j];
+                            if (target is CustAddr)
+                            {
+                                ((CustAddr)target).strAddr = load_value;
+                                CustomColumMod ccmAreaRefresh = new CustomColumMod();
+                                ccmAreaRefresh.strColunmName = "item_to";
+                                ccmAreaRefresh.strColunmValue = ((CustAddr)target).strArea;
+                                CCMOrigionList.Add(ccmAreaRefresh);
+                            }
+                            else
+                            {
+                                target.Text = load_value;
+                            }
                             try
                             {
-                                CheckData(col_dbtype, load_value, col_default, col_box, col_format, col_column, parentPanel.Controls[j]);
+                                CheckData(col_dbtype, load_value, col_default, col_box, col_format, col_column, target);
                             }
                             catch
                             {
                             }
+                            CustomColumMod ccmRefresh = new CustomColumMod();
+                            ccmRefresh.strColunmName = col_column;
+                            ccmRefresh.strColunmValue = (target is CustAddr) ? ((CustAddr)target).strAddr : target.Text;
+                            CCMOrigionList.Add(ccmRefresh);
                             break;
                         }
                     }
