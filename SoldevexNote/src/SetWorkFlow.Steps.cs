@@ -143,13 +143,13 @@ namespace Soldevex.Note
             int i = 0;//显示第几步
             if (string.IsNullOrEmpty(flowSetpid))
             {
-                // When adding, the new step's position is the number of step rows already loaded,
+                // When adding, the new step's position is the number of step rows not deleted,
                 // so three existing steps give position 3; with no data set, no table or no rows
                 // it stays 0.
                 if (dtGetflowSetp != null && dtGetflowSetp.Tables.Count > 0 && dtGetflowSetp.Tables[0].Rows.Count > 0)
                 {
                     //表格记录数
-                    int hegzhid = dtGetflowSetp.Tables[0].Rows.Count;
+                    int hegzhid = dtGetflowSetp.Tables[0].Select().Length;
 
                     //从那步开始
                     i = hegzhid == 10 ? 0 : hegzhid;
