@@ -235,6 +235,14 @@ namespace Soldevex.Note
         {
             if (temporaryTab != null)
             {
+                if (bol_isAdd)
+                {
+                    DataRow[] added = AppDataSet.Tables["aop_typecol"].Select("typecol_id='" + DbTypeColName.Tag + "'");
+                    foreach (DataRow row in added)
+                    {
+                        AppDataSet.Tables["aop_typecol"].Rows.Remove(row);
+                    }
+                }
                 temporaryTab.Dispose();
                 temporaryTab = null;
             }
