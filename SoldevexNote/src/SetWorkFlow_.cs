@@ -207,6 +207,9 @@ namespace Soldevex.Note
                 this.AppDataSet.Tables[0].Rows.Add(dr); //新增一行统一处理
             }
 
+            //说明
+            this.txtDsc.Text = this.AppDataSet.Tables[0].Rows[0]["type1_describe"].ToString().Trim();
+
             //界面显示之前初始化图标
             try
             {
@@ -222,9 +225,6 @@ namespace Soldevex.Note
                 ImageBox images = new ImageBox();
                 images.creatImage(Convert.ToInt16(imgSelectIndex));
                 this.mplPic.BackgroundImage = Image.FromFile(imgSelectPath);
-
-                //说明
-                this.txtDsc.Text = this.AppDataSet.Tables[0].Rows[0]["type1_describe"].ToString().Trim();
             }
             catch { }
             this.tbFlowName.Text = this.AppDataSet.Tables[0].Rows[0]["type1_name"].ToString();
@@ -618,7 +618,7 @@ namespace Soldevex.Note
                     { this.mypan_DetailedColumnBox.Controls.Add(task); }
                     // The first control added to the detailed box starts selected, and its data
                     // fills the property panel.
-                    if (this.mypan_DetailedColumnBox.Controls.Count == 1)
+                    if (this.mypan_DetailedColumnBox.Controls.Count == 1 && task.Parent == this.mypan_DetailedColumnBox)
                     {
                         task.BackColor = System.Drawing.Color.FromArgb(255, 157, 69);
                         task.Tag = 1;
