@@ -1197,6 +1197,11 @@ namespace Soldevex.Note
                         {
                             this.NotifyBoxShow("", "字段 " + this.DbTypeColName.Text + " 已经存在", false);
                             this.AppDataSet.Tables["aop_typecol"].Rows[i]["typecol_name"] = old_text;
+                            if (this.temporaryTab != null)
+                            {
+                                // The pending new row goes back to living only in temporaryTab.
+                                this.AppDataSet.Tables["aop_typecol"].Rows[i].Delete();
+                            }
                             return;
                         }
 
@@ -1259,6 +1264,10 @@ namespace Soldevex.Note
                             if (len >= 6 && SucID != "item_char")
                             {
                                 this.NotifyBoxShow("提醒", this.DbTypeColDbtype.Text, false);
+                                if (this.temporaryTab != null)
+                                {
+                                    this.AppDataSet.Tables["aop_typecol"].Rows[i].Delete();
+                                }
                                 return;
                             }
                             if (dbtype == "1")    //文本字段("item_char")
