@@ -598,7 +598,7 @@ namespace Soldevex.Note
                     }
                     // The first control added is highlighted and its data is bound into the editor
                     // fields.
-                    if (mypan_DetailedColumnBox.Controls.Count == 1)
+                    if (mypan_DetailedColumnBox.Controls.Count == 1 && mypan_DetailedColumnBox.Controls.Contains(scc))
                     {
                         scc.BackColor = Color.FromArgb(255, 157, 69);
                         scc.Tag = 1;
