@@ -68,10 +68,10 @@ namespace Soldevex.Note.SettingProperty
                     xmlRoot.AppendChild(xeCpuId);
                     XmlElement xeIsDelete = xmldoc.CreateElement("IsDeleteCode");
                     xmlRoot.AppendChild(xeIsDelete);
-                    if (!Directory.Exists(WinSrv.BaseDirectory + "Data\\" + WinSrv.SessionUserID))
+                    if (!Directory.Exists(WinSrv.BaseDirectory + "Data\\" + strUserCode))
                     {
                         //创建临时文夹
-                        Directory.CreateDirectory(WinSrv.BaseDirectory + "Data\\" + WinSrv.SessionUserID);
+                        Directory.CreateDirectory(WinSrv.BaseDirectory + "Data\\" + strUserCode);
                     }
                     xmldoc.Save(strXmlPath);
                 }
@@ -82,8 +82,9 @@ namespace Soldevex.Note.SettingProperty
             }
             catch
             {
+                if (!File.Exists(strXmlPath)) throw;
                 File.Delete(strXmlPath);
-                return CreateXmlDocument();
+                return GetUserXmlDoc(strUserCode);
             }
             return xmldoc;
         }
@@ -281,6 +282,7 @@ namespace Soldevex.Note.SettingProperty
             }
             catch
             {
+                if (!File.Exists(strConfigPath)) throw;
                 File.Delete(strConfigPath);
 
                 return CreateXmlDocument();
