@@ -79,7 +79,18 @@ namespace Soldevex.PendingItems
         /// </summary>
         private void BW_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                lab_Process.Visible = false;
+                MessageBoxShow(e.Error.GetType().GUID.ToString(), e.Error.Message, e.Error.StackTrace, true);
+                return;
+            }
             DataSet set = e.Result as DataSet;
+            if (set == null)
+            {
+                lab_Process.Visible = false;
+                return;
+            }
             if (ShowChild && set.Tables.Count > 1 && set.Tables[1].Rows.Count > 0)
             {
                 for (int ii = 0; ii < set.Tables[1].Rows.Count; ii++)
