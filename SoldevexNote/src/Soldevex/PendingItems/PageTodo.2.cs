@@ -266,8 +266,14 @@ namespace Soldevex.PendingItems
                     // read Sunday to Saturday.
                     if (j == 0)
                     {
+                        foreach (Control oldLabel in this.mypan_WeekTool.Controls.Find("lab_WeekHead" + k, false))
+                        {
+                            this.mypan_WeekTool.Controls.Remove(oldLabel);
+                            oldLabel.Dispose();
+                        }
                         string text = this.Weeks(this.DTimeObj.AddDays((double) forDayArray[num6]).DayOfWeek.ToString());
                         MyLabel label = new MyLabel {
+                            Name = "lab_WeekHead" + k,
                             Text = text,
                             ForeColor = foreColor,
                             TextAlign = ContentAlignment.MiddleCenter,
