@@ -152,9 +152,9 @@ namespace Soldevex.PendingItems
 
         private void bwobj_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The data queries and the weather lookup share one try. A failure in any of them,
-            // weather included, yields a null result, and the completed handler then builds no day
-            // grid at all.
+            // A failure in a data query yields a null result, and the completed handler then builds
+            // no day grid at all. A weather failure leaves a result that is not a DataModel, so
+            // only the day grid is built.
             try
             {
                 // The argument is the "start$end" string built by the caller. Index 0 is the first
@@ -169,16 +169,23 @@ namespace Soldevex.PendingItems
                 base.AppDataSet = WinSrv.ItemWarnGet("WarnPeriod", new object[] { DateTime.Now.ToString("yyyy-MM-01 00:00"), DateTime.Parse(DateTime.Now.AddMonths(1).ToString("yyyy-MM-01")).AddDays(-1.0).ToString("yyyy-MM-dd 23:59"), str_CurrentUserID, this.int_PageShowCount, this.int_DotoLoadCount, "1,2,3" });
                 this.Tab_DayTodoDetail = WinSrv.ItemWarnGet("WarnCount", new object[] { strArray2[0], strArray2[1], str_CurrentUserID, 3 }).Tables[0];
                 this.Tab_DayTodoCount = WinSrv.ItemWarnGet("WarnList", new object[] { strArray2[0], strArray2[1], str_CurrentUserID }).Tables[0];
-                XMLFactoryTool tool = new XMLFactoryTool();
-                // An unset city is replaced by a fixed default and saved, so later lookups and the
-                // Enter handler always have a city to fall back on.
-                if (Settings.Default.WeatherCity == "")
+                e.Result = false;
+                try
                 {
-                    Settings.Default.WeatherCity = "深圳";
-                    Settings.Default.Save();
+                    XMLFactoryTool tool = new XMLFactoryTool();
+                    // An unset city is replaced by a fixed default and saved, so later lookups and the
+                    // Enter handler always have a city to fall back on.
+                    if (Settings.Default.WeatherCity == "")
+                    {
+                        Settings.Default.WeatherCity = "深圳";
+                        Settings.Default.Save();
+                    }
+                    DataModel model = tool.ParsingXML(tool.GetDataXML(Settings.Default.WeatherCity));
+                    e.Result = model;
                 }
-                DataModel model = tool.ParsingXML(tool.GetDataXML(Settings.Default.WeatherCity));
-                e.Result = model;
+                catch
+                {
+                }
             }
             catch
             {
@@ -200,6 +207,10 @@ namespace Soldevex.PendingItems
                     {
                         DataModel model = e.Result as DataModel;
                         this.InitializeDayShowControl();
+                        if (model == null)
+                        {
+                            return;
+                        }
                         this.mylab_City.Text = model.strcurrentCity;
                         // The date label is moved to start 2 pixels after the city label, whose
                         // width changes with the city name.
