@@ -70,7 +70,14 @@ namespace Soldevex.Note
         private void GetItemAllFlowStep(IAsyncResult result)
         {
             GetAllFlowInfoDelegate getAllMenuClassListDelegate = ((AsyncResult)result).AsyncDelegate as GetAllFlowInfoDelegate;
-            AllWorkFlowInfo = getAllMenuClassListDelegate.EndInvoke(result);
+            try
+            {
+                AllWorkFlowInfo = getAllMenuClassListDelegate.EndInvoke(result);
+            }
+            catch (Exception)
+            {
+                // A failed lookup leaves AllWorkFlowInfo as it was.
+            }
         }
 
         public void Run()
