@@ -115,8 +115,8 @@ namespace Soldevex.Note
                 this.myPictureBox1.BackgroundImage = Resources.nv;
             }
             base.Height = 0x41;
-            // Any exception in this block, including from the photo download, skips every field
-            // after the failing line.
+            // Any exception in this block skips every field after the failing line. A failed photo
+            // download only leaves the default picture.
             try
             {
                 if (this.RowObj["itemman_photo"].ToString().Trim() != string.Empty)
@@ -124,11 +124,17 @@ namespace Soldevex.Note
                     string photoUrl = this.RowObj["itemman_photo"].ToString();
                     photoUrl = "http://" + photoUrl.Replace("~", WinSrv.WebSrvSite);
                     this.myPictureBox1.Tag = photoUrl;
-                    WebClient client = new WebClient();
-                    MemoryStream stream = new MemoryStream(client.DownloadData(photoUrl));
-                    Image image = Image.FromStream(stream);
-                    this.myPictureBox1.BackgroundImage = image;
-                    client.Dispose();
+                    try
+                    {
+                        WebClient client = new WebClient();
+                        MemoryStream stream = new MemoryStream(client.DownloadData(photoUrl));
+                        Image image = Image.FromStream(stream);
+                        this.myPictureBox1.BackgroundImage = image;
+                        client.Dispose();
+                    }
+                    catch
+                    {
+                    }
                 }
                 this.my_Dept.Text = this.RowObj["itemman_dept"].ToString();
                 this.my_ZhiWu.Text = this.RowObj["itemman_job"].ToString();
