@@ -54,10 +54,14 @@ namespace Soldevex.Note
                     photoPath = "http://" + photoPath.Replace("~", WinSrv.WebSrvSite);
                     myPictureBox1.Tag = photoPath;
                     WebClient wc = new WebClient();
-                    byte[] Picture = wc.DownloadData(photoPath);
-                    MemoryStream ms = new MemoryStream(Picture);
-                    Image Picture1 = Image.FromStream(ms);
-                    myPictureBox1.BackgroundImage = Picture1;
+                    try
+                    {
+                        byte[] Picture = wc.DownloadData(photoPath);
+                        MemoryStream ms = new MemoryStream(Picture);
+                        Image Picture1 = Image.FromStream(ms);
+                        myPictureBox1.BackgroundImage = Picture1;
+                    }
+                    catch { }
                     wc.Dispose();
                 }
                 my_Dept.Text = RowObj["itemman_dept"].ToString();
