@@ -39,7 +39,7 @@ namespace Soldevex.Common
         public string GetReturnExp()
         {
             // Builds a SELECT that reads back the columns flagged as returned after a save. The
-            // WHERE clause uses the identity column when there is one, otherwise the row's key
+            // WHERE clause uses the identity column for a new row when there is one, otherwise the row's key
             // condition. Returns null when no column is returned or no condition can be built.
             string returnStr = "";
             string identityStr = "";
@@ -77,7 +77,7 @@ namespace Soldevex.Common
             returnStr = "SELECT " + returnStr + " FROM " + tableSrv.SourceTable;
             // With an identity column, the new row is found through @@IDENTITY, because its key
             // value is not known before the insert.
-            string whereStr = identityStr == "" ? GetRowExp(true) : identityStr + " = @@IDENTITY";
+            string whereStr = (identityStr == "" || _DataRow.RowState != DataRowState.Added) ? GetRowExp(true) : identityStr + " = @@IDENTITY";
             if (whereStr == null || whereStr == "")
             {
                 return null;
@@ -261,6 +261,10 @@ namespace Soldevex.Common
             {
                 DataRelation relation = row.Table.ParentRelations[0];
                 row = row.GetParentRow(relation);
+                if (row == null)
+                {
+                    break;
+                }
                 rowList.Add(row);
             }
             DataRow[] rows = (DataRow[])rowList.ToArray(typeof(DataRow));
