@@ -435,7 +435,12 @@ namespace Soldevex.Common
                 DataRelation tempRelation = DataSet.Relations[k];
                 if (tempRelation.ChildTable == dataTable || tempRelation.ParentTable == dataTable)
                 {
+                    ForeignKeyConstraint relationConstraint = tempRelation.ChildKeyConstraint;
                     DataSet.Relations.Remove(tempRelation);
+                    if (relationConstraint != null && relationConstraint.Table.Constraints.Contains(relationConstraint.ConstraintName))
+                    {
+                        relationConstraint.Table.Constraints.Remove(relationConstraint);
+                    }
                 }
             }
             //移除表
