@@ -1712,6 +1712,7 @@ namespace Soldevex.Common
 						{
 							foreach (DataRow dr in _DataTable.Rows)
 							{
+								if (dr.RowState == DataRowState.Deleted) { continue; }
 								// A null cell becomes an empty string here, so a pattern that
 								// rejects "" also rejects null values.
 								string val = dr[col].ToString();
