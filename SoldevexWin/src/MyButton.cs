@@ -135,7 +135,7 @@ namespace Soldevex.Win {
                         btn.Selected = false;
                         // DefaultBackgroundImage is read after FormLoad has run; before that it is
                         // null and the sibling shows no image.
-                        btn.BackgroundImage = DefaultBackgroundImage;
+                        btn.BackgroundImage = btn.DefaultBackgroundImage;
                     }
                 }
             }
@@ -157,7 +157,7 @@ namespace Soldevex.Win {
         /// </summary>
         [Description("定义当前控件是否参与只读控制中")]
         [DisplayName("5.CanReadOnly")]
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         [Category("Soldevex")]
         public bool CanReadOnly {
             get { return _CanReadOnly; }
