@@ -41,7 +41,7 @@ namespace Soldevex.Win
         /// </summary>
         [Browsable(true)]
         [EditorBrowsable(EditorBrowsableState.Always)]
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         [Category("Soldevex")]
         [Description("是否显示圆形")]
         public bool IsCircleDisplay
@@ -86,10 +86,12 @@ namespace Soldevex.Win
                 pe.Graphics.CompositingQuality = CompositingQuality.HighQuality;
 
                 pe.Graphics.DrawImage(image, 0, 0, this.Width, this.Height);
+                image.Dispose();
                 Pen pen = new Pen(borderColor);
                 pen.Width = 2;
                 //绘制边框
                 pe.Graphics.DrawEllipse(pen, 0, 0, this.Width, this.Height);
+                pen.Dispose();
             }
             else
                 base.OnPaint(pe);
