@@ -145,7 +145,7 @@ namespace Soldevex.Win
         /// <summary>
         /// 定义当前控件是否参与只读控制
         /// </summary>  
-        [Category("Soldevex"), Description("定义当前控件是否参与只读控制中"), DisplayName("3.CanReadOnly"), DefaultValue(false)]
+        [Category("Soldevex"), Description("定义当前控件是否参与只读控制中"), DisplayName("3.CanReadOnly"), DefaultValue(true)]
         public bool CanReadOnly
         {
             get
@@ -352,7 +352,7 @@ namespace Soldevex.Win
                         for (int i = e.RowIndex + 1; i < rcount; i++)
                         {
                             row = this.Rows[i];
-                            if (row.Cells["__allone__kind"].Value.ToString() == "1")
+                            if (row.IsNewRow || Convert.ToString(row.Cells["__allone__kind"].Value) == "1")
                             {
                                 break;
                             }
