@@ -26,7 +26,7 @@ namespace Soldevex.Win {
         private RightType _RightType = RightType.Read;
         private bool _CanReadOnly = true;
         private bool _ReadOnly = false;
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         [Category("Soldevex")]
         [DisplayName("4.CanReadOnly")]
         [Description("定义当前控件是否参与只读控制中")]
