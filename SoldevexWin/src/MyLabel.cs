@@ -66,7 +66,7 @@ namespace Soldevex.Win
         [DisplayName("4.CanReadOnly")]
         [Description("定义当前控件是否参与只读控制中")]
         [Category("Soldevex")]
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         public bool CanReadOnly
         {
             get { return _CanReadOnly; }
