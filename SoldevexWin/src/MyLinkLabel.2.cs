@@ -22,10 +22,10 @@ namespace Soldevex.Win
 
         private RightType _RightType = RightType.None;
         /// <summary>
-        /// The designer default is false, but the field starts true, so a false value is still
+        /// The designer default is true, matching the field's starting value, so a false value is
         /// written out.
         /// </summary>
-        [Category("Soldevex"), DisplayName("2.CanReadOnly"), Description("定义当前控件是否参与只读控制中"), DefaultValue(false)]
+        [Category("Soldevex"), DisplayName("2.CanReadOnly"), Description("定义当前控件是否参与只读控制中"), DefaultValue(true)]
         public bool CanReadOnly
         {
             get { return _CanReadOnly; }
