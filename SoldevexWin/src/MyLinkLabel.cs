@@ -33,7 +33,7 @@ namespace Soldevex.Win
         [DisplayName("2.CanReadOnly")]
         [Category("Soldevex")]
         [Description("定义当前控件是否参与只读控制中")]
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         public bool CanReadOnly
         {
             get { return _CanReadOnly; }
