@@ -115,7 +115,7 @@ namespace Soldevex.Win
         /// <summary>
         /// 定义是否支持只读
         /// </summary>
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         [Category("Soldevex")]
         [DisplayName("2.CanReadOnly")]
         [Description("定义当前控件是否参与只读控制中")]
@@ -543,13 +543,13 @@ namespace Soldevex.Win
         public void MoveTopSelectedItems()
         {
             int selectedIndicesCount = this.SelectedIndices.Count;
-            for (int k = selectedIndicesCount - 1; k >= 0; k--)
+            for (int k = 0; k < selectedIndicesCount; k++)
             {
                 int selectedIndex = this.SelectedIndices[k];
-                if (selectedIndex == this.Items.Count - 1) return;
+                if (selectedIndex == k) continue;
                 ListViewItem item = this.Items[selectedIndex];
                 this.Items.RemoveAt(selectedIndex);
-                this.Items.Insert(0, item);
+                this.Items.Insert(k, item);
             }
         }
         /// <summary>
