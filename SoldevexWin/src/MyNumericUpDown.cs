@@ -29,7 +29,7 @@ namespace Soldevex.Win
         /// <summary>
         /// 定义是否支持只读
         /// </summary>
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         [Category("Soldevex")]
         [DisplayName("4.CanReadOnly")]
         [Description("定义当前控件是否参与只读控制中")]
