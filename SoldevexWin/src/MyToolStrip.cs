@@ -27,7 +27,7 @@ namespace Soldevex.Win
             }
         }
 
-        [Description("定义当前控件是否参与只读控制中"), DefaultValue(false)]
+        [Description("定义当前控件是否参与只读控制中"), DefaultValue(true)]
         [Category("Soldevex")]
         [DisplayName("4.CanReadOnly")]
         public bool CanReadOnly
@@ -134,7 +134,7 @@ namespace Soldevex.Win
                     // button "A__3".
                     for (int i = c - 1; i >= 0; i--)
                     {
-                        if (Items[i].Tag != null && Items[i].Tag.ToString().StartsWith(tag))
+                        if (Items[i].Tag != null && (Items[i].Tag.ToString() == tag || Items[i].Tag.ToString() == tag + "__1" || Items[i].Tag.ToString() == tag + "__3"))
                         {
                             Items.RemoveAt(i);
                         }
