@@ -188,7 +188,7 @@ namespace Soldevex.Win
          #endregion
 
          #region Common控件的属性
-         [Category("Soldevex"), DefaultValue(false), DisplayName("b.CanReadOnly"), Description("定义当前控件是否参与只读控制中")]
+         [Category("Soldevex"), DefaultValue(true), DisplayName("b.CanReadOnly"), Description("定义当前控件是否参与只读控制中")]
          public bool CanReadOnly
          {
              set
@@ -606,6 +606,7 @@ namespace Soldevex.Win
             {
                 this.Height = 2 + this.TreeHeight(null);
             }
+            base.OnAfterExpand(e);
         }
         /// <summary>
         /// 节点折叠后执行的事件
@@ -616,6 +617,7 @@ namespace Soldevex.Win
             {
                 this.Height = 2 + this.TreeHeight(null);
             }
+            base.OnAfterCollapse(e);
         }
         /// <summary>
         /// 公布给外部调用
