@@ -92,7 +92,7 @@ namespace Soldevex.Win
         /// <summary>
         /// 是否参与只读控制中
         /// </summary>
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         [Category("Soldevex")]
         [DisplayName("b.CanReadOnly")]
         [Description("定义当前控件是否参与只读控制中")]
@@ -500,12 +500,11 @@ namespace Soldevex.Win
 
         protected override void OnAfterExpand(TreeViewEventArgs e)
         {
-            // base is not called, so AfterExpand subscribers are not notified; the same holds for
-            // AfterCollapse.
             if (AutoHeight)
             {
                 this.Height = 2 + TreeHeight(null);
             }
+            base.OnAfterExpand(e);
         }
         protected override void OnAfterCollapse(TreeViewEventArgs e)
         {
@@ -513,6 +512,7 @@ namespace Soldevex.Win
             {
                 this.Height = 2 + TreeHeight(null);
             }
+            base.OnAfterCollapse(e);
         }
         public void TreeHeight()
         {
