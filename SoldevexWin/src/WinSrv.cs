@@ -199,7 +199,7 @@ namespace Soldevex.Win
             foreach (Control c in parentControl.Controls)
             {
                 if (c is IForm) continue;
-                if (c is IGrid)
+                if (c is IGrid && c.Controls.Count == 0)
                 {
                     list.Add(c);
                 }
