@@ -29,12 +29,12 @@ namespace Soldevex.Note
 				{
 					int jRow = dgvData.SelectedRows[0].Index;
 					DataTable dtUserJoin = dgvData.DataSource as DataTable;
-					Dictionary<string, string> dict123 = new Dictionary<string, string>();
+					Dictionary<DataRow, string> dict123 = new Dictionary<DataRow, string>();
 					for (int i = 0; i < dtUserJoin.Rows.Count; i++)
 					{
 						string idtmp = dtUserJoin.Rows[i]["item_id"].ToString();
 						if (idtmp != string.Empty && idtmp == "Record")
-							dict123.Add(dtUserJoin.Rows[i]["item_id"].ToString(), dtUserJoin.Rows[i]["item_warnenddate"].ToString());
+							dict123.Add(dtUserJoin.Rows[i], dtUserJoin.Rows[i]["item_warnenddate"].ToString());
 					}
 					DataRow[] drs = dtUserJoin.Select("item_id = '" + dgvData.SelectedRows[0].Cells["item_id"].Value + "'");
 					if (drs.Length > 0)
@@ -46,7 +46,7 @@ namespace Soldevex.Note
 							strdate = "item_firstdate";
 						DateTime d2 = DateTime.Parse(drs[0][strdate].ToString());
 						DateTime dd = DateTime.Parse(drs[0][strdate].ToString());
-						foreach (KeyValuePair<string, string> item in dict123)
+						foreach (KeyValuePair<DataRow, string> item in dict123)
 						{
 							DateTime tmptmp = DateTime.Parse(item.Value);
 							// The window starts at midnight on the header's own day and ends
@@ -62,7 +62,7 @@ namespace Soldevex.Note
 									// adjusted.
 									for (int i = dtUserJoin.Rows.Count - 1; i >= 0; i--)
 									{
-										if (item.Key == dtUserJoin.Rows[i]["item_id"].ToString())
+										if (item.Key == dtUserJoin.Rows[i])
 										{
 											dtUserJoin.Rows[i]["item_sta"] = int.Parse(dtUserJoin.Rows[i]["item_sta"].ToString()) - 1;
 											if (dtUserJoin.Rows[i]["item_sta"].ToString() == "0")
@@ -90,8 +90,7 @@ namespace Soldevex.Note
 			}
 			catch
 			{
-				// Any failure, including a second header with the same id making Add throw,
-				// rebuilds the whole list from scratch.
+				// Any failure rebuilds the whole list from scratch.
 				ReData();
 				ReTime();
 				SearchInf(true);
@@ -617,12 +616,12 @@ namespace Soldevex.Note
 							}
 
 							DataTable dtItem = dgvData.DataSource as DataTable;
-							Dictionary<string, string> dict123 = new Dictionary<string, string>();
+							Dictionary<DataRow, string> dict123 = new Dictionary<DataRow, string>();
 							for (int i = 0; i < dtItem.Rows.Count; i++)
 							{
 								string idtmp = dtItem.Rows[i]["item_id"].ToString();
 								if (idtmp != string.Empty && idtmp == "Record")
-									dict123.Add(dtItem.Rows[i]["item_id"].ToString(), dtItem.Rows[i]["item_warnenddate"].ToString());
+									dict123.Add(dtItem.Rows[i], dtItem.Rows[i]["item_warnenddate"].ToString());
 							}
 							// Same header bookkeeping as in _tabUserControl_OnWinMoveCust, run
 							// once per moved customer.
@@ -632,14 +631,14 @@ namespace Soldevex.Note
                                 WinSrv.ItemMove(strItemId, strPid);
 
 								DataRow[] drs = dtItem.Select("item_id = '" + strItemId + "'");
-								if (drs.Length > 0)
+								if (drs.Length > 0 && mtvRoot.SelectedNode != mtvRoot.Nodes[0] && strPid != ((DataRow)mtvRoot.SelectedNode.Tag)["item_id"].ToString())
 								{
 									string strdate = "item_lastdate";
 									if (IsCreatDate)
 										strdate = "item_firstdate";
 									DateTime d2 = DateTime.Parse(drs[0][strdate].ToString());
 									DateTime dd = DateTime.Parse(drs[0][strdate].ToString());
-									foreach (KeyValuePair<string, string> item in dict123)
+									foreach (KeyValuePair<DataRow, string> item in dict123)
 									{
 										DateTime tmptmp = DateTime.Parse(item.Value);
 										if (d2 >= DateTime.Parse(tmptmp.ToString("yyyy-MM-dd 00:00:00")))
@@ -648,7 +647,7 @@ namespace Soldevex.Note
 											{
 												for (int j = dtItem.Rows.Count - 1; j >= 0; j--)
 												{
-													if (item.Key == dtItem.Rows[j]["item_id"].ToString())
+													if (item.Key == dtItem.Rows[j])
 													{
 														dtItem.Rows[j]["item_sta"] = int.Parse(dtItem.Rows[j]["item_sta"].ToString()) - 1;
 														if (dtItem.Rows[j]["item_sta"].ToString() == "0")
