@@ -573,7 +573,7 @@ namespace Soldevex.Note
                         }
                     }
 
-                    for (int x = dt.Rows.Count - 1; x >= 0; x--)
+                    for (int x = 0; x < dt.Rows.Count; x++)
                     {
                         if (Str_ID != "" && Str_ID == dt.Rows[x]["item_id"].ToString())
                         {
