@@ -408,11 +408,11 @@ namespace Soldevex.Note
                 {
                     if (!this.colList.ContainsKey(childnode.Name))
                     {
-                        this.colList.Add(childnode.Name, childnode.Attributes["Value"].InnerXml);
+                        this.colList.Add(childnode.Name, childnode.Attributes["Value"].Value);
                     }
                     else
                     {
-                        this.colList[childnode.Name] = childnode.Attributes["Value"].InnerXml;
+                        this.colList[childnode.Name] = childnode.Attributes["Value"].Value;
                     }
 
                 }
