@@ -352,7 +352,7 @@ namespace Soldevex.Note
 
 		private void OnLine(object state)
 		{
-			while (this.isOnLine)
+			while (this.isOnLine && Thread.CurrentThread == this.onLineThread)
 			{
 				try
 				{
