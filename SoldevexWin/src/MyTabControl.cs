@@ -13,7 +13,7 @@ namespace Soldevex.Win
         private bool _CanReadOnly = true;
         private bool _ReadOnly = false;
 
-        [Category("Soldevex"), DisplayName("4.CanReadOnly"), Description("定义当前控件是否参与只读控制中"), DefaultValue(false)]
+        [Category("Soldevex"), DisplayName("4.CanReadOnly"), Description("定义当前控件是否参与只读控制中"), DefaultValue(true)]
         public bool CanReadOnly
         {
             get { return _CanReadOnly; }
