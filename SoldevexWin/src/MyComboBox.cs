@@ -38,7 +38,7 @@ namespace Soldevex.Win
         }
 
         #region ICommonControl
-        [Category("Soldevex"), DisplayName("4.CanReadOnly"), Description("定义当前控件是否参与只读控制中"), DefaultValue(false)]
+        [Category("Soldevex"), DisplayName("4.CanReadOnly"), Description("定义当前控件是否参与只读控制中"), DefaultValue(true)]
         public bool CanReadOnly
         {
             get { return _CanReadOnly; }
