@@ -26,7 +26,7 @@ namespace Soldevex.Win
         private IForm _iForm = null;
 
         private RightType _RightType = RightType.None;
-        [Category("Soldevex"), DisplayName("4.CanReadOnly"), Description("定义当前控件是否参与只读控制中"), DefaultValue(false)]
+        [Category("Soldevex"), DisplayName("4.CanReadOnly"), Description("定义当前控件是否参与只读控制中"), DefaultValue(true)]
         public bool CanReadOnly
         {
             get { return _CanReadOnly; }
@@ -41,8 +41,8 @@ namespace Soldevex.Win
         }
 
         /// <summary>
-        /// The field starts true, but the designer default on CanReadOnly says false, so the
-        /// designer still writes out a false value.
+        /// The field starts true, as the designer default on CanReadOnly says, so the
+        /// designer writes out a false value.
         /// </summary>
         private bool _CanReadOnly = true, _ReadOnly = false;
         private bool enableCopy = true;
