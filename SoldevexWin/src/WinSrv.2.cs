@@ -247,7 +247,7 @@ namespace Soldevex.Win
                     continue;
                 }
 
-                if (cPrc is IGrid)
+                if (cPrc is IGrid && cPrc.Controls.Count == 0)
                 {
                     alCommon.Add(cPrc);
                 }
