@@ -541,7 +541,10 @@ namespace Soldevex.Note
 				// returns without throwing.
 				Note.Properties.Settings.Default.OQKey = str3;
 				Note.Properties.Settings.Default.OQPwd = oQOldPwd;
+				string oldPwd = Note.Properties.Settings.Default.OQOldPwd;
+				Note.Properties.Settings.Default.OQOldPwd = "";
 				Note.Properties.Settings.Default.Save();
+				Note.Properties.Settings.Default.OQOldPwd = oldPwd;
 				// ReConnected is not raised when any re-login step throws; the exception is only
 				// logged.
 				if (this.reConnectedHandler != null)
