@@ -243,11 +243,11 @@ namespace Soldevex.Note
                         if (isSave && !string.IsNullOrEmpty(mylb.Name))
                         {
                             new DataTableSrv(AppDataSet.Tables["aop_itemowns"]).Delete("itemowns_user = '" + mylb.Name + "'");
-                            // Renumbers the remaining owners 10, 20, 30 in row order, skipping
+                            // Renumbers the remaining owners 10, 20, 30 in itemowns_no order, skipping
                             // rows marked Deleted. A value is written only when it differs, so
                             // unchanged rows do not become Modified.
                             int itemOwnNo = 10;
-                            foreach (DataRow _dr in AppDataSet.Tables["aop_itemowns"].Rows)
+                            foreach (DataRow _dr in AppDataSet.Tables["aop_itemowns"].Select("", "itemowns_no"))
                             {
                                 if (_dr.RowState != DataRowState.Deleted)
                                 {
