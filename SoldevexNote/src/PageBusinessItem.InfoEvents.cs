@@ -347,7 +347,7 @@ namespace Soldevex.Note
                 myPanelOwn.Controls.Add(menuOwnAdd);
                 // The filter is built from the label text, so exactly one owner row must carry
                 // that user name, or [0] throws.
-                DataRow drois0 = AppDataSet.Tables["aop_itemowns"].Select("itemowns_username='" + mylb.Text + "'")[0];
+                DataRow drois0 = AppDataSet.Tables["aop_itemowns"].Select("itemowns_username='" + mylb.Text.Replace("'", "''") + "'")[0];
                 // This takes the first row when sorted by itemowns_no, i.e. the one with the
                 // lowest sort number.
                 DataRow droisMax = AppDataSet.Tables["aop_itemowns"].Select("", "itemowns_no")[0];
