@@ -290,11 +290,11 @@ namespace Soldevex.Note
                 AppDataSet.AcceptChanges();
                 if (mylb.Tag + "" != "aop_itemowns")
                 {
-                    if (gg != null) gg(AppDataSet);
+                    if (winAddCommentsHandler != null) winAddCommentsHandler(AppDataSet);
                 }
                 else
                 {
-                    if (gh != null) gh(myPanelOwn.Controls[0].Name);
+                    if (updateOwnImageHandler != null) updateOwnImageHandler(myPanelOwn.Controls[0].Name);
                     myLabel6.Focus();
                 }
             }
@@ -359,7 +359,7 @@ namespace Soldevex.Note
                 AppDataSet.Tables["aop_item"].Rows[0]["item_own"] = drois0["itemowns_user"].ToString();
                 WinSrv.ItemDataSet("B22", AppDataSet, false);
                 AppDataSet.AcceptChanges();
-                gh(myPanelOwn.Controls[0].Name);
+                updateOwnImageHandler(myPanelOwn.Controls[0].Name);
             }
             catch (WebException we)
             {
@@ -488,7 +488,7 @@ namespace Soldevex.Note
                         isOk = true;
                     }
                 }
-                if (gg != null) gg(AppDataSet);
+                if (winAddCommentsHandler != null) winAddCommentsHandler(AppDataSet);
             }
             return isOk;
         }
@@ -529,7 +529,7 @@ namespace Soldevex.Note
                 }
                 if (mylb.Tag + "" != "aop_itemowns")
                 {
-                    if (gg != null) gg(AppDataSet);
+                    if (winAddCommentsHandler != null) winAddCommentsHandler(AppDataSet);
                 }
             }
             catch (WebException we)
@@ -596,7 +596,7 @@ namespace Soldevex.Note
             // The rating is stored as its string form.
             AppDataSet.Tables[0].Rows[0]["item_no"] = pnlImportent.Tag.ToString();
             WinSrv.ItemDataSet("B22", AppDataSet, false);
-            if (gg != null) gg(AppDataSet);
+            if (winAddCommentsHandler != null) winAddCommentsHandler(AppDataSet);
         }
 
         private void PnlImportent_MouseMove(object sender, MouseEventArgs e)

@@ -392,9 +392,9 @@ namespace Soldevex.Note
                         nd.OnUpdateScrollBody += new PageCustNote2.UpdateScrollBody(PCN_OnUpdateScrollBody);
                         myPan_NoteDataList.Controls.Add(nd);
                         myPan_NoteDataList.AutoSize = true;
-                        if (gg != null)
+                        if (winAddCommentsHandler != null)
                         {
-                            gg(this.AppDataSet);
+                            winAddCommentsHandler(this.AppDataSet);
                         }
                     }
                     catch (Exception ex)
@@ -570,11 +570,11 @@ namespace Soldevex.Note
             // The customer row's item_body takes the body of the note just added.
             AppDataSet.Tables[0].Rows[0]["item_body"] = drNote["item_body"] + "";
             mypan_DotoList.AutoSize = true;
-            if (gg != null)
+            if (winAddCommentsHandler != null)
             {
-                gg(this.AppDataSet);
+                winAddCommentsHandler(this.AppDataSet);
             }
-            // AcceptChanges runs after the gg callback, so the callback still sees the new note
+            // AcceptChanges runs after the winAddCommentsHandler callback, so the callback still sees the new note
             // row as Added; afterwards AppDataSet holds no pending changes.
             AppDataSet.AcceptChanges();
         }

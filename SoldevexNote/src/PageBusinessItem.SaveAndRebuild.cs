@@ -609,9 +609,9 @@ namespace Soldevex.Note
                 txt_ReplyMess.Focus();
                 txt_ReplyMess.Text = string.Empty;
                 // The callback gets the dataset only after the new note row is added.
-                if (gg != null)
+                if (winAddCommentsHandler != null)
                 {
-                    gg(AppDataSet);
+                    winAddCommentsHandler(AppDataSet);
                 }
             }
             catch (System.Net.WebException ex)

@@ -96,7 +96,7 @@ namespace Soldevex.Note
 
         #region 添加事件
 
-        private WinAddComments gg;
+        private WinAddComments winAddCommentsHandler;
 
         /// <summary>
         /// Custom accessors take the lock so that handlers are added and removed one at a time.
@@ -108,7 +108,7 @@ namespace Soldevex.Note
 
                 lock (eventLock)
                 {
-                    gg += value;
+                    winAddCommentsHandler += value;
                 }
             }
             remove
@@ -116,7 +116,7 @@ namespace Soldevex.Note
 
                 lock (eventLock)
                 {
-                    gg -= value;
+                    winAddCommentsHandler -= value;
                 }
             }
         }
@@ -125,7 +125,7 @@ namespace Soldevex.Note
 
         #region 添加事件
 
-        private UpdateOwnImage gh;
+        private UpdateOwnImage updateOwnImageHandler;
 
         /// <summary>
         /// Uses the same lock as OnWinAddComments.
@@ -137,7 +137,7 @@ namespace Soldevex.Note
 
                 lock (eventLock)
                 {
-                    gh += value;
+                    updateOwnImageHandler += value;
                 }
             }
             remove
@@ -145,7 +145,7 @@ namespace Soldevex.Note
 
                 lock (eventLock)
                 {
-                    gh -= value;
+                    updateOwnImageHandler -= value;
                 }
             }
         }
