@@ -21,12 +21,12 @@ namespace Soldevex.Note
         /// Backing delegate for DetailClick; handlers receive the message DataRow as sender, not
         /// this form.
         /// </summary>
-        private EventHandler gp;
+        private EventHandler detailClickHandler;
 
         public event EventHandler DetailClick
         {
-            add { gp += value; }
-            remove { gp -= value; }
+            add { detailClickHandler += value; }
+            remove { detailClickHandler -= value; }
         }
 
         public FormMessageNotice()
@@ -158,9 +158,9 @@ namespace Soldevex.Note
             // then closes the pop-up.
             OpenDetail();
 
-            if (gp != null)
+            if (detailClickHandler != null)
             {
-                gp(row, e);
+                detailClickHandler(row, e);
             }
             this.Close();
         }
