@@ -40,7 +40,7 @@ namespace Soldevex.Note
         /// <summary>
         /// Backing delegate for AddBlog. It is raised after a comment is posted.
         /// </summary>
-        private EventHandler ql;
+        private EventHandler addBlogHandler;
         private string str_NewValue = "";
 
         /// <summary>
@@ -343,9 +343,9 @@ namespace Soldevex.Note
                     tbBlog.Text = "";
                     myPanelReply.Focus();
 
-                    if (ql != null)
+                    if (addBlogHandler != null)
                     {
-                        ql(this.AppID, null);
+                        addBlogHandler(this.AppID, null);
                     }
 
                 }
@@ -902,7 +902,7 @@ namespace Soldevex.Note
         }
 
         /// <summary>
-        /// Add and remove swap the delegate without a lock. If another thread changed ql between
+        /// Add and remove swap the delegate without a lock. If another thread changed addBlogHandler between
         /// the read and the CompareExchange, the loop reads it again and retries, so no handler is
         /// lost.
         /// </summary>
@@ -914,10 +914,10 @@ namespace Soldevex.Note
                 EventHandler newHandler;
                 do
                 {
-                    oldHandler = ql;
+                    oldHandler = addBlogHandler;
                     newHandler = (EventHandler)System.Delegate.Combine(oldHandler, value);
                 }
-                while (System.Threading.Interlocked.CompareExchange(ref ql, newHandler, oldHandler) != oldHandler);
+                while (System.Threading.Interlocked.CompareExchange(ref addBlogHandler, newHandler, oldHandler) != oldHandler);
             }
             remove
             {
@@ -925,10 +925,10 @@ namespace Soldevex.Note
                 EventHandler newHandler;
                 do
                 {
-                    oldHandler = ql;
+                    oldHandler = addBlogHandler;
                     newHandler = (EventHandler)System.Delegate.Remove(oldHandler, value);
                 }
-                while (System.Threading.Interlocked.CompareExchange(ref ql, newHandler, oldHandler) != oldHandler);
+                while (System.Threading.Interlocked.CompareExchange(ref addBlogHandler, newHandler, oldHandler) != oldHandler);
             }
         }
 
@@ -1076,10 +1076,10 @@ namespace Soldevex.Note
                     myLabelNote.Tag =
                     (Convert.ToInt16(myLabelNote.Tag) + 1);
                     myLabelNote.Text = "评论(" + myLabelNote.Tag.ToString() + ")";
-                    if (ql != null)
+                    if (addBlogHandler != null)
                     {
                         // Listeners get the note id as sender and null event args.
-                        ql(this.AppID, null);
+                        addBlogHandler(this.AppID, null);
                     }
                 }
                 catch (Exception ex)
