@@ -27,7 +27,7 @@ namespace Soldevex.Note
         /// compare-exchange, so each change builds a new delegate instead of altering the current
         /// one.
         /// </summary>
-        private UpdateSessionDelegate ma;
+        private UpdateSessionDelegate taskTrayFlashingHandler;
         public event UpdateSessionDelegate TaskTrayFlashing
         {
             add
@@ -36,15 +36,15 @@ namespace Soldevex.Note
                 UpdateSessionDelegate currenthandler;
                 do
                 {
-                    // If another thread replaced ma between this read and the exchange,
+                    // If another thread replaced taskTrayFlashingHandler between this read and the exchange,
                     // CompareExchange returns that newer value and the loop retries on it.
-                    oldmethod = this.ma;
+                    oldmethod = this.taskTrayFlashingHandler;
                     //添加委托方法
                     UpdateSessionDelegate newmethod = (UpdateSessionDelegate)Delegate.Combine(oldmethod, value);
-                    //若其他线程没有修改ma的值，则使用新方法替换老方法，否则取最新的值再次追加
-                    currenthandler = Interlocked.CompareExchange<UpdateSessionDelegate>(ref this.ma, newmethod, oldmethod);
+                    //若其他线程没有修改taskTrayFlashingHandler的值，则使用新方法替换老方法，否则取最新的值再次追加
+                    currenthandler = Interlocked.CompareExchange<UpdateSessionDelegate>(ref this.taskTrayFlashingHandler, newmethod, oldmethod);
 
-                    //死循环的条件是：如果有其他线程修改了ma的值,那么刚才的返回值currenthandler将不等于oldmethod,在经过一次赋值和比较就可以最终完成Handler的赋值操作。
+                    //死循环的条件是：如果有其他线程修改了taskTrayFlashingHandler的值,那么刚才的返回值currenthandler将不等于oldmethod,在经过一次赋值和比较就可以最终完成Handler的赋值操作。
                     //否则不会进入死循环。
                 }
                 while (currenthandler != oldmethod);
@@ -58,11 +58,11 @@ namespace Soldevex.Note
                 do
                 {
                     //取出原来的方法oldmethod
-                    oldmethod = this.ma;
+                    oldmethod = this.taskTrayFlashingHandler;
                     //移除方法
                     UpdateSessionDelegate newmethod = (UpdateSessionDelegate)Delegate.Remove(oldmethod, value);
-                    //把移除方法后的结果重新赋值到ma
-                    currenthandler = Interlocked.CompareExchange<UpdateSessionDelegate>(ref this.ma, newmethod, oldmethod);
+                    //把移除方法后的结果重新赋值到taskTrayFlashingHandler
+                    currenthandler = Interlocked.CompareExchange<UpdateSessionDelegate>(ref this.taskTrayFlashingHandler, newmethod, oldmethod);
                 }
                 while (currenthandler != oldmethod);
             }
@@ -480,9 +480,9 @@ namespace Soldevex.Note
 
                         // Raised on the background thread, once per group with unread messages, so
                         // handlers must marshal to their own UI thread.
-                        if (ma != null && dr["group_unreadcount"].ObjectToInt() > 0)
+                        if (taskTrayFlashingHandler != null && dr["group_unreadcount"].ObjectToInt() > 0)
                         {
-                            ma(dr);
+                            taskTrayFlashingHandler(dr);
                         }
                     }
 
