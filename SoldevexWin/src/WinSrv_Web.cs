@@ -1077,18 +1077,18 @@ namespace Soldevex.Win
             }
         }
 
-        private static Newtonsoft.Json.Linq.JArray amg = null;
+        private static Newtonsoft.Json.Linq.JArray _AreaMsg = null;
         public static Newtonsoft.Json.Linq.JArray AreaMsg
         {
             get
             {
                 // Parsed once from the embedded resource and then kept for the life of the
                 // process.
-                if (amg == null)
+                if (_AreaMsg == null)
                 {
-                    amg = CreatCityMsg();
+                    _AreaMsg = CreatCityMsg();
                 }
-                return amg;
+                return _AreaMsg;
             }
         }
         /// <summary>
