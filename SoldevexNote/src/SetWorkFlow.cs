@@ -470,20 +470,20 @@ namespace Soldevex.Note
                             #region 创建物理表字段
                             // Data type values "1" to "4" map to the column families item_char,
                             // item_int, item_dec and item_date.
-                            string xue = DbTypeColDbtype.SelectedValue.ToString(), colume = "";
-                            if (xue == "1")
+                            string dbtype = DbTypeColDbtype.SelectedValue.ToString(), colume = "";
+                            if (dbtype == "1")
                             {
                                 colume = "item_char";
                             }
-                            else if (xue == "2")
+                            else if (dbtype == "2")
                             {
                                 colume = "item_int";
                             }
-                            else if (xue == "3")
+                            else if (dbtype == "3")
                             {
                                 colume = "item_dec";
                             }
-                            else if (xue == "4")
+                            else if (dbtype == "4")
                             {
                                 colume = "item_date";
                             }
@@ -492,7 +492,7 @@ namespace Soldevex.Note
                             {
                                 return;
                             }
-                            int nke = 0, klk = 0;
+                            int columnCount = 0, columnNo = 0;
                             List<int> clnum = new List<int>();
                             for (int j = 0; j < AppDataSet.Tables["aop_typecol"].Rows.Count; j++)
                             {
@@ -503,64 +503,64 @@ namespace Soldevex.Note
                                 {
                                     int i_colume = int.Parse(AppDataSet.Tables["aop_typecol"].Rows[j]["typecol_column"].ToString().Substring(colume.Length));
                                     clnum.Add(i_colume);
-                                    nke++;
+                                    columnCount++;
                                 }
                             }
-                            // nke is the number of columns this family would use after the
+                            // columnCount is the number of columns this family would use after the
                             // assignment. Non-char families are refused from the sixth onward, and
                             // the data type text is shown as the message.
-                            nke++;
+                            columnCount++;
                             #endregion
-                            if (nke >= 6 && colume != "item_char")
+                            if (columnCount >= 6 && colume != "item_char")
                             {
                                 NotifyBoxShow("提醒", DbTypeColDbtype.Text, false);
                                 return;
                             }
-                            if (xue == "1")
+                            if (dbtype == "1")
                             {
                                 colume = "item_char";
                                 // This picks the highest free number in the range. For example,
-                                // with item_int 1 and 3 in use, k runs 1 to 5 and klk ends at 5,
+                                // with item_int 1 and 3 in use, k runs 1 to 5 and columnNo ends at 5,
                                 // giving "item_int5". Char columns range from 1 to 80, and the
                                 // others from 1 to 5.
                                 for (int k = 1; k < 81; k++)
                                 {
                                     if (!clnum.Contains(k))
                                     {
-                                        klk = k;
+                                        columnNo = k;
                                     }
                                 }
                             }
-                            else if (xue == "2")
+                            else if (dbtype == "2")
                             {
                                 colume = "item_int";
                                 for (int k = 1; k < 6; k++)
                                 {
                                     if (!clnum.Contains(k))
                                     {
-                                        klk = k;
+                                        columnNo = k;
                                     }
                                 }
                             }
-                            else if (xue == "3")
+                            else if (dbtype == "3")
                             {
                                 colume = "item_dec";
                                 for (int k = 1; k < 6; k++)
                                 {
                                     if (!clnum.Contains(k))
                                     {
-                                        klk = k;
+                                        columnNo = k;
                                     }
                                 }
                             }
-                            else if (xue == "4")
+                            else if (dbtype == "4")
                             {
                                 colume = "item_date";
                                 for (int k = 1; k < 6; k++)
                                 {
                                     if (!clnum.Contains(k))
                                     {
-                                        klk = k;
+                                        columnNo = k;
                                     }
                                 }
                             }
@@ -570,7 +570,7 @@ namespace Soldevex.Note
                             {
                                 if (AppDataSet.Tables["aop_typecol"].Rows[j]["typecol_id"].ToString() == TypeID)
                                 {
-                                    AppDataSet.Tables["aop_typecol"].Rows[i]["typecol_column"] = colume + klk;
+                                    AppDataSet.Tables["aop_typecol"].Rows[i]["typecol_column"] = colume + columnNo;
                                     break;
                                 }
                             }
