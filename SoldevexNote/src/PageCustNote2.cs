@@ -211,20 +211,20 @@ namespace Soldevex.Note
                 // The text is capped at 100 characters before the icon spaces are added.
                 title = title.Length > 100 ? title.Substring(0, 100) : title;
 
-                int iyi = 0;
+                int iconWidth = 0;
                 if (myPictureBox1.Visible)
                 {
-                    iyi += 20;
+                    iconWidth += 20;
                 }
 
                 if (myPictureBox2.Visible)
                 {
-                    iyi += 20;
+                    iconWidth += 20;
                 }
 
                 // myPanel3 sits over the start of lbBody. The leading spaces keep the text clear
                 // of the icons: 10 spaces for two icons (40 px), 5 spaces for one (20 px).
-                title = ((iyi == 40)?"          ":(iyi == 20)?"     ":"") + title.Trim();
+                title = ((iconWidth == 40)?"          ":(iconWidth == 20)?"     ":"") + title.Trim();
                 this.lbBody.Text = title;
 
             }
