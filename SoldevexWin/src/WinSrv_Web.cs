@@ -2465,10 +2465,9 @@ namespace Soldevex.Win
                         f.Close();
                     }
 
-                    string repValue = value;
-                    StreamWriter wfy = new StreamWriter(filename, false);
-                    wfy.WriteLine(repValue);
-                    wfy.Close();
+                    StreamWriter sw = new StreamWriter(filename, false);
+                    sw.WriteLine(value);
+                    sw.Close();
                 }
                 catch (Exception ex)
                 {
