@@ -3,7 +3,7 @@ using System.Data;
 
 namespace Soldevex.Note
 {
-    // Client events (moved from Client.2.cs, which stays out of the build)
+    // Client events
     public delegate void SocketCloseDelegate();
     public delegate void CatchSocketErrorDelegate(Exception error);
     public delegate void NetworkStateChangedDelegate(bool state);
