@@ -123,7 +123,7 @@ namespace Soldevex.Note
         public PageProject()
         {
             this.InitializeComponent();
-            this.Tsm_CustToMan.Tag = this.Tsm_CustToTag.Tag = (object)(this.Tsm_CustToMan.Tag = (object)(this.Tsm_CustToTag.Tag = (object)""));
+            this.Tsm_CustToMan.Tag = this.Tsm_CustToTag.Tag = (this.Tsm_CustToMan.Tag = (this.Tsm_CustToTag.Tag = ""));
         }
 
         private void PageProject_Load(object sender, EventArgs e)
@@ -157,7 +157,7 @@ namespace Soldevex.Note
             {
                 TreeNode treeNode = new TreeNode();
                 treeNode.Text = dataRowArray[index]["item_name"].ToString();
-                treeNode.Tag = (object) dataRowArray[index];
+                treeNode.Tag = dataRowArray[index];
                 td.Nodes.Add(treeNode);
                 this.creatNode(treeNode, dt);
             }
@@ -180,7 +180,7 @@ namespace Soldevex.Note
                     {
                         TreeNode treeNode = new TreeNode();
                         treeNode.Text = dataRowArray[index]["item_name"].ToString();
-                        treeNode.Tag = (object) dataRowArray[index];
+                        treeNode.Tag = dataRowArray[index];
                         this.mtvRoot.Nodes.Add(treeNode);
                         this.creatNode(treeNode, this.dataSet.Tables[0]);
                     }
@@ -219,27 +219,27 @@ namespace Soldevex.Note
                     if (source.Rows[index]["type1_ico"].ToString().Trim() == "")
                     {
                         if (source.Rows[index]["type1_default"].ToString() == "1")
-                            source.Rows[index]["type1_ico"] = (object)"1";
+                            source.Rows[index]["type1_ico"] = "1";
                         else if (source.Rows[index]["type1_default"].ToString() == "2")
-                            source.Rows[index]["type1_ico"] = (object)"2";
+                            source.Rows[index]["type1_ico"] = "2";
                         else if (source.Rows[index]["type1_default"].ToString() == "3")
-                            source.Rows[index]["type1_ico"] = (object)"3";
+                            source.Rows[index]["type1_ico"] = "3";
                         else if (source.Rows[index]["type1_default"].ToString() == "4")
-                            source.Rows[index]["type1_ico"] = (object)"4";
+                            source.Rows[index]["type1_ico"] = "4";
                         else
-                            source.Rows[index]["type1_ico"] = (object)"35";
+                            source.Rows[index]["type1_ico"] = "35";
                     }
                     if (source.Rows[index]["type1_sta"].ToString() == "0" && source.Rows[index]["type1_default"].ToString() != "3")
                     {
                         TypePic typePic = new TypePic(source.Rows[index]["type1_ico"].ToString(), source.Rows[index]["type1_name"].ToString());
-                        typePic.Tag = (object)(source.Rows[index]["type1_id"].ToString() + "|" + source.Rows[index]["type1_default"].ToString() + "|" + source.Rows[index]["type1_dir"].ToString() + "|11");
+                        typePic.Tag = source.Rows[index]["type1_id"].ToString() + "|" + source.Rows[index]["type1_default"].ToString() + "|" + source.Rows[index]["type1_dir"].ToString() + "|11";
                         this.TypePicList.Add(typePic);
                     }
                 }
                 if (!WinSrv.SessionAdmin)
                     return;
                 TypePic typePic1 = new TypePic("999", "设置");
-                typePic1.Tag = (object)"settings";
+                typePic1.Tag = "settings";
                 this.TypePicList.Add(typePic1);
             }
             catch (Exception ex)
@@ -266,7 +266,7 @@ namespace Soldevex.Note
                 {
                     ToolStripMenuItem toolStripMenuItem = new ToolStripMenuItem();
                     toolStripMenuItem.Text = dt.Rows[index]["typetag_name"].ToString();
-                    toolStripMenuItem.Tag = (object) new string[6]
+                    toolStripMenuItem.Tag = new string[6]
                     {
                         dt.Rows[index]["typetag_id"].ToString(),
                         dt.Rows[index]["typetag_sys"].ToString(),
@@ -396,19 +396,19 @@ namespace Soldevex.Note
                 {
                     int num = this.dataGridView1.Rows.Add();
                     DataGridViewRow row = this.dataGridView1.Rows[num];
-                    row.Cells["strType"].Value = (object)dataSet.Tables[0].Rows[index]["item_type"].ToString();
-                    row.Cells["strname"].Value = (object)dataSet.Tables[0].Rows[index]["item_name"].ToString();
-                    row.Cells["struser"].Value = (object)dataSet.Tables[0].Rows[index]["item_own"].ToString();
-                    row.Cells["strId"].Value = (object)dataSet.Tables[0].Rows[index]["item_id"].ToString();
-                    row.Cells["strRoot"].Value = (object)dataSet.Tables[0].Rows[index]["item_root"].ToString();
-                    row.Cells["strParent"].Value = (object)dataSet.Tables[0].Rows[index]["item_parent"].ToString();
-                    row.Cells["strStep"].Value = (object)dataSet.Tables[0].Rows[index]["item_flowto"].ToString();
-                    row.Cells["strWarn"].Value = (object)dataSet.Tables[0].Rows[index]["item_warn"].ToString();
-                    row.Cells["strSta"].Value = (object)dataSet.Tables[0].Rows[index]["item_flowsta"].ToString();
-                    row.Cells["strend"].Value = (object)dataSet.Tables[0].Rows[index]["item_warnenddate"].ToString();
-                    row.Cells["strIsopen"].Value = (object)false;
-                    row.Cells["strIsload"].Value = (object)false;
-                    row.Cells["strChild"].Value = (object)"";
+                    row.Cells["strType"].Value = dataSet.Tables[0].Rows[index]["item_type"].ToString();
+                    row.Cells["strname"].Value = dataSet.Tables[0].Rows[index]["item_name"].ToString();
+                    row.Cells["struser"].Value = dataSet.Tables[0].Rows[index]["item_own"].ToString();
+                    row.Cells["strId"].Value = dataSet.Tables[0].Rows[index]["item_id"].ToString();
+                    row.Cells["strRoot"].Value = dataSet.Tables[0].Rows[index]["item_root"].ToString();
+                    row.Cells["strParent"].Value = dataSet.Tables[0].Rows[index]["item_parent"].ToString();
+                    row.Cells["strStep"].Value = dataSet.Tables[0].Rows[index]["item_flowto"].ToString();
+                    row.Cells["strWarn"].Value = dataSet.Tables[0].Rows[index]["item_warn"].ToString();
+                    row.Cells["strSta"].Value = dataSet.Tables[0].Rows[index]["item_flowsta"].ToString();
+                    row.Cells["strend"].Value = dataSet.Tables[0].Rows[index]["item_warnenddate"].ToString();
+                    row.Cells["strIsopen"].Value = false;
+                    row.Cells["strIsload"].Value = false;
+                    row.Cells["strChild"].Value = "";
                 }
                 if (this.dataGridView1.Rows.Count > 0)
                 {
@@ -459,19 +459,19 @@ namespace Soldevex.Note
                         this.LoadType = "";
                     int num = this.dataGridView1.Rows.Add();
                     DataGridViewRow row = this.dataGridView1.Rows[num];
-                    row.Cells["strend"].Value = (object)DateTime.Now.AddDays(1.0);
-                    row.Cells["strType"].Value = (object)"";
-                    row.Cells["strname"].Value = (object)"";
-                    row.Cells["struser"].Value = (object)"";
-                    row.Cells["strId"].Value = (object)null;
-                    row.Cells["strRoot"].Value = (object)"";
-                    row.Cells["strParent"].Value = (object)"";
-                    row.Cells["strStep"].Value = (object)"";
-                    row.Cells["strIsopen"].Value = (object)false;
-                    row.Cells["strIsload"].Value = (object)false;
-                    row.Cells["strChild"].Value = (object)"";
-                    row.Cells["strWarn"].Value = (object)"";
-                    row.Cells["strSta"].Value = (object)"";
+                    row.Cells["strend"].Value = DateTime.Now.AddDays(1.0);
+                    row.Cells["strType"].Value = "";
+                    row.Cells["strname"].Value = "";
+                    row.Cells["struser"].Value = "";
+                    row.Cells["strId"].Value = null;
+                    row.Cells["strRoot"].Value = "";
+                    row.Cells["strParent"].Value = "";
+                    row.Cells["strStep"].Value = "";
+                    row.Cells["strIsopen"].Value = false;
+                    row.Cells["strIsload"].Value = false;
+                    row.Cells["strChild"].Value = "";
+                    row.Cells["strWarn"].Value = "";
+                    row.Cells["strSta"].Value = "";
                 }
                 else
                 {
@@ -500,19 +500,19 @@ namespace Soldevex.Note
                     this.LoadType = "加载更多";
                     int num = this.dataGridView1.Rows.Add();
                     DataGridViewRow row = this.dataGridView1.Rows[num];
-                    row.Cells["strend"].Value = (object)DateTime.Now.AddDays(1.0);
-                    row.Cells["strType"].Value = (object)"";
-                    row.Cells["strname"].Value = (object)"";
-                    row.Cells["struser"].Value = (object)"";
-                    row.Cells["strId"].Value = (object)null;
-                    row.Cells["strRoot"].Value = (object)"";
-                    row.Cells["strParent"].Value = (object)"";
-                    row.Cells["strStep"].Value = (object)"";
-                    row.Cells["strIsopen"].Value = (object)false;
-                    row.Cells["strIsload"].Value = (object)false;
-                    row.Cells["strChild"].Value = (object)"";
-                    row.Cells["strWarn"].Value = (object)"";
-                    row.Cells["strSta"].Value = (object)"";
+                    row.Cells["strend"].Value = DateTime.Now.AddDays(1.0);
+                    row.Cells["strType"].Value = "";
+                    row.Cells["strname"].Value = "";
+                    row.Cells["struser"].Value = "";
+                    row.Cells["strId"].Value = null;
+                    row.Cells["strRoot"].Value = "";
+                    row.Cells["strParent"].Value = "";
+                    row.Cells["strStep"].Value = "";
+                    row.Cells["strIsopen"].Value = false;
+                    row.Cells["strIsload"].Value = false;
+                    row.Cells["strChild"].Value = "";
+                    row.Cells["strWarn"].Value = "";
+                    row.Cells["strSta"].Value = "";
                 }
                 ((MyForm) this.ParentForm).CloseWaitBar();
             }
@@ -544,11 +544,11 @@ namespace Soldevex.Note
                 this._PageNoteItem.Submited += new EventHandler(this._PageNoteItem_Submited);
                 this._PageNoteItem.AppShareForm = (IForm) this;
                 this._PageNoteItem.Dock = DockStyle.Fill;
-                this._PageNoteItem.Tag = (object) itemID;
+                this._PageNoteItem.Tag = itemID;
                 this.pBodyItem.Controls.Add((Control) this._PageNoteItem);
                 this._PageNoteItem.BringToFront();
                 if (this._PageNoteItem != null)
-                    this._PageNoteItem.Tag = (object)"";
+                    this._PageNoteItem.Tag = "";
             }
             else if (this._PageNoteItem == null)
             {
@@ -557,7 +557,7 @@ namespace Soldevex.Note
                 this._PageNoteItem.Submited += new EventHandler(this._PageNoteItem_Submited);
                 this._PageNoteItem.AppShareForm = (IForm) this;
                 this._PageNoteItem.Dock = DockStyle.Fill;
-                this._PageNoteItem.Tag = (object) itemID;
+                this._PageNoteItem.Tag = itemID;
                 this.pBodyItem.Controls.Add((Control) this._PageNoteItem);
                 this._PageNoteItem.BringToFront();
             }
@@ -566,7 +566,7 @@ namespace Soldevex.Note
                 if (this.pBodyItem.Controls.Count == 0)
                     this.pBodyItem.Controls.Add((Control) this._PageNoteItem);
                 this._PageNoteItem.RebuildPage(itemID);
-                this._PageNoteItem.Tag = (object) itemID;
+                this._PageNoteItem.Tag = itemID;
             }
             ((MyForm) this.ParentForm).CloseWaitBar();
         }
@@ -591,10 +591,10 @@ namespace Soldevex.Note
             {
                 if (this.dataGridView1.Rows[index].Cells["strId"].Value != null && this.dataGridView1.Rows[index].Cells["strId"].Value.ToString() == appId)
                 {
-                    this.dataGridView1.Rows[index].Cells["strName"].Value = (object) str1;
-                    this.dataGridView1.Rows[index].Cells["strWarn"].Value = (object) str2;
-                    this.dataGridView1.Rows[index].Cells["strUser"].Value = (object) str3;
-                    this.dataGridView1.Rows[index].Cells["strend"].Value = (object) str4;
+                    this.dataGridView1.Rows[index].Cells["strName"].Value = str1;
+                    this.dataGridView1.Rows[index].Cells["strWarn"].Value = str2;
+                    this.dataGridView1.Rows[index].Cells["strUser"].Value = str3;
+                    this.dataGridView1.Rows[index].Cells["strend"].Value = str4;
                     break;
                 }
             }
@@ -727,7 +727,7 @@ namespace Soldevex.Note
                 DataRow[] dataRowArray = this.dtChidl.Select("item_root='" + this.dataGridView1.Rows[e.RowIndex].Cells["strId"].Value.ToString() + "'");
                 if (dataRowArray.Length > 0)
                 {
-                    this.dataGridView1.Rows[e.RowIndex].Cells["strChild"].Value = (object)"1";
+                    this.dataGridView1.Rows[e.RowIndex].Cells["strChild"].Value = "1";
                     if (!this.dataGridView1.Rows[e.RowIndex].Selected)
                     {
                         if (!(bool)this.dataGridView1.Rows[e.RowIndex].Cells["strIsopen"].Value)
@@ -906,10 +906,10 @@ namespace Soldevex.Note
                     if (Convert.ToString(this.dataGridView1.SelectedRows[index].Cells["strId"].Value) == formNewProject.AppID)
                     {
                         row1 = this.dataGridView1.SelectedRows[index];
-                        row1.Cells["strname"].Value = (object) dataRow["item_name"].ToString();
-                        row1.Cells["strWarn"].Value = (object) dataRow["item_warn"].ToString();
-                        row1.Cells["strUser"].Value = (object) dataRow["item_own"].ToString();
-                        row1.Cells["strend"].Value = (object) dataRow["item_warnenddate"].ToString();
+                        row1.Cells["strname"].Value = dataRow["item_name"].ToString();
+                        row1.Cells["strWarn"].Value = dataRow["item_warn"].ToString();
+                        row1.Cells["strUser"].Value = dataRow["item_own"].ToString();
+                        row1.Cells["strend"].Value = dataRow["item_warnenddate"].ToString();
                         this.dataGridView1.Refresh();
                         this._LastSelectionItemID = "";
                         this.OpenItemBody(formNewProject.AppID);
@@ -919,7 +919,7 @@ namespace Soldevex.Note
                 if (dataRow["Item_flowsta"].ToString() == "1")
                 {
                     num1 = this.dataGridView1.SelectedRows[0].Index;
-                    this.dataGridView1.Rows[num1].Cells["strIsopen"].Value = (object)true;
+                    this.dataGridView1.Rows[num1].Cells["strIsopen"].Value = true;
                     if ((bool)this.dataGridView1.Rows[num1].Cells["strIsload"].Value)
                     {
                         for (int index = num1; index < this.dataGridView1.Rows.Count; ++index)
@@ -930,7 +930,7 @@ namespace Soldevex.Note
                     }
                     else
                     {
-                        this.dataGridView1.Rows[num1].Cells["strIsload"].Value = (object)true;
+                        this.dataGridView1.Rows[num1].Cells["strIsload"].Value = true;
                         string str = this.dataGridView1.Rows[num1].Cells["strId"].Value.ToString();
                         for (int index = 0; index < this.dtChidl.Rows.Count; ++index)
                         {
@@ -938,19 +938,19 @@ namespace Soldevex.Note
                             {
                                 this.dataGridView1.Rows.Insert(num1 + 1, 1);
                                 DataGridViewRow row2 = this.dataGridView1.Rows[num1 + 1];
-                                row2.Cells["strType"].Value = (object) this.dtChidl.Rows[index]["item_type"].ToString();
-                                row2.Cells["strname"].Value = (object) this.dtChidl.Rows[index]["item_name"].ToString();
-                                row2.Cells["struser"].Value = (object) this.dtChidl.Rows[index]["item_own"].ToString();
-                                row2.Cells["strId"].Value = (object) this.dtChidl.Rows[index]["item_id"].ToString();
-                                row2.Cells["strRoot"].Value = (object) this.dtChidl.Rows[index]["item_root"].ToString();
-                                row2.Cells["strParent"].Value = (object) this.dtChidl.Rows[index]["item_parent"].ToString();
-                                row2.Cells["strStep"].Value = (object) this.dtChidl.Rows[index]["item_flowto"].ToString();
-                                row2.Cells["strWarn"].Value = (object) this.dtChidl.Rows[index]["item_warn"].ToString();
-                                row2.Cells["strSta"].Value = (object) this.dtChidl.Rows[index]["item_flowsta"].ToString();
-                                row2.Cells["strend"].Value = (object) this.dtChidl.Rows[index]["item_warnenddate"].ToString();
-                                row2.Cells["strIsopen"].Value = (object)false;
-                                row2.Cells["strIsload"].Value = (object)false;
-                                row2.Cells["strChild"].Value = (object)"";
+                                row2.Cells["strType"].Value = this.dtChidl.Rows[index]["item_type"].ToString();
+                                row2.Cells["strname"].Value = this.dtChidl.Rows[index]["item_name"].ToString();
+                                row2.Cells["struser"].Value = this.dtChidl.Rows[index]["item_own"].ToString();
+                                row2.Cells["strId"].Value = this.dtChidl.Rows[index]["item_id"].ToString();
+                                row2.Cells["strRoot"].Value = this.dtChidl.Rows[index]["item_root"].ToString();
+                                row2.Cells["strParent"].Value = this.dtChidl.Rows[index]["item_parent"].ToString();
+                                row2.Cells["strStep"].Value = this.dtChidl.Rows[index]["item_flowto"].ToString();
+                                row2.Cells["strWarn"].Value = this.dtChidl.Rows[index]["item_warn"].ToString();
+                                row2.Cells["strSta"].Value = this.dtChidl.Rows[index]["item_flowsta"].ToString();
+                                row2.Cells["strend"].Value = this.dtChidl.Rows[index]["item_warnenddate"].ToString();
+                                row2.Cells["strIsopen"].Value = false;
+                                row2.Cells["strIsload"].Value = false;
+                                row2.Cells["strChild"].Value = "";
                             }
                         }
                     }
@@ -964,19 +964,19 @@ namespace Soldevex.Note
                 this.MplItem.Padding = new Padding(0, 0, 0, 0);
                 this.dataGridView1.Rows.Insert(num1, 1);
                 DataGridViewRow row3 = this.dataGridView1.Rows[num1];
-                row3.Cells["strType"].Value = (object)dataRow["item_type"].ToString();
-                row3.Cells["strname"].Value = (object)dataRow["item_name"].ToString();
-                row3.Cells["struser"].Value = (object)dataRow["item_own"].ToString();
-                row3.Cells["strId"].Value = (object)dataRow["item_id"].ToString();
-                row3.Cells["strRoot"].Value = (object)dataRow["item_root"].ToString();
-                row3.Cells["strParent"].Value = (object)dataRow["item_parent"].ToString();
-                row3.Cells["strStep"].Value = (object)dataRow["item_flowto"].ToString();
-                row3.Cells["strWarn"].Value = (object)dataRow["item_warn"].ToString();
-                row3.Cells["strSta"].Value = (object)dataRow["item_flowsta"].ToString();
-                row3.Cells["strend"].Value = (object)dataRow["item_warnenddate"].ToString();
-                row3.Cells["strIsopen"].Value = (object)false;
-                row3.Cells["strIsload"].Value = (object)false;
-                row3.Cells["strChild"].Value = (object)"";
+                row3.Cells["strType"].Value = dataRow["item_type"].ToString();
+                row3.Cells["strname"].Value = dataRow["item_name"].ToString();
+                row3.Cells["struser"].Value = dataRow["item_own"].ToString();
+                row3.Cells["strId"].Value = dataRow["item_id"].ToString();
+                row3.Cells["strRoot"].Value = dataRow["item_root"].ToString();
+                row3.Cells["strParent"].Value = dataRow["item_parent"].ToString();
+                row3.Cells["strStep"].Value = dataRow["item_flowto"].ToString();
+                row3.Cells["strWarn"].Value = dataRow["item_warn"].ToString();
+                row3.Cells["strSta"].Value = dataRow["item_flowsta"].ToString();
+                row3.Cells["strend"].Value = dataRow["item_warnenddate"].ToString();
+                row3.Cells["strIsopen"].Value = false;
+                row3.Cells["strIsload"].Value = false;
+                row3.Cells["strChild"].Value = "";
                 this.dataGridView1.ClearSelection();
                 this.dataGridView1.Rows[num1].Selected = true;
                 this.OpenItemBody(dataRow["item_id"].ToString());
@@ -1002,7 +1002,7 @@ namespace Soldevex.Note
                     point.Y = point.Y + this.MplItem.Padding.Top;
                     Rectangle cellDisplayRectangle = this.dataGridView1.GetCellDisplayRectangle(2, e.RowIndex, true);
                     this.Cursor = mousePosition.X <= point.X + 85 || mousePosition.X >= point.X + 135 || (mousePosition.Y <= point.Y + cellDisplayRectangle.Top + 6 || mousePosition.Y >= point.Y + cellDisplayRectangle.Top + 22) ? Cursors.Default : Cursors.Hand;
-                    this.dataGridView1.Rows[e.RowIndex].Cells["strIsLoad"].Value = (object)false;
+                    this.dataGridView1.Rows[e.RowIndex].Cells["strIsLoad"].Value = false;
                 }
                 else
                 {
@@ -1143,13 +1143,13 @@ namespace Soldevex.Note
                         {
                             if ((bool)this.dataGridView1.Rows[e.RowIndex].Cells["strIsopen"].Value)
                             {
-                                this.dataGridView1.Rows[e.RowIndex].Cells["strIsopen"].Value = (object)false;
+                                this.dataGridView1.Rows[e.RowIndex].Cells["strIsopen"].Value = false;
                                 for (int index = e.RowIndex + 1; index < this.dataGridView1.Rows.Count && this.dataGridView1.Rows[index].Cells["strSta"].Value.ToString() == "1"; ++index)
                                     this.dataGridView1.Rows[index].Visible = false;
                             }
                             else
                             {
-                                this.dataGridView1.Rows[e.RowIndex].Cells["strIsopen"].Value = (object)true;
+                                this.dataGridView1.Rows[e.RowIndex].Cells["strIsopen"].Value = true;
                                 if ((bool)this.dataGridView1.Rows[e.RowIndex].Cells["strIsload"].Value)
                                 {
                                     for (int index = e.RowIndex + 1; index < this.dataGridView1.Rows.Count && this.dataGridView1.Rows[index].Cells["strSta"].Value.ToString() == "1"; ++index)
@@ -1158,28 +1158,28 @@ namespace Soldevex.Note
                                 else
                                 {
                                     string str = this.dataGridView1.Rows[e.RowIndex].Cells["strId"].Value.ToString();
-                                    this.dataGridView1.Rows[e.RowIndex].Cells["strIsload"].Value = (object)true;
+                                    this.dataGridView1.Rows[e.RowIndex].Cells["strIsload"].Value = true;
                                     for (int index = 0; index < this.dtChidl.Rows.Count; ++index)
                                     {
                                         if (str == this.dtChidl.Rows[index]["item_root"].ToString())
                                         {
                                             this.dataGridView1.Rows.Insert(e.RowIndex + 1, 1);
                                             DataGridViewRow row = this.dataGridView1.Rows[e.RowIndex + 1];
-                                            row.Cells["strType"].Value = (object) this.dtChidl.Rows[index]["item_type"].ToString();
-                                            row.Cells["strname"].Value = (object) this.dtChidl.Rows[index]["item_name"].ToString();
-                                            row.Cells["struser"].Value = (object) this.dtChidl.Rows[index]["item_own"].ToString();
-                                            row.Cells["strId"].Value = (object) this.dtChidl.Rows[index]["item_id"].ToString();
-                                            row.Cells["strRoot"].Value = (object) this.dtChidl.Rows[index]["item_root"].ToString();
-                                            row.Cells["strParent"].Value = (object) this.dtChidl.Rows[index]["item_parent"].ToString();
-                                            row.Cells["strStep"].Value = (object) this.dtChidl.Rows[index]["item_flowto"].ToString();
-                                            row.Cells["strWarn"].Value = (object) this.dtChidl.Rows[index]["item_warn"].ToString();
-                                            row.Cells["strSta"].Value = (object) this.dtChidl.Rows[index]["item_flowsta"].ToString();
-                                            row.Cells["strend"].Value = (object) this.dtChidl.Rows[index]["item_warnenddate"].ToString();
+                                            row.Cells["strType"].Value = this.dtChidl.Rows[index]["item_type"].ToString();
+                                            row.Cells["strname"].Value = this.dtChidl.Rows[index]["item_name"].ToString();
+                                            row.Cells["struser"].Value = this.dtChidl.Rows[index]["item_own"].ToString();
+                                            row.Cells["strId"].Value = this.dtChidl.Rows[index]["item_id"].ToString();
+                                            row.Cells["strRoot"].Value = this.dtChidl.Rows[index]["item_root"].ToString();
+                                            row.Cells["strParent"].Value = this.dtChidl.Rows[index]["item_parent"].ToString();
+                                            row.Cells["strStep"].Value = this.dtChidl.Rows[index]["item_flowto"].ToString();
+                                            row.Cells["strWarn"].Value = this.dtChidl.Rows[index]["item_warn"].ToString();
+                                            row.Cells["strSta"].Value = this.dtChidl.Rows[index]["item_flowsta"].ToString();
+                                            row.Cells["strend"].Value = this.dtChidl.Rows[index]["item_warnenddate"].ToString();
                                             if (this.dtChidl.Rows[index]["item_flowto"].ToString().Trim() == "")
-                                                row.Cells["strStep"].Value = (object) this.dataGridView1.Rows[e.RowIndex].Cells["strStep"].Value.ToString();
-                                            row.Cells["strIsopen"].Value = (object)false;
-                                            row.Cells["strIsload"].Value = (object)false;
-                                            row.Cells["strChild"].Value = (object)"";
+                                                row.Cells["strStep"].Value = this.dataGridView1.Rows[e.RowIndex].Cells["strStep"].Value.ToString();
+                                            row.Cells["strIsopen"].Value = false;
+                                            row.Cells["strIsload"].Value = false;
+                                            row.Cells["strChild"].Value = "";
                                         }
                                     }
                                 }
@@ -1293,7 +1293,7 @@ namespace Soldevex.Note
                     node.Expand();
                     selectedNode.Remove();
                     node.Nodes.Insert(0, selectedNode);
-                    ((DataRow)selectedNode.Tag)["item_parent"] = (object)strid;
+                    ((DataRow)selectedNode.Tag)["item_parent"] = strid;
                     this.mtvRoot.SelectedNode = selectedNode;
                 }
                 WinSrv.ItemMove(((DataRow)selectedNode.Tag)["item_id"].ToString(), strid);
@@ -1393,7 +1393,7 @@ namespace Soldevex.Note
                             if (dataRowArray.Length > 0)
                             {
                                 strList.Add(selectedRow.Cells["strId"].Value.ToString());
-                                selectedRow.Cells["strRoot"].Value = dataRowArray[0]["item_root"] = (object)strArray[0];
+                                selectedRow.Cells["strRoot"].Value = dataRowArray[0]["item_root"] = strArray[0];
                             }
                             this.dataGridView1.Rows.Remove(selectedRow);
                             dataGridViewRowList.Add(selectedRow);
@@ -1622,7 +1622,7 @@ namespace Soldevex.Note
                         string str = stringList[index1];
                         if (!(this.dataSt.Tables[0].Select("item_id = '" + str + "'")[0]["item_parent"].ToString() == index))
                         {
-                            this.dataSt.Tables[0].Select("item_id = '" + str + "'")[0]["item_parent"] = (object)index;
+                            this.dataSt.Tables[0].Select("item_id = '" + str + "'")[0]["item_parent"] = index;
                             WinSrv.ItemMove(str, index);
                             if (selectedNode.Level != 0)
                                 this.DelRows(str, false);
@@ -1687,32 +1687,32 @@ namespace Soldevex.Note
                         string str = WinSrv.NewGuid;
                         DataRow row = this.AppDataSet.Tables[0].NewRow();
                         DataRow dataRow = this.dataSet.Tables[0].NewRow();
-                        row["item_org"] = (object)WinSrv.SessionOrg;
-                        dataRow["item_id"] = row["item_id"] = (object)str;
-                        dataRow["item_type"] = row["item_type"] = (object)WinSrv.ItemTypeDefault("B61");
-                        dataRow["item_name"] = row["item_name"] = (object)e.Label.Trim();
-                        dataRow["item_parent"] = row["item_parent"] = (object)((DataRow)e.Node.Parent.Tag)["item_id"].ToString();
-                        row["item_root"] = (object)"";
-                        row["item_sta"] = (object)"1";
-                        row["item_del"] = (object)"0";
-                        row["item_warn"] = (object)"0";
-                        dataRow["item_no"] = row["item_no"] = (object)10;
-                        row["item_rule"] = (object)"0";
-                        row["item_span"] = (object)15;
-                        row["item_to"] = (object)"";
-                        row["item_sys"] = (object)"0";
-                        row["item_see"] = (object)"1";
-                        row["item_own"] = (object)WinSrv.SessionOrg;
-                        row["item_firstuser"] = (object)WinSrv.SessionUserName;
-                        row["item_firstdate"] = (object)DateTime.Now;
-                        row["item_lastuser"] = (object)WinSrv.SessionUserName;
-                        row["item_lastdate"] = (object)DateTime.Now;
-                        row["type1_type"] = (object)"B61";
-                        row["type1_name"] = (object)((DataRow)this.mtvRoot.Nodes[0].Tag)["item_path"].ToString();
-                        dataRow["item_path"] = row["item_path"] = (object)(((DataRow)this.mtvRoot.Nodes[0].Tag)["item_path"].ToString() + "." + str);
+                        row["item_org"] = WinSrv.SessionOrg;
+                        dataRow["item_id"] = row["item_id"] = str;
+                        dataRow["item_type"] = row["item_type"] = WinSrv.ItemTypeDefault("B61");
+                        dataRow["item_name"] = row["item_name"] = e.Label.Trim();
+                        dataRow["item_parent"] = row["item_parent"] = ((DataRow)e.Node.Parent.Tag)["item_id"].ToString();
+                        row["item_root"] = "";
+                        row["item_sta"] = "1";
+                        row["item_del"] = "0";
+                        row["item_warn"] = "0";
+                        dataRow["item_no"] = row["item_no"] = 10;
+                        row["item_rule"] = "0";
+                        row["item_span"] = 15;
+                        row["item_to"] = "";
+                        row["item_sys"] = "0";
+                        row["item_see"] = "1";
+                        row["item_own"] = WinSrv.SessionOrg;
+                        row["item_firstuser"] = WinSrv.SessionUserName;
+                        row["item_firstdate"] = DateTime.Now;
+                        row["item_lastuser"] = WinSrv.SessionUserName;
+                        row["item_lastdate"] = DateTime.Now;
+                        row["type1_type"] = "B61";
+                        row["type1_name"] = ((DataRow)this.mtvRoot.Nodes[0].Tag)["item_path"].ToString();
+                        dataRow["item_path"] = row["item_path"] = ((DataRow)this.mtvRoot.Nodes[0].Tag)["item_path"].ToString() + "." + str;
                         this.AppDataSet.Tables[0].Rows.Add(row);
                         this.dataSet.Tables[0].Rows.Add(dataRow);
-                        e.Node.Tag = (object)row;
+                        e.Node.Tag = row;
                     }
                     else
                     {
@@ -1720,8 +1720,8 @@ namespace Soldevex.Note
                         this.AppDataSet = WinSrv.ItemDataGet("aop_itemB11", (object)str);
                         DataRow dataRow1 = this.AppDataSet.Tables[0].Select("item_id='" + str + "'")[0];
                         DataRow dataRow2 = this.dataSet.Tables[0].Select("item_id='" + str + "'")[0];
-                        dataRow2["item_name"] = dataRow1["item_name"] = (object)e.Label.Trim();
-                        e.Node.Tag = (object)dataRow1;
+                        dataRow2["item_name"] = dataRow1["item_name"] = e.Label.Trim();
+                        e.Node.Tag = dataRow1;
                     }
                     this.Cursor = Cursors.WaitCursor;
                     WinSrv.ItemCache.Merge(this.AppDataSet.Tables["aop_item"], false, MissingSchemaAction.Ignore);
@@ -1752,7 +1752,7 @@ namespace Soldevex.Note
                 if (e.Node.Level == 0)
                 {
                     this.Tsm_CustToMan.Text = "全部项目";
-                    this.Tsm_CustToMan.Tag = (object)"";
+                    this.Tsm_CustToMan.Tag = "";
                 }
                 this.mySearchText.Text = "";
                 this.ReTime();
@@ -1791,7 +1791,7 @@ namespace Soldevex.Note
             else
             {
                 this.Tsm_CustToTag.Text = message.Text;
-                this.Tsm_CustToTag.Tag = (object)message.Value;
+                this.Tsm_CustToTag.Tag = message.Value;
                 this.mySearchText.Text = "";
                 this.ReTime();
                 this.SearchInf(true);
