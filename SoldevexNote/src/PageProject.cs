@@ -187,7 +187,7 @@ namespace Soldevex.Note
                     this.mtvRoot.ExpandAll();
                     this.mtvRoot.SelectedNode = this.mtvRoot.Nodes[0];
                 }
-                this.scrRoot.BindControl = (Control)this.mtvRoot;
+                this.scrRoot.BindControl = this.mtvRoot;
                 this.scrRoot.UpdateScrollbar();
                 this.mtvRoot.SelectedNode = this.mtvRoot.Nodes[0];
                 this.mySearchText.Text = "";
@@ -253,7 +253,7 @@ namespace Soldevex.Note
 
         private void Set(object sender, EventArgs e)
         {
-            ((MyForm) this.ParentForm).AppCallForm("Set", (object) "Label-B62");
+            ((MyForm) this.ParentForm).AppCallForm("Set", "Label-B62");
         }
 
         private void creatMenu(ToolStripMenuItem Msp, DataTable dt)
@@ -275,7 +275,7 @@ namespace Soldevex.Note
                         this.ItemType,
                         dt.Rows[index]["typetag_name"].ToString()
                     };
-                    Msp.DropDownItems.Add((ToolStripItem)toolStripMenuItem);
+                    Msp.DropDownItems.Add(toolStripMenuItem);
                 }
             }
             if (Msp.DropDownItems.Count <= 0)
@@ -295,7 +295,7 @@ namespace Soldevex.Note
                 if (reduction)
                 {
                     this.dataGridView1.Rows.Clear();
-                    this.dataSt = (DataSet)null;
+                    this.dataSt = null;
                     this._LastSelectionItemID = "";
                     this.strSql = "";
                     this.LoadType = "加载更多";
@@ -336,7 +336,7 @@ namespace Soldevex.Note
         private void OpenItemDetail(string searchNote, string searchTag, string searchSort, string searchType, string searchText, string searchWhere, string firstDate = "1900-01-01 00:00:00", string lastDate = "2900-01-01 00:00:00", string DateType = "T1.item_Lastdate")
         {
             ((MyForm) this.ParentForm).OpenWaitBar("数据读取中,请稍候...", 0);
-            this.Bgw.RunWorkerAsync((object)new string[9]
+            this.Bgw.RunWorkerAsync(new string[9]
             {
                 searchNote,
                 searchTag,
@@ -355,10 +355,10 @@ namespace Soldevex.Note
             try
             {
                 string[] strArray = e.Argument as string[];
-                e.Result = (object)new object[2]
+                e.Result = new object[2]
                 {
-                    (object) WinSrv.ItemSubDetailGet(strArray[0], strArray[1], strArray[2], strArray[3], strArray[4], strArray[5], strArray[6], strArray[7], strArray[8]),
-                    (object) strArray
+                    WinSrv.ItemSubDetailGet(strArray[0], strArray[1], strArray[2], strArray[3], strArray[4], strArray[5], strArray[6], strArray[7], strArray[8]),
+                    strArray
                 };
             }
             catch (Exception ex)
@@ -545,7 +545,7 @@ namespace Soldevex.Note
                 this._PageNoteItem.AppShareForm = (IForm) this;
                 this._PageNoteItem.Dock = DockStyle.Fill;
                 this._PageNoteItem.Tag = itemID;
-                this.pBodyItem.Controls.Add((Control) this._PageNoteItem);
+                this.pBodyItem.Controls.Add(this._PageNoteItem);
                 this._PageNoteItem.BringToFront();
                 if (this._PageNoteItem != null)
                     this._PageNoteItem.Tag = "";
@@ -558,13 +558,13 @@ namespace Soldevex.Note
                 this._PageNoteItem.AppShareForm = (IForm) this;
                 this._PageNoteItem.Dock = DockStyle.Fill;
                 this._PageNoteItem.Tag = itemID;
-                this.pBodyItem.Controls.Add((Control) this._PageNoteItem);
+                this.pBodyItem.Controls.Add(this._PageNoteItem);
                 this._PageNoteItem.BringToFront();
             }
             else
             {
                 if (this.pBodyItem.Controls.Count == 0)
-                    this.pBodyItem.Controls.Add((Control) this._PageNoteItem);
+                    this.pBodyItem.Controls.Add(this._PageNoteItem);
                 this._PageNoteItem.RebuildPage(itemID);
                 this._PageNoteItem.Tag = itemID;
             }
@@ -715,11 +715,11 @@ namespace Soldevex.Note
                         s = "过期";
                         x = 3;
                     }
-                    Graphics graphics = Graphics.FromImage((Image)bitmap);
+                    Graphics graphics = Graphics.FromImage(bitmap);
                     graphics.FillRectangle((Brush)new SolidBrush(color1), new Rectangle(new Point(0, 0), new Size(36, 16)));
                     graphics.DrawString(s, new Font("微软雅黑", 8f), (Brush)new SolidBrush(Color.White), new Point(x, 1));
                     graphics.Dispose();
-                    e.Graphics.DrawImage((Image)bitmap, new Point(84, e.RowBounds.Top + 43));
+                    e.Graphics.DrawImage(bitmap, new Point(84, e.RowBounds.Top + 43));
                     bitmap.Dispose();
                 }
                 Pen pen = new Pen(Color.FromArgb(222, 231, 238), 1f);
@@ -732,23 +732,23 @@ namespace Soldevex.Note
                     {
                         if (!(bool)this.dataGridView1.Rows[e.RowIndex].Cells["strIsopen"].Value)
                         {
-                            Image image = (Image)Soldevex.Note.Properties.Resources.openSubitem;
+                            Image image = Soldevex.Note.Properties.Resources.openSubitem;
                             e.Graphics.DrawImage(image, 185, e.RowBounds.Top + 16, 14, 14);
                         }
                         else
                         {
-                            Image image = (Image)Soldevex.Note.Properties.Resources.CloseSubitem;
+                            Image image = Soldevex.Note.Properties.Resources.CloseSubitem;
                             e.Graphics.DrawImage(image, 185, e.RowBounds.Top + 16, 14, 14);
                         }
                     }
                     else if (!(bool)this.dataGridView1.Rows[e.RowIndex].Cells["strIsopen"].Value)
                     {
-                        Image image = (Image)Soldevex.Note.Properties.Resources.openSubitem;
+                        Image image = Soldevex.Note.Properties.Resources.openSubitem;
                         e.Graphics.DrawImage(image, 185, e.RowBounds.Top + 16, 14, 14);
                     }
                     else
                     {
-                        Image image = (Image)Soldevex.Note.Properties.Resources.CloseSubitem;
+                        Image image = Soldevex.Note.Properties.Resources.CloseSubitem;
                         e.Graphics.DrawImage(image, 185, e.RowBounds.Top + 16, 14, 14);
                     }
                 }
@@ -850,7 +850,7 @@ namespace Soldevex.Note
             {
                 if (((string) callState).Contains("settings"))
                 {
-                    ((MyForm) this.ParentForm).AppCallForm("Set", (object) "Proj");
+                    ((MyForm) this.ParentForm).AppCallForm("Set", "Proj");
                 }
                 else
                 {
@@ -884,7 +884,7 @@ namespace Soldevex.Note
         public override object Check()
         {
             if (this._PageNoteItem == null)
-                return (object)null;
+                return null;
             return this._PageNoteItem.Check();
         }
 
@@ -1187,7 +1187,7 @@ namespace Soldevex.Note
                         }
                     }
                     else
-                        this.dataGridView1_MouseClick((object)null, (MouseEventArgs)null);
+                        this.dataGridView1_MouseClick(null, null);
                     this.dataGridView1.Focus();
                 }
             }
@@ -1208,7 +1208,7 @@ namespace Soldevex.Note
         {
             if (e.KeyChar != '\r')
                 return;
-            this.mySearchButton_Click((object)null, (EventArgs)null);
+            this.mySearchButton_Click(null, null);
         }
 
         private void myLabel1_Click(object sender, EventArgs e)
@@ -1442,7 +1442,7 @@ namespace Soldevex.Note
         {
             this.bgwSave = new BackgroundWorker();
             this.bgwSave.DoWork += new DoWorkEventHandler(this.bgwSave_DoWork);
-            this.bgwSave.RunWorkerAsync((object)strlist);
+            this.bgwSave.RunWorkerAsync(strlist);
         }
 
         private void bgwSave_DoWork(object sender, DoWorkEventArgs e)
@@ -1651,7 +1651,7 @@ namespace Soldevex.Note
         private void myButton1_MouseUp(object sender, MouseEventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            this.AppCallForm("addWorkName", (object)this.TypePicList[0].Tag.ToString());
+            this.AppCallForm("addWorkName", this.TypePicList[0].Tag.ToString());
             this.Cursor = Cursors.Default;
         }
 
@@ -1683,7 +1683,7 @@ namespace Soldevex.Note
                     }
                     if (e.Node.Tag == null)
                     {
-                        this.AppDataSet = WinSrv.ItemDataGet("aop_itemB11", (object)"");
+                        this.AppDataSet = WinSrv.ItemDataGet("aop_itemB11", "");
                         string str = WinSrv.NewGuid;
                         DataRow row = this.AppDataSet.Tables[0].NewRow();
                         DataRow dataRow = this.dataSet.Tables[0].NewRow();
@@ -1717,7 +1717,7 @@ namespace Soldevex.Note
                     else
                     {
                         string str = ((DataRow)e.Node.Tag)["item_id"].ToString();
-                        this.AppDataSet = WinSrv.ItemDataGet("aop_itemB11", (object)str);
+                        this.AppDataSet = WinSrv.ItemDataGet("aop_itemB11", str);
                         DataRow dataRow1 = this.AppDataSet.Tables[0].Select("item_id='" + str + "'")[0];
                         DataRow dataRow2 = this.dataSet.Tables[0].Select("item_id='" + str + "'")[0];
                         dataRow2["item_name"] = dataRow1["item_name"] = e.Label.Trim();
@@ -1725,7 +1725,7 @@ namespace Soldevex.Note
                     }
                     this.Cursor = Cursors.WaitCursor;
                     WinSrv.ItemCache.Merge(this.AppDataSet.Tables["aop_item"], false, MissingSchemaAction.Ignore);
-                    this.bgwBook.RunWorkerAsync((object)this.AppDataSet);
+                    this.bgwBook.RunWorkerAsync(this.AppDataSet);
                     WinSrv.ItemCache.AcceptChanges();
                     this.Cursor = Cursors.Default;
                 }
@@ -1786,7 +1786,7 @@ namespace Soldevex.Note
             if (message.Value == "SET")
             {
                 this.Focus();
-                this.Set((object)null, (EventArgs)null);
+                this.Set(null, null);
             }
             else
             {
