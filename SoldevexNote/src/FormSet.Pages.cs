@@ -22,32 +22,32 @@ namespace Soldevex.Note
 			{
 				try
 				{
-					TypePic value = ((Control)html).Tag as TypePic;
+					TypePic value = html.Tag as TypePic;
 					// typeId is read from the TypePic's Tag rather than from the row, so it can
 					// still be read when the row is Deleted. A deleted DataRow's current values
 					// throw when read.
-					string typeId = ((Control)value).Tag.ToString();
+					string typeId = value.Tag.ToString();
 					DataRow row = html.Row;
 					if (row.RowState != DataRowState.Deleted)
 					{
 						// An empty Tag marks a TypePic not yet bound to a saved entry. A new
 						// TypePic is built from the row and placed in the used or deleted panel
 						// according to type1_sta.
-						if (((Control)value).Tag.ToString() == "")
+						if (value.Tag.ToString() == "")
 						{
 							TypePic typePic = new TypePic(html.Row["type1_imag"].ToString().Trim(), html.Row["type1_name"].ToString().Trim());
 							typePic.Delete = (html.Row["type1_sta"].ToString().Trim() == "1");
-							((Control)typePic).Tag = html.Row["type1_id"].ToString();
+							typePic.Tag = html.Row["type1_id"].ToString();
 							typePic.Submited += new EventHandler(tpc_Submited06);
 							if (typePic.Delete)
 							{
 								DelWeb.Add(typePic);
-								((Control)mplDelWeb).Controls.Add(typePic);
+								mplDelWeb.Controls.Add(typePic);
 							}
 							else
 							{
 								UsedWeb.Add(typePic);
-								((Control)mplUsWeb).Controls.Add(typePic);
+								mplUsWeb.Controls.Add(typePic);
 							}
 						}
 						else
@@ -62,20 +62,20 @@ namespace Soldevex.Note
 							{
 								// The control is moved only if it is currently in the other panel,
 								// so an entry already in the right panel is not added twice.
-								if (((Control)mplUsWeb).Controls.Contains(value))
+								if (mplUsWeb.Controls.Contains(value))
 								{
 									UsedWeb.Remove(value);
-									((Control)mplUsWeb).Controls.Remove(value);
+									mplUsWeb.Controls.Remove(value);
 									DelWeb.Add(value);
-									((Control)mplDelWeb).Controls.Add(value);
+									mplDelWeb.Controls.Add(value);
 								}
 							}
-							else if (((Control)mplDelWeb).Controls.Contains(value))
+							else if (mplDelWeb.Controls.Contains(value))
 							{
 								DelWeb.Remove(value);
-								((Control)mplDelWeb).Controls.Remove(value);
+								mplDelWeb.Controls.Remove(value);
 								UsedWeb.Add(value);
-								((Control)mplUsWeb).Controls.Add(value);
+								mplUsWeb.Controls.Add(value);
 							}
 						}
 						// A type1_sta of "1" is reported to the shared form by id alone. Any other
@@ -92,11 +92,11 @@ namespace Soldevex.Note
 					else
 					{
 						base.AppShareForm.AppCallForm("DelWeb", typeId);
-						((Control)mplWeb).Controls.Remove(value);
+						mplWeb.Controls.Remove(value);
 						UsedWeb.Remove(value);
 						DelWeb.Remove(value);
-						((Control)mplUsWeb).Controls.Remove(value);
-						((Control)mplDelWeb).Controls.Remove(value);
+						mplUsWeb.Controls.Remove(value);
+						mplDelWeb.Controls.Remove(value);
 					}
 					// ResortWeb runs after panel membership has changed, and dsWeb is saved after
 					// that.
@@ -129,51 +129,51 @@ namespace Soldevex.Note
 		{
 			ClearSta();
 			MyLabel myLabel = sender as MyLabel;
-			((Control)(MyPanel)myLabel.Parent).BackColor = Color.FromArgb(255, 243, 208);
+			((MyPanel)myLabel.Parent).BackColor = Color.FromArgb(255, 243, 208);
 			((MyPanel)myLabel.Parent).BorderColor = Color.FromArgb(231, 231, 231);
-			((Control)(MyPanel)myLabel.Parent).Refresh();
-			((Control)myLabel).ForeColor = Color.FromArgb(255, 157, 69);
-			MyPanel myPanel = ((Control)myLabel).Tag as MyPanel;
-			if ((object)myPanel == myPanel15)
+			((MyPanel)myLabel.Parent).Refresh();
+			myLabel.ForeColor = Color.FromArgb(255, 157, 69);
+			MyPanel myPanel = myLabel.Tag as MyPanel;
+			if (myPanel == myPanel15)
 			{
-				((Control)myPanel15).BackgroundImage = Resources.st02;
+				myPanel15.BackgroundImage = Resources.st02;
 			}
-			else if ((object)myPanel == myPanel17)
+			else if (myPanel == myPanel17)
 			{
-				((Control)myPanel17).BackgroundImage = Resources.lc02;
+				myPanel17.BackgroundImage = Resources.lc02;
 			}
-			else if ((object)myPanel == myPanel19)
+			else if (myPanel == myPanel19)
 			{
-				((Control)myPanel19).BackgroundImage = Resources.nt02;
+				myPanel19.BackgroundImage = Resources.nt02;
 			}
-			else if ((object)myPanel == myPanel21)
+			else if (myPanel == myPanel21)
 			{
-				((Control)myPanel21).BackgroundImage = Resources.ct02;
+				myPanel21.BackgroundImage = Resources.ct02;
 			}
-			else if ((object)myPanel == myPanel25)
+			else if (myPanel == myPanel25)
 			{
-				((Control)myPanel25).BackgroundImage = Resources.fl02;
+				myPanel25.BackgroundImage = Resources.fl02;
 			}
-			else if ((object)myPanel == myPanel27)
+			else if (myPanel == myPanel27)
 			{
-				((Control)myPanel27).BackgroundImage = Resources.pj02;
+				myPanel27.BackgroundImage = Resources.pj02;
 			}
-			else if ((object)myPanel == myPanel29)
+			else if (myPanel == myPanel29)
 			{
-				((Control)myPanel29).BackgroundImage = Resources.lb02;
+				myPanel29.BackgroundImage = Resources.lb02;
 			}
-			else if ((object)myPanel == myPanel12)
+			else if (myPanel == myPanel12)
 			{
-				((Control)myPanel12).BackgroundImage = Resources.wb02;
+				myPanel12.BackgroundImage = Resources.wb02;
 			}
-			else if ((object)myPanel == myPanel31)
+			else if (myPanel == myPanel31)
 			{
-				((Control)myPanel31).BackgroundImage = Resources.bus02;
+				myPanel31.BackgroundImage = Resources.bus02;
 			}
 			foreach (object obj in ((TabControl)myTabControl1).TabPages)
 			{
 				TabPage tabPage = (TabPage)obj;
-				if (tabPage.Tag.ToString() == ((Control)myLabel).Text)
+				if (tabPage.Tag.ToString() == myLabel.Text)
 				{
 					((TabControl)myTabControl1).SelectedTab = tabPage;
 					break;
@@ -235,7 +235,7 @@ namespace Soldevex.Note
 				// the first read. The handler is attached only after Checked is set from the
 				// registry, so this initial assignment does not fire CheckedChanged and write back
 				// to the registry.
-				if (((Control)myCheckBox1).Tag == null)
+				if (myCheckBox1.Tag == null)
 				{
 					RegistryKey registryKey = Registry.LocalMachine;
 					RegistryKey registryKey2 = registryKey.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
@@ -256,7 +256,7 @@ namespace Soldevex.Note
 					{
 						((CheckBox)myCheckBox1).Checked = false;
 					}
-					((Control)myCheckBox1).Tag = "1";
+					myCheckBox1.Tag = "1";
 					((CheckBox)myCheckBox1).CheckedChanged += new EventHandler(myCheckBox1_CheckedChanged);
 				}
 			}
@@ -294,7 +294,7 @@ namespace Soldevex.Note
 				}
 				// Business controls are built once. CreatBus still runs if loading DsBusRight
 				// failed.
-				if (((Control)myPanel33).Controls.Count == 0)
+				if (myPanel33.Controls.Count == 0)
 				{
 					CreatBus();
 				}
@@ -358,19 +358,19 @@ namespace Soldevex.Note
 			});
 			try
 			{
-				((ListControl)myComboBox1).SelectedValue = DsCustCol.Tables["aop_type1"].Rows[0]["type1_dup"].ToString();
-				if (((ListControl)myComboBox1).SelectedValue == null)
+				myComboBox1.SelectedValue = DsCustCol.Tables["aop_type1"].Rows[0]["type1_dup"].ToString();
+				if (myComboBox1.SelectedValue == null)
 				{
-					((ListControl)myComboBox1).SelectedIndex = 2;
+					myComboBox1.SelectedIndex = 2;
 				}
 			}
 			catch
 			{
-				((ListControl)myComboBox1).SelectedIndex = 2;
+				myComboBox1.SelectedIndex = 2;
 			}
-			((ListControl)myComboBox2).SelectedValue = DsCustCol.Tables["aop_type1"].Rows[0]["type1_dupman"].ToString();
-			WinSrv.CustNameType = ((ListControl)myComboBox1).SelectedValue.ToString();
-			WinSrv.ManNameType = ((ListControl)myComboBox2).SelectedValue.ToString();
+			myComboBox2.SelectedValue = DsCustCol.Tables["aop_type1"].Rows[0]["type1_dupman"].ToString();
+			WinSrv.CustNameType = myComboBox1.SelectedValue.ToString();
+			WinSrv.ManNameType = myComboBox2.SelectedValue.ToString();
 			SysField sysField = new SysField(DsCustCol.Tables["aop_typecol"], WinSrv.SessionOrg, WinSrv.ItemTypeDefault("B22"));
 			sysField.AddDataField();
 			// AddDataField may add rows. If it does, they are saved and merged into ItemCache, and
@@ -434,8 +434,8 @@ namespace Soldevex.Note
 					MyBox myBox = new MyBox();
 					myBox.AppShareForm = this;
 					myBox.Row = array[i];
-					((Control)myBox).Width = ((Control)myPanel48).Width - 2;
-					((Control)myBox).Left = 1;
+					myBox.Width = myPanel48.Width - 2;
+					myBox.Left = 1;
 					// Any column whose name contains "date" gets box type 4, whatever its dbtype.
 					if (text == "4" || text2.Contains("date"))
 					{
@@ -456,7 +456,7 @@ namespace Soldevex.Note
 					if (text3 == "2" || (num2 < num && myBox.ColSta == "1"))
 					{
 						ColList.Add(myBox);
-						((Control)myPanel48).Controls.Add(myBox);
+						myPanel48.Controls.Add(myBox);
 						if (text3 == "1")
 						{
 							num2++;
@@ -467,8 +467,8 @@ namespace Soldevex.Note
 						StopCard stopCard = new StopCard();
 						stopCard.AppShareForm = this;
 						stopCard.BthBox = myBox;
-						((Control)stopCard).Dock = DockStyle.Top;
-						((Control)myPanel58).Controls.Add(stopCard);
+						stopCard.Dock = DockStyle.Top;
+						myPanel58.Controls.Add(stopCard);
 					}
 				}
 			}
@@ -486,8 +486,8 @@ namespace Soldevex.Note
 			{
 				if (value.ColSta == "1")
 				{
-					((Control)value).Top = num;
-					num += ((Control)value).Height;
+					value.Top = num;
+					num += value.Height;
 				}
 			}
 		}
@@ -521,7 +521,7 @@ namespace Soldevex.Note
 
 		private void RefreshRight(DataSet dataSet)
 		{
-			((TreeView)mytreeNote).Nodes.Clear();
+			mytreeNote.Nodes.Clear();
 			mytreeNote.BindSource = dataSet.Tables[0];
 			mytreeNote.BindParent = "item_parent";
 			mytreeNote.BindChild = "item_id";
@@ -529,11 +529,11 @@ namespace Soldevex.Note
 			mytreeNote.BindType = "type1_type";
 			mytreeNote.BindSort = "item_no,item_name";
 			mytreeNote.addMyTreeNode("item_parent=''");
-			((TreeView)mytreeNote).ExpandAll();
+			mytreeNote.ExpandAll();
 			// Selecting the first node raises AfterSelect, which loads that node's permissions.
-			if (((TreeView)mytreeNote).Nodes.Count > 0)
+			if (mytreeNote.Nodes.Count > 0)
 			{
-				((TreeView)mytreeNote).SelectedNode = ((TreeView)mytreeNote).Nodes[0];
+				mytreeNote.SelectedNode = mytreeNote.Nodes[0];
 			}
 		}
 
@@ -561,7 +561,7 @@ namespace Soldevex.Note
 
 		private void mytreeNote_AfterSelect(object sender, TreeViewEventArgs e)
 		{
-			getUserPower((MyTreeNode)(object)e.Node);
+			getUserPower((MyTreeNode)e.Node);
 		}
 
 		private void myLabel14_Click(object sender, EventArgs e)
@@ -580,12 +580,12 @@ namespace Soldevex.Note
 				MyTreeNode myTreeNode = new MyTreeNode();
 				((TreeNode)myTreeNode).Tag = array[0]["type1_dir"].ToString();
 				((TreeNode)myTreeNode).Text = "全部待办";
-				((TreeView)mytreeNote).Nodes.Clear();
-				((TreeView)mytreeNote).Nodes.Add(myTreeNode);
-				((TreeView)mytreeNote).ExpandAll();
-				if (((TreeView)mytreeNote).Nodes.Count > 0)
+				mytreeNote.Nodes.Clear();
+				mytreeNote.Nodes.Add(myTreeNode);
+				mytreeNote.ExpandAll();
+				if (mytreeNote.Nodes.Count > 0)
 				{
-					((TreeView)mytreeNote).SelectedNode = ((TreeView)mytreeNote).Nodes[0];
+					mytreeNote.SelectedNode = mytreeNote.Nodes[0];
 				}
 			}
 			catch (WebException ex)
@@ -644,7 +644,7 @@ namespace Soldevex.Note
 
 		private void myPictureBox2_Click(object sender, EventArgs e)
 		{
-			string nodeID = ((MyTreeNode)(object)((TreeView)mytreeNote).SelectedNode).NodeID;
+			string nodeID = ((MyTreeNode)mytreeNote.SelectedNode).NodeID;
 			// Org types other than "5" without admin authority get a MemberFrm, reused while it is
 			// still visible. Type "5" without authority gets only a notice.
 			if (WinSrv.SessionOrgType != "5" && !WinSrv.IsAdminAuthority(nodeID))
@@ -672,10 +672,10 @@ namespace Soldevex.Note
 					}
 					string text = "";
 					// Nodes without a NodeID, such as the to-do root, are identified by their Tag.
-					string text2 = ((MyTreeNode)(object)((TreeView)mytreeNote).SelectedNode).NodeID;
+					string text2 = ((MyTreeNode)mytreeNote.SelectedNode).NodeID;
 					if (text2 == null)
 					{
-						text2 = ((TreeView)mytreeNote).SelectedNode.Tag.ToString();
+						text2 = mytreeNote.SelectedNode.Tag.ToString();
 					}
 					foreach (HashItem hashItem in list)
 					{
@@ -708,7 +708,7 @@ namespace Soldevex.Note
 							});
 						}
 					}
-					((Control)myLabel3).Visible = false;
+					myLabel3.Visible = false;
 				}
 			}
 		}
@@ -740,47 +740,47 @@ namespace Soldevex.Note
 		private void myLabel2_Click(object sender, EventArgs e)
 		{
 			string text = "";
-			if (((MyTreeNode)(object)((TreeView)mytreeNote).SelectedNode).NodeID == null)
+			if (((MyTreeNode)mytreeNote.SelectedNode).NodeID == null)
 			{
-				text = ((TreeView)mytreeNote).SelectedNode.Tag.ToString();
+				text = mytreeNote.SelectedNode.Tag.ToString();
 			}
 			else
 			{
-				text = ((MyTreeNode)(object)((TreeView)mytreeNote).SelectedNode).NodeID;
+				text = ((MyTreeNode)mytreeNote.SelectedNode).NodeID;
 			}
-			FormListRight formListRight = new FormListRight(text, ((TreeView)mytreeNote).SelectedNode.Text);
+			FormListRight formListRight = new FormListRight(text, mytreeNote.SelectedNode.Text);
 			formListRight.ShowDialog();
 		}
 
 		private void myLabel18_Click(object sender, EventArgs e)
 		{
-			((TreeView)trwNote).LabelEdit = true;
-			((TreeView)trwNote).SelectedNode.BeginEdit();
+			trwNote.LabelEdit = true;
+			trwNote.SelectedNode.BeginEdit();
 		}
 
 		private void ClearSta()
 		{
-			((Control)myPanel30).BackColor = (((Control)myPanel11).BackColor = (((Control)myPanel14).BackColor = (((Control)myPanel16).BackColor = (((Control)myPanel18).BackColor = (((Control)myPanel20).BackColor = (((Control)myPanel24).BackColor = (((Control)myPanel26).BackColor = (((Control)myPanel28).BackColor = Color.FromArgb(250, 250, 250)))))))));
+			myPanel30.BackColor = (myPanel11.BackColor = (myPanel14.BackColor = (myPanel16.BackColor = (myPanel18.BackColor = (myPanel20.BackColor = (myPanel24.BackColor = (myPanel26.BackColor = (myPanel28.BackColor = Color.FromArgb(250, 250, 250)))))))));
 			myPanel30.BorderColor = (myPanel11.BorderColor = (myPanel14.BorderColor = (myPanel16.BorderColor = (myPanel18.BorderColor = (myPanel20.BorderColor = (myPanel24.BorderColor = (myPanel26.BorderColor = (myPanel28.BorderColor = Color.Transparent))))))));
-			((Control)myLabel1).ForeColor = (((Control)myLabel18).ForeColor = (((Control)myLabel5).ForeColor = (((Control)myLabel6).ForeColor = (((Control)myLabel7).ForeColor = (((Control)myLabel8).ForeColor = (((Control)myLabel10).ForeColor = (((Control)myLabel11).ForeColor = (((Control)myLabel12).ForeColor = Color.Black))))))));
-			((Control)myPanel15).BackgroundImage = Resources.st01;
-			((Control)myPanel17).BackgroundImage = Resources.lc01;
-			((Control)myPanel19).BackgroundImage = Resources.nt01;
-			((Control)myPanel21).BackgroundImage = Resources.ct01;
-			((Control)myPanel25).BackgroundImage = Resources.fl01;
-			((Control)myPanel27).BackgroundImage = Resources.pj01;
-			((Control)myPanel29).BackgroundImage = Resources.lb01;
-			((Control)myPanel12).BackgroundImage = Resources.wb01;
-			((Control)myPanel31).BackgroundImage = Resources.bus01;
-			((Control)myLabel5).Tag = myPanel15;
-			((Control)myLabel6).Tag = myPanel17;
-			((Control)myLabel7).Tag = myPanel19;
-			((Control)myLabel8).Tag = myPanel21;
-			((Control)myLabel10).Tag = myPanel25;
-			((Control)myLabel11).Tag = myPanel27;
-			((Control)myLabel12).Tag = myPanel29;
-			((Control)myLabel18).Tag = myPanel12;
-			((Control)myLabel1).Tag = myPanel31;
+			myLabel1.ForeColor = (myLabel18.ForeColor = (myLabel5.ForeColor = (myLabel6.ForeColor = (myLabel7.ForeColor = (myLabel8.ForeColor = (myLabel10.ForeColor = (myLabel11.ForeColor = (myLabel12.ForeColor = Color.Black))))))));
+			myPanel15.BackgroundImage = Resources.st01;
+			myPanel17.BackgroundImage = Resources.lc01;
+			myPanel19.BackgroundImage = Resources.nt01;
+			myPanel21.BackgroundImage = Resources.ct01;
+			myPanel25.BackgroundImage = Resources.fl01;
+			myPanel27.BackgroundImage = Resources.pj01;
+			myPanel29.BackgroundImage = Resources.lb01;
+			myPanel12.BackgroundImage = Resources.wb01;
+			myPanel31.BackgroundImage = Resources.bus01;
+			myLabel5.Tag = myPanel15;
+			myLabel6.Tag = myPanel17;
+			myLabel7.Tag = myPanel19;
+			myLabel8.Tag = myPanel21;
+			myLabel10.Tag = myPanel25;
+			myLabel11.Tag = myPanel27;
+			myLabel12.Tag = myPanel29;
+			myLabel18.Tag = myPanel12;
+			myLabel1.Tag = myPanel31;
 		}
 
 		/// <summary>
