@@ -53,7 +53,7 @@ namespace Soldevex.Note
                                 // Tag packs four '|'-separated parts in the order
                                 // id|name|dir|default. MenuClicked2 reads parts 0, 2 and 3 by
                                 // position, so this order must not change.
-                                toolStripMenuItem2.Tag = (object)string.Join("|", new string[4]
+                                toolStripMenuItem2.Tag = string.Join("|", new string[4]
                                 {
                                     str2,
                                     str1,
@@ -123,7 +123,7 @@ namespace Soldevex.Note
         private void LoadDotoAndFollowRecordFun()
         {
             this.int_DotoLoadCount = 1;
-            this.mylab_ShowDotoList.Tag = (object)0;
+            this.mylab_ShowDotoList.Tag = 0;
             for (int index = this.myPan_NoteDataList.Controls.Count - 1; index >= 0; --index)
             {
                 Control control = this.myPan_NoteDataList.Controls[index];
@@ -149,7 +149,7 @@ namespace Soldevex.Note
                 pageCustNote2.OnDeleteSingleTodo += new PageCustNote2.DeleteSingleTodo(this.PCN_OnDeleteSingleTodo);
                 pageCustNote2.OnUpdateScrollBody += new PageCustNote2.UpdateScrollBody(this.PCN_OnUpdateScrollBody);
                 pageCustNote2.Submited += new EventHandler(this.PCN_Submited);
-                this.myPan_NoteDataList.Controls.Add((Control)pageCustNote2);
+                this.myPan_NoteDataList.Controls.Add(pageCustNote2);
             }
             // Reminders are listed oldest first by item_lastdate.
             DataRow[] dataRowArray2 = this.AppDataSet.Tables["aop_itemnote"].Select("item_warn = '1'", "item_lastdate");
@@ -168,7 +168,7 @@ namespace Soldevex.Note
                 singleTodoCtrl.Submited += new EventHandler(this.STC_Submited);
                 singleTodoCtrl.Dock = DockStyle.Bottom;
                 singleTodoCtrl.Name = str1;
-                this.mypan_DotoList.Controls.Add((Control)singleTodoCtrl);
+                this.mypan_DotoList.Controls.Add(singleTodoCtrl);
                 // Only the first reminder sets the panel height. Its item_warncount is capped at
                 // three 26 px rows, so a count of 5 gives 78 px and the label reads 共5条提醒.
                 if (this.mypan_DotoList.Controls.Count == 1)
@@ -179,7 +179,7 @@ namespace Soldevex.Note
                     this.mypan_DotoList.AutoSize = false;
                     this.mypan_DotoList.Height = 26 * num;
                     this.mylab_ShowDotoList.Text = "共" + dataRowArray2[index]["item_warncount"].ToString() + "条提醒";
-                    this.mylab_ShowDotoList.Tag = (object)dataRowArray2[index]["item_warncount"].ToString();
+                    this.mylab_ShowDotoList.Tag = dataRowArray2[index]["item_warncount"].ToString();
                 }
                 // Holds the first reminder's id. It is set only while still empty.
                 if (this.strLastItemID == string.Empty)
@@ -190,7 +190,7 @@ namespace Soldevex.Note
             if (this.mypan_DotoList.Controls.Count == 0)
             {
                 this.mypan_DotoList.AutoSize = true;
-                this.mylab_ShowDotoList.Tag = (object)0;
+                this.mylab_ShowDotoList.Tag = 0;
             }
             // Disables the expand label once the panel already shows every reminder. For example,
             // a count of 2 gives a height of 52, which equals 2 * 26.
@@ -220,10 +220,10 @@ namespace Soldevex.Note
             // with its new root.
             if (tag.AppDataSet.Tables[0].Rows[0]["item_root"].ToString() != this.AppID)
             {
-                row["item_root"] = (object)tag.AppDataSet.Tables[0].Rows[0]["item_root"].ToString();
-                control.Parent.Controls.Remove((Control)control);
+                row["item_root"] = tag.AppDataSet.Tables[0].Rows[0]["item_root"].ToString();
+                control.Parent.Controls.Remove(control);
             }
-            row["item_body"] = (object)tag.AppDataSet.Tables[0].Rows[0]["item_body"].ToString();
+            row["item_body"] = tag.AppDataSet.Tables[0].Rows[0]["item_body"].ToString();
             // Accepting changes keeps these local edits from counting as pending changes in the
             // page's data set.
             this.AppDataSet.Tables["aop_itemnote"].AcceptChanges();
@@ -257,14 +257,14 @@ namespace Soldevex.Note
                 myLabelOwn.Margin = new Padding(1, 6, 1, 0);
                 myLabelOwn.Text = strname;
                 myLabelOwn.Dock = DockStyle.Left;
-                myLabelOwn.Tag = (object)"aop_itemowns";
+                myLabelOwn.Tag = "aop_itemowns";
                 myLabelOwn.Name = row["itemowns_user"].ToString();
                 myLabelOwn.LinkColor = Color.FromArgb(78, 99, 144);
                 myLabelOwn.Click += new EventHandler(this.myLabelOwn_Click);
-                myLabelOwn.Parent = (Control)this.myPanelOwn;
-                this.myPanelOwn.Controls.Add((Control)myLabelOwn);
+                myLabelOwn.Parent = this.myPanelOwn;
+                this.myPanelOwn.Controls.Add(myLabelOwn);
             }
-            this.myPanelOwn.Controls.Add((Control)this.menuOwnAdd);
+            this.myPanelOwn.Controls.Add(this.menuOwnAdd);
 
 
             //客户标签
@@ -278,37 +278,37 @@ namespace Soldevex.Note
                 myLabelTag.Margin = new Padding(1, 6, 1, 0);
                 myLabelTag.Text = strname;
                 myLabelTag.Dock = DockStyle.Left;
-                myLabelTag.Tag = (object)"aop_itemtags";
+                myLabelTag.Tag = "aop_itemtags";
                 myLabelTag.Name = row["itemtag_tag"].ToString();
                 myLabelTag.LinkColor = Color.FromArgb(78, 99, 144);
                 myLabelTag.Click += new EventHandler(this.myLabelTag_Click);
-                myLabelTag.Parent = (Control)this.myPanelTag;
-                this.myPanelTag.Controls.Add((Control)myLabelTag);
+                myLabelTag.Parent = this.myPanelTag;
+                this.myPanelTag.Controls.Add(myLabelTag);
             }
-            this.myPanelTag.Controls.Add((Control)this.mypict_CustTag);
+            this.myPanelTag.Controls.Add(this.mypict_CustTag);
 
             // item_no values "3", "2" and "1" pick their own marker image. Any other value shows
             // g000.
-            this.pnlImportent.Tag = (object)this.AppDataSet.Tables[0].Rows[0]["item_no"].ToString();
+            this.pnlImportent.Tag = this.AppDataSet.Tables[0].Rows[0]["item_no"].ToString();
             if (this.pnlImportent.Tag != null)
             {
                 if (this.pnlImportent.Tag.ToString() == "3")
-                    this.pnlImportent.BackgroundImage = (Image)Resources.g100;
+                    this.pnlImportent.BackgroundImage = Resources.g100;
                 else if (this.pnlImportent.Tag.ToString() == "2")
-                    this.pnlImportent.BackgroundImage = (Image)Resources.g110;
+                    this.pnlImportent.BackgroundImage = Resources.g110;
                 else if (this.pnlImportent.Tag.ToString() == "1")
-                    this.pnlImportent.BackgroundImage = (Image)Resources.g111;
+                    this.pnlImportent.BackgroundImage = Resources.g111;
                 else
-                    this.pnlImportent.BackgroundImage = (Image)Resources.g000;
+                    this.pnlImportent.BackgroundImage = Resources.g000;
             }
             else
-                this.pnlImportent.BackgroundImage = (Image)Resources.g000;
+                this.pnlImportent.BackgroundImage = Resources.g000;
             // In Add state a customer label that already has text is kept. Otherwise it is taken
             // from the record's root.
             if (this.pageStatu != PageBusinessItem.PageStatu.Add || this.pageStatu == PageBusinessItem.PageStatu.Add && string.IsNullOrEmpty(this.lblCus.Text))
             {
                 this.lblCus.Text = this.AppDataSet.Tables[0].Rows[0]["root_name"].ToString();
-                this.lblCus.Tag = (object)this.AppDataSet.Tables[0].Rows[0]["item_root"].ToString();
+                this.lblCus.Tag = this.AppDataSet.Tables[0].Rows[0]["item_root"].ToString();
             }
             // Keeps the change-customer icon just right of the label as its width changes.
             this.picChangeCus.Left = this.lblCus.Left + this.lblCus.Width;
