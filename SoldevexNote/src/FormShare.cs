@@ -40,13 +40,13 @@ namespace Soldevex.Note
                 ownername = row["itemowns_username"].ToString();
 
                 MyLinkLabel label = new MyLinkLabel();
-                ((Control)label).AutoSize = true;
-                ((Label)label).TextAlign = ContentAlignment.TopLeft;
-                ((LinkLabel)label).LinkBehavior = LinkBehavior.HoverUnderline;
-                ((Control)label).Margin = new Padding(1, 4, 1, 0);
-                ((Control)label).Text = ownername;
-                ((Control)label).Click += new EventHandler(myLabelOwn_Click);
-                ((LinkLabel)label).LinkColor = Color.FromArgb(255, 157, 69);
+                label.AutoSize = true;
+                label.TextAlign = ContentAlignment.TopLeft;
+                label.LinkBehavior = LinkBehavior.HoverUnderline;
+                label.Margin = new Padding(1, 4, 1, 0);
+                label.Text = ownername;
+                label.Click += new EventHandler(myLabelOwn_Click);
+                label.LinkColor = Color.FromArgb(255, 157, 69);
                 mplBody.Controls.Add(label);
             }
 
@@ -101,13 +101,13 @@ namespace Soldevex.Note
                         name});
 
                         MyLinkLabel label = new MyLinkLabel();
-                        ((Control)label).AutoSize = true;
-                        ((Label)label).TextAlign = ContentAlignment.TopLeft;
-                        ((LinkLabel)label).LinkBehavior = LinkBehavior.HoverUnderline;
-                        ((Control)label).Margin = new Padding(1, 4, 1, 0);
-                        ((Control)label).Text = name;
-                        ((Control)label).Click += new EventHandler(myLabelOwn_Click);
-                        ((LinkLabel)label).LinkColor = Color.FromArgb(255, 157, 69);
+                        label.AutoSize = true;
+                        label.TextAlign = ContentAlignment.TopLeft;
+                        label.LinkBehavior = LinkBehavior.HoverUnderline;
+                        label.Margin = new Padding(1, 4, 1, 0);
+                        label.Text = name;
+                        label.Click += new EventHandler(myLabelOwn_Click);
+                        label.LinkColor = Color.FromArgb(255, 157, 69);
                         mplBody.Controls.Add(label);
                     }
                 }

@@ -405,13 +405,13 @@ namespace Soldevex.Note
             // with the icon.
             if (mlbWarn.Enabled)
             {
-                mlbTask.Image = (Image)Resources.attent01;
+                mlbTask.Image = Resources.attent01;
                 mlbWarn.Enabled = false;
                 DsNote.Tables[0].Rows[0]["item_warn"] = "0";
             }
             else
             {
-                mlbTask.Image = (Image)Resources.attent02;
+                mlbTask.Image = Resources.attent02;
                 mlbWarn.Enabled = true;
                 DsNote.Tables[0].Rows[0]["item_warn"] = "1";
             }

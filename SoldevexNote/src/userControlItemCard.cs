@@ -135,7 +135,7 @@ namespace Soldevex.Note
                     bool changeitem = false;
                     if (f.ShowDialog() == DialogResult.OK)
                     {
-                        ds = (DataSet)(object)f.Message;
+                        ds = (DataSet)f.Message;
                         if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 && ds.Tables[0].Rows[0].RowState!= DataRowState.Deleted) 
                         {
                             if (RowObj["itemman_item"].ToString() != ds.Tables[0].Rows[0]["itemman_item"].ToString()) 
@@ -275,7 +275,7 @@ namespace Soldevex.Note
                     {
                         try
                         {
-                            ((MyForm)(object)this.ParentForm).OpenWaitBar("正在奋力打开 " + file_name + ",  请稍候... ", 0);
+                            ((MyForm)this.ParentForm).OpenWaitBar("正在奋力打开 " + file_name + ",  请稍候... ", 0);
                             Process.Start(localpath);
                             Thread.Sleep(1000);
                             WinSrv.FileUploadLog(db_name, file_name, fileUrl.Split(new char[] { '?' })[0], localpath, this.AppID);
@@ -291,7 +291,7 @@ namespace Soldevex.Note
                         }
                         finally
                         {
-                            ((MyForm)(object)this.ParentForm).CloseWaitBar();
+                            ((MyForm)this.ParentForm).CloseWaitBar();
 
                         }
                     }
