@@ -416,20 +416,19 @@ namespace Soldevex.Note
 				// effectively unlimited. For example, with type "1" and 8 system columns that have
 				// ColSta "1", the first 6 become boxes and the last 2 become StopCards. Columns
 				// with typecol_sys "2" are always shown and do not count toward the limit.
-				int num = (WinSrv.SessionOrgType == "1") ? 6 : 10000;
-				int num2 = 0;
-				int num3 = array.Length - 1;
-				for (int i = num3; i >= 0; i += -1)
+				int sysLimit = (WinSrv.SessionOrgType == "1") ? 6 : 10000;
+				int sysShown = 0;
+				for (int i = array.Length - 1; i >= 0; i += -1)
 				{
 					DataRow dataRow = array[i];
 					dataRow["typecol_type"].ToString();
-					string text = dataRow["typecol_dbtype"].ToString();
+					string dbtype = dataRow["typecol_dbtype"].ToString();
 					dataRow["typecol_name"].ToString();
-					string text2 = dataRow["typecol_column"].ToString();
+					string column = dataRow["typecol_column"].ToString();
 					dataRow["typecol_default"].ToString();
-					string text3 = dataRow["typecol_sys"].ToString();
+					string sys = dataRow["typecol_sys"].ToString();
 					dataRow["typecol_format"].ToString();
-					string text4 = dataRow["typecol_box"].ToString();
+					string boxType = dataRow["typecol_box"].ToString();
 					dataRow["typecol_list"].ToString();
 					MyBox myBox = new MyBox();
 					myBox.AppShareForm = this;
@@ -437,29 +436,29 @@ namespace Soldevex.Note
 					myBox.Width = myPanel48.Width - 2;
 					myBox.Left = 1;
 					// Any column whose name contains "date" gets box type 4, whatever its dbtype.
-					if (text == "4" || text2.Contains("date"))
+					if (dbtype == "4" || column.Contains("date"))
 					{
 						myBox.BoxType = "4";
 					}
-					else if (text == "5")
+					else if (dbtype == "5")
 					{
-						myBox.BoxType = text;
+						myBox.BoxType = dbtype;
 					}
-					else if (text == "6")
+					else if (dbtype == "6")
 					{
-						myBox.BoxType = text;
+						myBox.BoxType = dbtype;
 					}
 					else
 					{
-						myBox.BoxType = text4;
+						myBox.BoxType = boxType;
 					}
-					if (text3 == "2" || (num2 < num && myBox.ColSta == "1"))
+					if (sys == "2" || (sysShown < sysLimit && myBox.ColSta == "1"))
 					{
 						ColList.Add(myBox);
 						myPanel48.Controls.Add(myBox);
-						if (text3 == "1")
+						if (sys == "1")
 						{
-							num2++;
+							sysShown++;
 						}
 					}
 					else
