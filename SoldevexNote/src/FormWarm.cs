@@ -112,8 +112,7 @@ namespace Soldevex.Note
             if (iWarmStyle > 1 && iWarmStyle <= 7)
             {
                 // item_warndate holds the send time, so the lead time is added back to show the start.
-                TimeSpan[] leads = { TimeSpan.Zero, TimeSpan.Zero, TimeSpan.FromMinutes(10), TimeSpan.FromMinutes(30), TimeSpan.FromHours(1), TimeSpan.FromDays(1), TimeSpan.FromDays(3), TimeSpan.FromDays(7) };
-                this.dtpTime.Value = this.dtpTime.Value.Add(leads[iWarmStyle]);
+                this.dtpTime.Value = this.dtpTime.Value.Add(this.dtpTime.Value - SendTime(this.dtpTime.Value, iWarmStyle));
             }
             this.cbxWarmStyle.SelectedIndex = iWarmStyle;
 
@@ -159,6 +158,37 @@ namespace Soldevex.Note
             this.IsLoaded = true;
         }
 
+        /// <summary>
+        /// The reminder's send time for a start time and a warn style: the start less the style's
+        /// lead time. Indexes 0 and 1 send at the start.
+        /// </summary>
+        private static DateTime SendTime(DateTime DtStart, int warmStyle)
+        {
+            DateTime DtSend = DtStart;
+            switch (warmStyle)
+            {
+                case 2:
+                    DtSend = DtStart.AddMinutes(-10);
+                    break;
+                case 3:
+                    DtSend = DtStart.AddMinutes(-30);
+                    break;
+                case 4:
+                    DtSend = DtStart.AddHours(-1);
+                    break;
+                case 5:
+                    DtSend = DtStart.AddDays(-1);
+                    break;
+                case 6:
+                    DtSend = DtStart.AddDays(-3);
+                    break;
+                case 7:
+                    DtSend = DtStart.AddDays(-7);
+                    break;
+            }
+            return DtSend;
+        }
+
         private void cbxWarmStyle_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (IsLoaded)
@@ -168,31 +198,7 @@ namespace Soldevex.Note
                 // Parsing the shown text drops seconds. Indexes 0 and 1 keep the send time equal
                 // to the start time. For example, a start of 09:00 with index 3 gives 08:30.
                 DateTime DtStart = Convert.ToDateTime(this.dtpTime.Text);
-                DateTime DtSend = Convert.ToDateTime(this.dtpTime.Text);
-                if (this.cbxWarmStyle.SelectedIndex > 1)
-                {
-                    switch (this.cbxWarmStyle.SelectedIndex)
-                    {
-                        case 2:
-                            DtSend = DtStart.AddMinutes(-10);
-                            break;
-                        case 3:
-                            DtSend = DtStart.AddMinutes(-30);
-                            break;
-                        case 4:
-                            DtSend = DtStart.AddHours(-1);
-                            break;
-                        case 5:
-                            DtSend = DtStart.AddDays(-1);
-                            break;
-                        case 6:
-                            DtSend = DtStart.AddDays(-3);
-                            break;
-                        case 7:
-                            DtSend = DtStart.AddDays(-7);
-                            break;
-                    }
-                }
+                DateTime DtSend = SendTime(DtStart, this.cbxWarmStyle.SelectedIndex);
                 // item_warndate holds the reminder send time, not the chosen start time.
                 this.AppShareForm.AppDataSet.Tables[0].Rows[0]["item_warndate"] = DtSend;
                 base.OnSubmited();
