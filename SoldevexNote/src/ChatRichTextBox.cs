@@ -352,12 +352,13 @@ namespace Soldevex.Note
                     }
                     if (item.Index >= this.SelectionStart && item.Index < this.SelectionStart + this.SelectionLength)
                     {
-                        if (item.Index - Math.Max(index, this.SelectionStart) > 0)
+                        int textStart = Math.Max(index, this.SelectionStart);
+                        if (item.Index - textStart > 0)
                         {
                             //第一个表情，要先加文本
                             isFirst = true;
 
-                            var contentText = this.Text.Substring(Math.Max(index, this.SelectionStart), item.Index - Math.Max(index, this.SelectionStart));
+                            var contentText = this.Text.Substring(textStart, item.Index - textStart);
                             //第一个表情，要先加文本
                             if (!string.IsNullOrEmpty(contentText))
                             {
@@ -702,12 +703,13 @@ namespace Soldevex.Note
                     }
                     if (item.Index >= this.SelectionStart && item.Index < this.SelectionStart + this.SelectionLength)
                     {
-                        if (item.Index - Math.Max(index, this.SelectionStart) > 0)
+                        int textStart = Math.Max(index, this.SelectionStart);
+                        if (item.Index - textStart > 0)
                         {
                             //第一个表情，要先加文本
                             isFirst = true;
 
-                            var contentText = this.Text.Substring(Math.Max(index, this.SelectionStart), item.Index - Math.Max(index, this.SelectionStart));
+                            var contentText = this.Text.Substring(textStart, item.Index - textStart);
                             //第一个表情，要先加文本
                             if (!string.IsNullOrEmpty(contentText))
                             {
