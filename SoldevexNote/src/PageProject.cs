@@ -123,7 +123,7 @@ namespace Soldevex.Note
         public PageProject()
         {
             this.InitializeComponent();
-            this.Tsm_CustToMan.Tag = this.Tsm_CustToTag.Tag = (this.Tsm_CustToMan.Tag = (this.Tsm_CustToTag.Tag = ""));
+            this.Tsm_CustToMan.Tag = this.Tsm_CustToTag.Tag = this.Tsm_CustToMan.Tag = this.Tsm_CustToTag.Tag = "";
         }
 
         private void PageProject_Load(object sender, EventArgs e)
