@@ -123,28 +123,22 @@ namespace Soldevex.Note
                         strItemName = "无标题";
                     }
                     string strWarn = fmt.AppDataSet.Tables[0].Rows[0]["item_warn"].ToString().Trim();
-                    // A Tag means an existing item was opened. A null Tag means a new item was
-                    // created.
+                    // A Tag means an existing item was opened: it leaves its old cell and is added
+                    // again with its saved date and title. A null Tag means a new item was created.
                     if (fmt.Tag != null)
                     {
-                        if (Convert.ToDateTime(fmt.Tag.ToString()).Date != Convert.ToDateTime(strWarnDate).Date)
+                        int intstep = (Convert.ToDateTime(fmt.Tag.ToString()).Date - dteFirstDate.Date).Days;
+                        if (intstep >= 0 && intstep < 42)
                         {
-                            int intstep = (Convert.ToDateTime(fmt.Tag.ToString()).Date - dteFirstDate.Date).Days;
-                            if (intstep >= 0 && intstep < 42)
-                            {
-                                this.items[intstep].Remove(strItemId);
-                                this.items[intstep].MsgCount = this.items[intstep].MsgCount - 1;
-                            }
+                            this.items[intstep].Remove(strItemId);
+                            this.items[intstep].MsgCount = this.items[intstep].MsgCount - 1;
                         }
                     }
-                    if (fmt.Tag == null || Convert.ToDateTime(fmt.Tag.ToString()).Date != Convert.ToDateTime(strWarnDate).Date)
+                    int intnewstep = (Convert.ToDateTime(strWarnDate).Date - dteFirstDate.Date).Days;
+                    if (intnewstep >= 0 && intnewstep < 42)
                     {
-                        int intnewstep = (Convert.ToDateTime(strWarnDate).Date - dteFirstDate.Date).Days;
-                        if (intnewstep >= 0 && intnewstep < 42)
-                        {
-                            this.items[intnewstep].Add(strItemId, Convert.ToDateTime(strWarnDate), strItemName, strWarn);
-                            this.items[intnewstep].MsgCount = this.items[intnewstep].MsgCount + 1;
-                        }
+                        this.items[intnewstep].Add(strItemId, Convert.ToDateTime(strWarnDate), strItemName, strWarn);
+                        this.items[intnewstep].MsgCount = this.items[intnewstep].MsgCount + 1;
                     }
                 }
             }

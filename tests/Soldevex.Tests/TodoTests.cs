@@ -187,7 +187,7 @@ namespace Soldevex.Tests
         }
 
         [Fact]
-        public void ATodoAddedInTheCalendarWithCustomerAndPeopleIsOpenedMovedAndDeletedThere()
+        public void ATodoAddedInTheCalendarWithCustomerAndPeopleIsOpenedRetitledMovedAndDeletedThere()
         {
             string cust = Customer("远航贸易");
             PageCalendar cal = Calendar();
@@ -219,6 +219,17 @@ namespace Soldevex.Tests
             Assert.Equal("type-B12", todo["item_type"]);
             Assert.Equal(new[] { "10000000", "10000001" }, server::SoldevexServer.Server.Store.Query("SELECT itemowns_user FROM aop_itemowns WHERE itemowns_item=@id"
                 + " ORDER BY itemowns_user", SrvStore.P("id", link.Name)).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+
+            // opened again and retitled on its day
+            OnOpen<FormTask>(f =>
+            {
+                F<Control>(f, "txt_Title").Text = "送新报价";
+                Call(f, "menuStripSave_Click");
+            });
+            Call(Cell(cal, Day), "lkl_Click", link, EventArgs.Empty);
+            link = Links(Cell(cal, Day)).Single();
+            Assert.Equal("09:00 送新报价", link.Text);
+            Assert.Equal(1, Cell(cal, Day).MsgCount);
 
             // opened again and moved to the next day
             OnOpen<FormTask>(f =>
