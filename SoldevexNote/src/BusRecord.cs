@@ -79,12 +79,10 @@ namespace Soldevex.Note
                 return;
             }
 
-            // mbf_StatuChanging can also be the first to fetch DsBus, so both places load it
-            // lazily.
-            if (DsBus == null)
-            {
-                DsBus = WinSrv.ItemDataGet("item_business", Row["item_id"].ToString());
-            }
+            // The dialog has just saved the lead, so DsBus is fetched afresh: a copy cached by
+            // mbf_StatuChanging would send the values from before that save on the next stage
+            // change.
+            DsBus = WinSrv.ItemDataGet("item_business", Row["item_id"].ToString());
 
             Row["item_dec1"] = mfm.AppDataSet.Tables[0].Rows[0]["item_dec1"];
             Row["item_dec2"] = mfm.AppDataSet.Tables[0].Rows[0]["item_dec2"];

@@ -213,6 +213,42 @@ namespace Soldevex.Tests
         }
 
         [Fact]
+        public void AStageChangeInTheCustomersWindowAfterTheDealWasSignedInItsOwnWindowClearsTheSignedAmount()
+        {
+            Deal("deal-8", "st-C11-2");
+            FormCust cust = new FormCust("cus-1");
+            cust.Show();
+            Control deals = F<Control>(cust, "myPanel34");
+            Assert.True(Stand.Until(() => deals.Controls.OfType<BusRecord>().Any()), string.Join("\n", stand.Messages));
+            BusRecord record = deals.Controls.OfType<BusRecord>().Single();
+            Action<MyBusinessFlow, string> stage = (bar, name) => Call(bar, "Lbl_MouseClick",
+                bar.Controls.OfType<MyLabel>().First(l => l.Tag is DataRow && ((DataRow)l.Tag)["item_name"] + "" == name), LeftClick);
+            stage(F<MyBusinessFlow>(record, "mbf"), "方案报价");
+            // the deal's name opens its window: signed there for 1800 and saved
+            LogInTests.OnShown<FormBusiness>(form =>
+            {
+                PageBusinessItem item = form.Controls.Find("pnlContent", true)[0].Controls.OfType<PageBusinessItem>().First();
+                Stand.Until(() => F<MyBusinessFlow>(item, "businessStatus").GetFlagDirDataRow != null);
+                LogInTests.OnShown<FormSignBill>(f =>
+                {
+                    F<Control>(f, "txtAmount").Text = "1800";
+                    LogInTests.Click(f, "btnOk_Click");
+                    if (f.Visible) f.Close();
+                });
+                stage(F<MyBusinessFlow>(item, "businessStatus"), "签单");
+                LogInTests.Click(form, "MenuStripSave_Click");
+                if (form.Visible) form.Close();
+            });
+            Call(record, "mlbName_LinkClicked", null, null);
+            Func<string> deal = () => string.Join("|", Q("SELECT item_parent, CAST(item_dec2 AS INT), item_day IS NULL FROM aop_item WHERE item_id='deal-8'").Rows[0].ItemArray);
+            Assert.Equal("st-C11-1000|1800|0", deal());
+            // back to 需求确定 on the customer's window: the deal is no longer signed
+            stage(F<MyBusinessFlow>(record, "mbf"), "需求确定");
+            Assert.True(deal() == "st-C11-2|0|1", deal() + "\n" + string.Join("\n", stand.Messages));
+            cust.Close();
+        }
+
+        [Fact]
         public void AFollowUpRecordAndATodoAddedInTheDealAreInItWhenItOpensAgain()
         {
             Deal("deal-7", "st-C11-2");
