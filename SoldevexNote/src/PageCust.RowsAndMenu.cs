@@ -172,6 +172,7 @@ namespace Soldevex.Note
 			}
 			catch { }
 		}
+		private Image scaledPhoto;
 		/// <summary>
 		/// Header and load-more rows render blank on white, except for the book icon and the two
 		/// reminder date columns. Any exception is swallowed, so a value that cannot be parsed
@@ -201,9 +202,12 @@ namespace Soldevex.Note
 						{
 							// Photos are scaled to 40x40 to fit the picture column.
 							Bitmap map = new Bitmap(40, 40);
-							Graphics g = Graphics.FromImage(map);
-							g.DrawImage(img, 0, 0, 40, 40);
-							img = map;
+							using (Graphics g = Graphics.FromImage(map))
+								g.DrawImage(img, 0, 0, 40, 40);
+							// The grid paints a cell right after formatting it, so the photo scaled
+							// for the previous cell is no longer in use.
+							if (scaledPhoto != null) scaledPhoto.Dispose();
+							img = scaledPhoto = map;
 						}
 						e.Value = img;
 					}

@@ -903,6 +903,7 @@ namespace Soldevex.Note
             }
         }
 
+        private Image scaledPhoto;
         private void dataGridView1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             try
@@ -932,9 +933,12 @@ namespace Soldevex.Note
                         {
                             // Owner photos are scaled to 40x40 before they are shown in the cell.
                             Image destImage = new Bitmap(40, 40);
-                            Graphics g = Graphics.FromImage(destImage);
-                            g.DrawImage(passportPhoto, 0, 0, 40, 40);
-                            passportPhoto = destImage;
+                            using (Graphics g = Graphics.FromImage(destImage))
+                                g.DrawImage(passportPhoto, 0, 0, 40, 40);
+                            // The grid paints a cell right after formatting it, so the photo
+                            // scaled for the previous cell is no longer in use.
+                            if (scaledPhoto != null) scaledPhoto.Dispose();
+                            passportPhoto = scaledPhoto = destImage;
                         }
                         e.Value = passportPhoto;
                     }
