@@ -67,9 +67,6 @@ namespace Soldevex.Note
                     for (int i = 0; i < itemownsTable.Rows.Count; i++)
                     {
                         if (nodelist.Contains(itemownsTable.Rows[i]["itemowns_user"].ToString())) continue;
-                        // The id is recorded even when the row is skipped below, so later
-                        // CreatItem calls will not add it again.
-                        nodelist.Add(itemownsTable.Rows[i]["itemowns_user"].ToString());
                         bool max = false;
                         for (int j = 0; j < itemownsTable.Rows.Count; j++) {
                             if (itemownsTable.Rows[i]["itemowns_user"].ToString() == itemownsTable.Rows[j]["itemowns_user"].ToString()) continue;
@@ -82,6 +79,7 @@ namespace Soldevex.Note
                         }
                         if (max)
                             continue;
+                        nodelist.Add(itemownsTable.Rows[i]["itemowns_user"].ToString());
                         TreeNode node = new TreeNode();
                         node.Text =itemownsTable.Rows[i]["itemowns_username"].ToString();
                         node.Tag =itemownsTable.Rows[i]["itemowns_user"].ToString();
