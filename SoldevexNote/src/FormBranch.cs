@@ -78,7 +78,6 @@ namespace Soldevex.Note
                     {
                         if (!nodelist.Contains(itemownsTable.Rows[i]["itemowns_user"].ToString()))
                         {
-                            nodelist.Add(itemownsTable.Rows[i]["itemowns_user"].ToString());
                             bool _mark = false;
                             for (int k = 0; k < itemownsTable.Rows.Count; k++)
                             {
@@ -94,6 +93,7 @@ namespace Soldevex.Note
                             if (!_mark)
                             {
                                 //没有出现包含其他权限，显示出来
+                                nodelist.Add(itemownsTable.Rows[i]["itemowns_user"].ToString());
                                 TreeNode node1 = new TreeNode();
                                 node1.Text = itemownsTable.Rows[i]["itemowns_username"].ToString();
                                 node1.Tag = itemownsTable.Rows[i]["itemowns_user"].ToString();

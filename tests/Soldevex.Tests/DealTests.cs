@@ -323,16 +323,21 @@ namespace Soldevex.Tests
             Assert.Equal(0, grid.Rows.Count);
         }
 
-        [Fact]
-        public void ThePlanOwnerPickerShowsAMemberWhoseManagedListNamesHimBeforeHisDepartment()
+        /// <summary>销售部 with 销售员 in it, both managed by 普通用户, 销售员 listed first.</summary>
+        internal static void ManagedListNamingAMemberBeforeHisDepartment()
         {
-            // 销售部 with 销售员 in it, both managed by 普通用户, 销售员 listed first
             server::SoldevexServer.Server.Store.Exec("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_no, item_own,"
                 + " item_firstuser, item_firstdate, item_lastuser, item_lastdate) VALUES"
                 + " ('dep-s', '1000', 'type-B30', 'B30', '销售部', 'd1000', 'd1000;dep-s', 3, '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00'),"
                 + " ('u-s', '1000', 'type-B32', 'B32', '销售员', 'dep-s', 'd1000;dep-s;u-s', 1, '10000000', '管理员', '2020-01-01 00:00:00', '管理员', '2020-01-01 00:00:00');"
                 + " INSERT INTO aop_itemowns (itemowns_org, itemowns_id, itemowns_item, itemowns_user, itemowns_no, itemowns_username) VALUES"
                 + " ('1000', 'o-1', '10000001', 'u-s', 1, '销售员'), ('1000', 'o-2', '10000001', 'dep-s', 2, '销售部')", SrvStore.P());
+        }
+
+        [Fact]
+        public void ThePlanOwnerPickerShowsAMemberWhoseManagedListNamesHimBeforeHisDepartment()
+        {
+            ManagedListNamingAMemberBeforeHisDepartment();
             stand.LogIn("user", "user123");
             WinSrv.IsChange = true;
             using (FormActor1 actor = new FormActor1())

@@ -419,5 +419,22 @@ namespace Soldevex.Tests
             stand.LogIn("user", "user123");
             Assert.Equal(0, WinSrv.ItemListGet("B2").Tables[0].Rows.Count);
         }
+
+        [Fact]
+        public void TheStaffTreeShowsAMemberWhoseManagedListNamesHimBeforeHisDepartment()
+        {
+            DealTests.ManagedListNamingAMemberBeforeHisDepartment();
+            stand.LogIn("user", "user123");
+            WinSrv.IsChange = true;
+            using (FormBranch branch = new FormBranch())
+            {
+                branch.Show();
+                Application.DoEvents();
+                TreeView tree = LogInTests.Field<TreeView>(branch, "treeView1");
+                Assert.Equal(new[] { "销售部", "普通用户" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "销售员" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            }
+            Assert.True(stand.Messages.Count == 0, string.Join("\n", stand.Messages));
+        }
     }
 }
