@@ -174,7 +174,7 @@ namespace Soldevex.Note
             {
                 foreach (Control ctl in myDataItem.Controls)
                 {
-                    PageNoteChild child = ctl as PageNoteChild;
+                    PageUserChild child = ctl as PageUserChild;
                     if (itemid == child.AppID)
                     {
                         myDataItem.Controls.Remove(ctl);

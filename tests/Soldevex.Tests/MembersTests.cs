@@ -247,6 +247,20 @@ namespace Soldevex.Tests
         }
 
         [Fact]
+        public void AMembersCardDroppedOnAnotherDepartmentLeavesTheShownList()
+        {
+            Q("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_no) VALUES"
+                + " ('d-sales', '1000', 'type-B30', 'B30', '销售部', 'd1000', 'd1000;d-sales', 10)");
+            Q("UPDATE aop_item SET item_parent='d-sales', item_path='d1000;d-sales;10000001' WHERE item_id='10000001'");
+            NewPageUser page = Page();
+            Select(page, "销售部");
+            Assert.NotNull(Card(page, "10000001"));
+            Call(Node(F<Control>(page, "myPanel1"), "示例公司"), "title_DragDrop", null,
+                new DragEventArgs(new DataObject(new List<string> { "10000001" }), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+            Assert.DoesNotContain(F<MyDataList>(page, "myDataItem").Controls.OfType<PageUserChild>(), c => c.AppID == "10000001");
+        }
+
+        [Fact]
         public void RightsSetInFormProperty2DecideWhichFoldersAMemberSees()
         {
             Q("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_parent, item_path, item_no) VALUES"
