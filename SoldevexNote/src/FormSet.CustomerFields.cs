@@ -110,6 +110,7 @@ namespace Soldevex.Note
                     {
                         // Answering no discards every unsaved tag change.
                         DsLabel.RejectChanges();
+                        DelArry = "";
                     }
                 }
                 button8.ForeColor = Color.Black;
