@@ -275,7 +275,7 @@ namespace Soldevex.Note
                                             this.ReLogin();
                                         }
                                     }
-                                    else
+                                    else if (this.CatchSocketError != null)
                                     {
                                         this.CatchSocketError(ex);
                                     }

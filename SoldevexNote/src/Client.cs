@@ -438,7 +438,7 @@ namespace Soldevex.Note
 											this.reLoginHandler();
 										}
 									}
-									else
+									else if (this.catchSocketErrorHandler != null)
 									{
 										this.catchSocketErrorHandler(exception);
 									}

@@ -419,11 +419,16 @@ namespace Soldevex.Tests
             plat.OpenForm("g-in", Group("g-in"), false);
             Stand.Until(() => false, 1000);   // the registration reaches the stand-in
 
+            // first a message of a conversation the server no longer has: it fails to process, and the channel stays open
+            server::SoldevexServer.MsgSrv.JsonPushMessage("sid-user", CommonSrv.GZipStringToBase64String(JsonConvert.SerializeObject(
+                new { extTxt = "", groupID = "g-gone", important = 0, msgTxt = "旧群的消息", msgType = (int)MsgType.Text, userID = "10000000" })));
+            Stand.Until(() => false, 1000);
             UserSends("g-in", "明天见 [U+1F60A]");
             IMPanelView panel = LogInTests.Field<IMPanelView>(plat, "impMsg");
             Assert.True(Stand.Until(() => panel.Rows.Count == 1, 10000), string.Join("\n", stand.Messages));
             Assert.Equal("明天见 [U+1F60A]", panel.Rows[0].DataRow["message_body"]);
             Assert.Equal(1, BllProvider.Instance.Aog_messageBLL.GetCount(t => t.message_groupid == "g-in"));
+            Assert.Equal(0, BllProvider.Instance.Aog_messageBLL.GetCount(t => t.message_groupid == "g-gone"));
         }
     }
 }
