@@ -285,13 +285,9 @@ namespace Soldevex.Note
         {
             try
             {
-                // The old stamp must be read before it is overwritten on the next line; it is what
-                // the server uses to return messages missed since then.
+                // The old stamp is what the server uses to return messages missed since then; it
+                // moves forward only once they are stored, so a failed fetch or insert asks again.
                 string lastTime = BllProvider.Instance.SystemSetBLL.GetLastMessageStamp;
-
-                // The stamp moves forward before the fetch, so if the fetch or insert throws,
-                // those messages are not asked for again with this stamp.
-                BllProvider.Instance.SystemSetBLL.SetLastMessageStamp();
 
                 bn<string> userLoginRowLogin = new bn<string>(lastTime);
                 System.Data.DataSet ds = WinSrv.JsonMsgDataGet(JSONHelper.Serialize(userLoginRowLogin));
@@ -326,6 +322,7 @@ namespace Soldevex.Note
                     // All fetched groups and messages are written in one call before any UI event,
                     // so handlers reloading from the database see the new data.
                     BllProvider.Instance.Aog_groupBLL.Insert(ds);
+                    BllProvider.Instance.SystemSetBLL.SetLastMessageStamp();
 
                     System.Data.DataTable groupTable = ds.Tables["aog_group"];
                     foreach (System.Data.DataRow row in groupTable.Rows)
