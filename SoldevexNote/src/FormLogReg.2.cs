@@ -93,6 +93,11 @@ namespace Soldevex.Note
                         this.DbGodPwd2.SelectAll();
                         this.NotifyBoxShow("", "密码不符，请重新输入！", false);
                     }
+                    else if (!this.cbOk.Checked)
+                    {
+                        this.cbOk.Focus();
+                        this.NotifyBoxShow("", "请阅读并同意《墨云服务使用协议》！", false);
+                    }
                     else
                     {
                         try

@@ -119,7 +119,7 @@ namespace Soldevex.Note
 
         /// <summary>
         /// Checks run in order: name, SMS code (unless skipping is checked), non-empty password,
-        /// then matching confirmation. Only the first failure is reported.
+        /// matching confirmation, then the ticked agreement. Only the first failure is reported.
         /// </summary>
         private void bNext_Click(object sender, EventArgs e)
         {
@@ -159,6 +159,11 @@ namespace Soldevex.Note
                     this.DbGodPwd2.Focus();
                     this.DbGodPwd2.SelectAll();
                     base.NotifyBoxShow("", "密码不符，请重新输入！", false);
+                }
+                else if (!this.cbOk.Checked)
+                {
+                    this.cbOk.Focus();
+                    base.NotifyBoxShow("", "请阅读并同意《云记服务使用协议》！", false);
                 }
                 else
                 {

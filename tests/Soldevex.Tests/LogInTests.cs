@@ -201,6 +201,27 @@ namespace Soldevex.Tests
         }
 
         [Fact]
+        public void ANewAccountIsNotRegisteredWhileTheAgreementIsUnticked()
+        {
+            string phone = "13900000002";
+            using (FormLogReg reg = new FormLogReg())
+            {
+                reg.Show();
+                Text(reg, "DbGodName", "新公司");
+                Text(reg, "DbGodMail", phone);
+                Click(reg, "myLabel4_Click");
+                Field<System.Timers.Timer>(reg, "_calculagraph").Stop();
+                Text(reg, "DbRegCode", Code(phone));
+                Text(reg, "DbGodPwd1", "reg123");
+                Text(reg, "DbGodPwd2", "reg123");
+                Field<CheckBox>(reg, "cbOk").Checked = false;
+                Click(reg, "bNext_Click");
+                Assert.NotEqual(DialogResult.OK, reg.DialogResult);
+            }
+            Assert.Equal(0, Stand.Q("SELECT * FROM aop_god WHERE god_mail=@p", "p", phone).Rows.Count);
+        }
+
+        [Fact]
         public void ALostPasswordIsSetAgainWithTheCodeAndTheAccountLogsIn()
         {
             using (FormLogIn form = stand.LogInForm())
