@@ -263,12 +263,12 @@ namespace Soldevex.Note
                 {
                     string name = this.DbGodName.Text;
                     _timeNum = 60;
-                    // The timer starts before the send, and the catch below stops it and restores
-                    // the button text if the send throws.
-                    _calculagraph.Start();
                     // Unchecking re-enables the code box through myCheckBox1_CheckedChanged.
                     myCheckBox1.Checked = false;
                     WinSrv.VerifyGodInfo(tel, name, "1");
+                    // The timer starts only once the send returns, so a failed send leaves no tick
+                    // to overwrite the button text the catch below restores.
+                    _calculagraph.Start();
                     Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                 }
                 catch (Exception ex)

@@ -70,7 +70,7 @@ namespace Soldevex.Note
         /// Runs on a thread-pool thread because the timer has no synchronizing object, so every
         /// label or counter change goes through Invoke onto the UI thread. Starting from 120, the
         /// label shows 120 down to 0 and the button is offered again about 122 seconds after the
-        /// click.
+        /// code is sent.
         /// </summary>
         private void _calculagraph_Elapsed(object sender, ElapsedEventArgs e)
         {
@@ -845,12 +845,12 @@ namespace Soldevex.Note
                         // Set before Start so that the first tick shows 120 and not what is left
                         // from an earlier countdown.
                         _timeNum = 120;
-                        this._calculagraph.Start();
                         // Unchecking the hidden skip box re-enables the code field through its
                         // CheckedChanged handler, which makes the code required again in
                         // bNext_Click.
                         this.myCheckBox1.Checked = false;
                         WinSrv.VerifyGodInfo(text, str2, "1");
+                        this._calculagraph.Start();
                         Cursor.Current = Cursors.WaitCursor;
                     }
                     catch (Exception exception)

@@ -222,6 +222,29 @@ namespace Soldevex.Tests
         }
 
         [Fact]
+        public void ACodeRequestThatFailsAfterASecondLeavesTheButtonReadyToAskAgain()
+        {
+            string phone = "13900000003";
+            // the phone is already a member's, and the server answers only after more than a second
+            server::SoldevexServer.Server.Store.Exec("UPDATE aop_god SET god_mobi=@p WHERE god_id='10000001'", server::SoldevexServer.Store.P("p", phone));
+            using (FormLogReg reg = new FormLogReg())
+            {
+                reg.Show();
+                Text(reg, "DbGodName", "新公司");
+                Text(reg, "DbGodMail", phone);
+                System.Threading.ManualResetEvent held = new System.Threading.ManualResetEvent(false);
+                System.Threading.Thread busy = new System.Threading.Thread(() => { lock (server::SoldevexServer.Server.Store) { held.Set(); System.Threading.Thread.Sleep(1500); } });
+                busy.Start();
+                held.WaitOne();
+                Click(reg, "myLabel4_Click");
+                busy.Join();
+                Stand.Until(() => false, 1500);
+                Field<System.Timers.Timer>(reg, "_calculagraph").Stop();
+                Assert.Contains("获取", Field<Control>(reg, "myLabel4").Text);
+            }
+        }
+
+        [Fact]
         public void ALostPasswordIsSetAgainWithTheCodeAndTheAccountLogsIn()
         {
             using (FormLogIn form = stand.LogInForm())
