@@ -398,9 +398,11 @@ namespace Soldevex.Note
                 this.AppDataSet.Tables[0].Rows[0]["item_flowto"] = FC.Item_to;
                 this.AppDataSet.Tables[0].Rows[0]["item_flowcc"] = FC.Item_cc;
 
-                // A successful save closes the form, but this method keeps running, so the push
-                // still goes out; SendMsg checks IsHandleCreated before touching the window.
+                // A successful save sets DialogResult OK and closes the form, but this method keeps
+                // running, so the push still goes out; SendMsg checks IsHandleCreated before
+                // touching the window. A failed save has shown its error and sends nothing.
                 this.menuStripSave_Click(null, null);
+                if (this.DialogResult != DialogResult.OK) return;
                 string owner = this.AppDataSet.Tables[0].Rows[0]["item_Own"].ToString();
                 // The sender shown in the push is the owner's item_name from the cached aop_item
                 // table.

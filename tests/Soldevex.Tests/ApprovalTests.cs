@@ -232,5 +232,26 @@ namespace Soldevex.Tests
             Assert.True(Pushed("10000001", item["item_id"]));
             Assert.Equal("审核：同意。", Q("SELECT itemblog_name FROM aop_itemblog WHERE itemblog_item=@id", "id", item["item_id"]).Rows[0][0]);
         }
+
+        /// <summary>A notice sent for its check whose save the server refuses: its checker gets no push about it.</summary>
+        [Fact]
+        public void ANoticeTheServerFailsToSaveIsNotPushedToItsChecker()
+        {
+            stand.LogIn("user", "user123");
+            while (host.Controls.Count > 0) host.Controls[0].Dispose();
+            PageNotice page = new PageNotice { Dock = DockStyle.Fill };
+            host.Controls.Add(page);
+            OnShown<FormNotice>(f => f.AppDataSet != null && f.AppDataSet.Tables[0].Rows.Count == 1 && !F<System.ComponentModel.BackgroundWorker>(f, "bgwLoad").IsBusy, f =>
+            {
+                F<MyHtmlEditor>(f, "RichBody").DbItemName.Text = "放假通知";
+                server::SoldevexServer.Server.Store.Exec("CREATE TRIGGER refuse BEFORE INSERT ON aop_item BEGIN SELECT RAISE(ABORT, '服务器错误'); END", null);
+                OnShown<FormCheck>(c => true, c => { c.Item_to = "10000000;"; Call(c, "btnSubmit_Click"); });
+                Call(f, "menuStripSms_Click");
+                f.Close();
+            });
+            Call(page, "btnNew_Click");
+            Assert.Contains(stand.Messages, m => m.Contains("服务器错误"));
+            Assert.False(Stand.Until(() => Q("SELECT 1 FROM aog_message WHERE message_to='10000000'").Rows.Count > 0, 3000));
+        }
     }
 }
