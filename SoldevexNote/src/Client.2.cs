@@ -150,10 +150,21 @@ namespace Soldevex.Note
                     isOnLine = true;
                 }
                 // Only reconnects call GrabMsgData; the first connection from BeginConnect skips
-                // it.
+                // it. A failed catch-up still starts the threads below; only an authentication
+                // failure goes on to ReLogin in the catch at the end.
                 if (!isFirstConn)
                 {
-                    TransJson.GrabMsgData();
+                    try
+                    {
+                        TransJson.GrabMsgData();
+                    }
+                    catch (Exception ex)
+                    {
+                        if (ex.Message.Contains("身份验证失败"))
+                        {
+                            throw;
+                        }
+                    }
                 }
                 readThread = new Thread(new ParameterizedThreadStart(Read));
                 readThread.Start();

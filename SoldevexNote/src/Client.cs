@@ -326,10 +326,22 @@ namespace Soldevex.Note
 				{
 					this.isOnLine = true;
 				}
-                // Runs only on reconnections; the first connect from BeginConnect skips it.
+                // Runs only on reconnections; the first connect from BeginConnect skips it. A failed
+                // catch-up still starts the threads below; only an authentication failure goes on to
+                // the re-login in the catch at the end.
                 if (!isFirstConn)
 				{
-					this.TransJson.GrabMsgData();
+					try
+					{
+						this.TransJson.GrabMsgData();
+					}
+					catch (Exception ex)
+					{
+						if (ex.Message.Contains("身份验证失败"))
+						{
+							throw;
+						}
+					}
 				}
 				// Each successful connect starts a fresh read thread and heartbeat thread.
 				this.readThread = new Thread(new ParameterizedThreadStart(this.Read));

@@ -411,6 +411,46 @@ namespace Soldevex.Tests
         }
 
         [Fact]
+        public void WhenTheCatchUpAfterTheServerIsBackFailsTheMessagesPushedLaterStillArrive()
+        {
+            System.Configuration.ApplicationSettingsBase settings = (System.Configuration.ApplicationSettingsBase)typeof(FormLogIn).Assembly
+                .GetType("Soldevex.Note.Properties.Settings").GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            object user = settings["OQUser"], pwd = settings["OQOldPwd"];
+            settings["OQUser"] = "admin";
+            settings["OQOldPwd"] = "admin123";
+            try
+            {
+                bool back = false;
+                Client.Instance.ReConnected += state => back = state;
+                Client.Instance.BeginConnect();
+                Group("g-later");
+                Stand.Until(() => false, 1000);
+                // the local store refuses what the catch-up brings
+                BllProvider.Instance.Aog_messageBLL.ExecuteNonQuery("CREATE TRIGGER refuse BEFORE INSERT ON Aog_message WHEN NEW.message_body='你不在时的消息'"
+                    + " BEGIN SELECT RAISE(ABORT, '磁盘已满'); END");
+
+                int http = server::SoldevexServer.Server.HttpPort, push = server::SoldevexServer.Server.PushPort;
+                server::SoldevexServer.Server.Stop();
+                Stand.Until(() => false, 1500);   // the client finds the connection gone
+                server::SoldevexServer.Server.Start(http, push, stand.Dir);
+                lock (server::SoldevexServer.Server.Sessions)
+                    server::SoldevexServer.Server.Sessions["sid-user"] = new server::SoldevexServer.Session { Sid = "sid-user", UserId = "10000001", Org = WinSrv.SessionOrg, UserName = "普通用户" };
+                UserSends("g-later", "你不在时的消息");
+                Assert.True(Stand.Until(() => back, 20000), string.Join("\n", stand.Messages));
+                Stand.Until(() => false, 1000);   // the catch-up has failed
+
+                UserSends("g-later", "回来以后的消息");
+                Assert.True(Stand.Until(() => BllProvider.Instance.Aog_messageBLL.GetCount(t => t.message_body == "回来以后的消息") == 1, 10000));
+            }
+            finally
+            {
+                settings["OQUser"] = user;
+                settings["OQOldPwd"] = pwd;
+                settings.Save();
+            }
+        }
+
+        [Fact]
         public void AMessageFromAnotherMemberArrivesOverThePushChannelIntoTheOpenConversation()
         {
             // as after log-in: the push channel first, then the chat window
