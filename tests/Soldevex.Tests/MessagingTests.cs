@@ -360,16 +360,44 @@ namespace Soldevex.Tests
             Assert.Equal(new[] { "m-read1", "m-read2" }, reads.GetList("old1,m-read1,m-read2").Rows.Cast<DataRow>().Select(r => r["message_id"].ToString()).OrderBy(id => id));
         }
 
-        [Fact]
-        public void WhenTheServerIsBackTheClientLogsInAgainReconnectsAndFetchesWhatItMissed()
+        /// <summary>
+        /// Runs act with the log-in kept in the settings as FormLogIn keeps it (admin), which the client's re-login reads;
+        /// the settings are put back afterwards.
+        /// </summary>
+        static void WithKeptLogIn(Action act)
         {
             System.Configuration.ApplicationSettingsBase settings = (System.Configuration.ApplicationSettingsBase)typeof(FormLogIn).Assembly
                 .GetType("Soldevex.Note.Properties.Settings").GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
             object user = settings["OQUser"], pwd = settings["OQOldPwd"];
-            // as FormLogIn keeps them
             settings["OQUser"] = "admin";
             settings["OQOldPwd"] = "admin123";
             try
+            {
+                act();
+            }
+            finally
+            {
+                settings["OQUser"] = user;
+                settings["OQOldPwd"] = pwd;
+                settings.Save();
+            }
+        }
+
+        /// <summary>Stops the stand-in until the client finds the connection gone, then starts it again on its ports with the user's session.</summary>
+        void RestartServer()
+        {
+            int http = server::SoldevexServer.Server.HttpPort, push = server::SoldevexServer.Server.PushPort;
+            server::SoldevexServer.Server.Stop();
+            Stand.Until(() => false, 1500);   // the client finds the connection gone
+            server::SoldevexServer.Server.Start(http, push, stand.Dir);
+            lock (server::SoldevexServer.Server.Sessions)
+                server::SoldevexServer.Server.Sessions["sid-user"] = new server::SoldevexServer.Session { Sid = "sid-user", UserId = "10000001", Org = WinSrv.SessionOrg, UserName = "普通用户" };
+        }
+
+        [Fact]
+        public void WhenTheServerIsBackTheClientLogsInAgainReconnectsAndFetchesWhatItMissed()
+        {
+            WithKeptLogIn(() =>
             {
                 bool back = false;
                 Client.Instance.ReConnected += state => back = state;
@@ -385,12 +413,7 @@ namespace Soldevex.Tests
                 FormMessagePlat plat = FormMessagePlat.Instance();
                 plat.OpenForm("a-back", list.Rows[1].DataRow, false);
 
-                int http = server::SoldevexServer.Server.HttpPort, push = server::SoldevexServer.Server.PushPort;
-                server::SoldevexServer.Server.Stop();
-                Stand.Until(() => false, 1500);   // the client finds the connection gone
-                server::SoldevexServer.Server.Start(http, push, stand.Dir);
-                lock (server::SoldevexServer.Server.Sessions)
-                    server::SoldevexServer.Server.Sessions["sid-user"] = new server::SoldevexServer.Session { Sid = "sid-user", UserId = "10000001", Org = WinSrv.SessionOrg, UserName = "普通用户" };
+                RestartServer();
                 UserSends("a-back", "你不在时的消息");
                 UserSends("d1000", "部门通知");
 
@@ -401,24 +424,13 @@ namespace Soldevex.Tests
                 Assert.Equal(new[] { "d1000", "a-back" }, list.Rows.Select(r => r.Key));
                 Assert.Equal(0, BllProvider.Instance.Aog_groupBLL.GetModel(t => t.group_id == "a-back").group_unreadcount);
                 list.FindForm().Close();
-            }
-            finally
-            {
-                settings["OQUser"] = user;
-                settings["OQOldPwd"] = pwd;
-                settings.Save();
-            }
+            });
         }
 
         [Fact]
         public void WhenTheCatchUpAfterTheServerIsBackFailsTheMessagesPushedLaterStillArrive()
         {
-            System.Configuration.ApplicationSettingsBase settings = (System.Configuration.ApplicationSettingsBase)typeof(FormLogIn).Assembly
-                .GetType("Soldevex.Note.Properties.Settings").GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
-            object user = settings["OQUser"], pwd = settings["OQOldPwd"];
-            settings["OQUser"] = "admin";
-            settings["OQOldPwd"] = "admin123";
-            try
+            WithKeptLogIn(() =>
             {
                 bool back = false;
                 Client.Instance.ReConnected += state => back = state;
@@ -429,25 +441,14 @@ namespace Soldevex.Tests
                 BllProvider.Instance.Aog_messageBLL.ExecuteNonQuery("CREATE TRIGGER refuse BEFORE INSERT ON Aog_message WHEN NEW.message_body='你不在时的消息'"
                     + " BEGIN SELECT RAISE(ABORT, '磁盘已满'); END");
 
-                int http = server::SoldevexServer.Server.HttpPort, push = server::SoldevexServer.Server.PushPort;
-                server::SoldevexServer.Server.Stop();
-                Stand.Until(() => false, 1500);   // the client finds the connection gone
-                server::SoldevexServer.Server.Start(http, push, stand.Dir);
-                lock (server::SoldevexServer.Server.Sessions)
-                    server::SoldevexServer.Server.Sessions["sid-user"] = new server::SoldevexServer.Session { Sid = "sid-user", UserId = "10000001", Org = WinSrv.SessionOrg, UserName = "普通用户" };
+                RestartServer();
                 UserSends("g-later", "你不在时的消息");
                 Assert.True(Stand.Until(() => back, 20000), string.Join("\n", stand.Messages));
                 Stand.Until(() => false, 1000);   // the catch-up has failed
 
                 UserSends("g-later", "回来以后的消息");
                 Assert.True(Stand.Until(() => BllProvider.Instance.Aog_messageBLL.GetCount(t => t.message_body == "回来以后的消息") == 1, 10000));
-            }
-            finally
-            {
-                settings["OQUser"] = user;
-                settings["OQOldPwd"] = pwd;
-                settings.Save();
-            }
+            });
         }
 
         [Fact]
