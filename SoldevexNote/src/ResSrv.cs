@@ -1167,9 +1167,9 @@ namespace Soldevex.Note
                             myOptionBox.Image = Resources.H060;
                             myOptionBox.Width = intContentWidth;
                             myOptionBox.Location = new Point(-1, -1);
-                            // Option boxes need dataTableObj to be non-null, because its TableName
-                            // is bound.
-                            myOptionBox.BindTableName = dataTableObj.TableName;
+                            // The box is bound by the data table's name; a new record (no data
+                            // table) leaves it unbound.
+                            myOptionBox.BindTableName = dataTableObj == null ? "" : dataTableObj.TableName;
                             myOptionBox.BindColumnName = col_column;
                             myOptionBox.BorderStyle = BorderStyle.None;
                             myOptionBox.ReadOnly = true;
@@ -1438,9 +1438,9 @@ namespace Soldevex.Note
                         myOptionBox.Height = 24;
                         myOptionBox.Location = new Point(-1, -1);
                         myOptionBox.Enabled = bol_isEdit;
-                        // As in single-column mode, option boxes need dataTableObj, since its
-                        // TableName is bound here.
-                        myOptionBox.BindTableName = dataTableObj.TableName;
+                        // As in single-column mode, the box is bound by the data table's name,
+                        // and left unbound without one.
+                        myOptionBox.BindTableName = dataTableObj == null ? "" : dataTableObj.TableName;
                         myOptionBox.BindColumnName = col_column;
                         myOptionBox.Name = col_column;
                         myOptionBox.TabStop = false;

@@ -209,6 +209,22 @@ namespace Soldevex.Tests
         }
 
         [Fact]
+        public void AnOptionFieldIsBuiltForANewRecordWithNoDataInOneColumnAndInTwo()
+        {
+            DataTable cols = new Soldevex.Common.DataTableSrv(WinSrv.ItemCache.Tables["aop_typecol"]).Copy("typecol_type='type-B22' and typecol_sta='1'", "typecol_no");
+            cols.Select("typecol_column='item_tel'")[0]["typecol_box"] = "3";           // 电话 picked from a list
+            Func<Control, IEnumerable<Control>> all = null;
+            all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+            using (MyForm form = new MyForm())
+                foreach (bool single in new[] { true, false })
+                {
+                    Panel box = new Panel();
+                    ResSrv.BuildTypeColForm(form, cols, box, single, 105, 200, true, null, true);
+                    Assert.Equal("item_tel", all(box).OfType<MyOptionBox>().Single().Name);
+                }
+        }
+
+        [Fact]
         public void TheFreeEditionKeepsSixCustomerFieldsThePaidOneMore()
         {
             for (int i = 4; i <= 7; i++)
