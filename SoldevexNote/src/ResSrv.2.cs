@@ -1063,9 +1063,9 @@ namespace Soldevex.Note
                                     optionBox.Image = Properties.Resources.H060;
                                     optionBox.Width = intContentWidth;
                                     optionBox.Location = new Point(-1, -1);
-                                    // Requires dataTableObj to be non-null here. The option box
-                                    // binds to its table by name.
-                                    optionBox.BindTableName = dataTableObj.TableName;
+                                    // The option box binds to the data table by name; a new
+                                    // record (no data table) leaves it unbound.
+                                    optionBox.BindTableName = dataTableObj == null ? "" : dataTableObj.TableName;
                                     optionBox.BindColumnName = colColumn;
                                     optionBox.BorderStyle = BorderStyle.None;
                                     optionBox.ReadOnly = true;
@@ -1284,9 +1284,9 @@ namespace Soldevex.Note
                                 optionBox.Height = 24;
                                 optionBox.Location = new Point(-1, -1);
                                 optionBox.Enabled = bol_isEdit;
-                                // Requires dataTableObj to be non-null, as in the single-column
-                                // branch.
-                                optionBox.BindTableName = dataTableObj.TableName;
+                                // As in the single-column branch, unbound without a data
+                                // table.
+                                optionBox.BindTableName = dataTableObj == null ? "" : dataTableObj.TableName;
                                 optionBox.BindColumnName = colColumn;
                                 optionBox.Name = colColumn;
                                 optionBox.TabStop = false;
