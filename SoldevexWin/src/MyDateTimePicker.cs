@@ -122,7 +122,10 @@ namespace Soldevex.Win {
             _BindColumn = dataSet.Tables[BindTableName].Columns[BindColumnName];
             DataColumnSrv cs = new DataColumnSrv(_BindColumn);
             if (BindType == DataBindType.Label) {
-                this.Text = cs.Caption;
+                // As the other controls' caption mode: the caption shows and nothing is bound. The
+                // picker's Text takes only a date, so the caption is the quoted literal of its format.
+                this.Format = DateTimePickerFormat.Custom;
+                this.CustomFormat = "'" + cs.Caption.Replace("'", "''") + "'";
             } else {
                 // Clearing first keeps repeated calls from stacking bindings on "Value".
                 this.DataBindings.Clear();

@@ -51,6 +51,23 @@ namespace Soldevex.Tests
         }
 
         [Fact]
+        public void ADatePickerBoundForItsCaptionShowsTheCaption()
+        {
+            DataSet ds = new DataSet();
+            ds.Tables.Add(Table("aop_item", "item_id", "item_date"));
+            ds.Tables[0].Columns["item_date"].Caption = "开始日期";
+            using (MyForm form = new MyForm())
+            {
+                MyDateTimePicker picker = new MyDateTimePicker { BindTableName = "aop_item", BindColumnName = "item_date", BindType = DataBindType.Label };
+                form.Controls.Add(picker);
+                form.AppDataSet = ds;
+                form.Show();
+                form.BindData();
+                Assert.Equal("开始日期", picker.Text);
+            }
+        }
+
+        [Fact]
         public void ATipIsNoTextAndTheFocusComingBackWithoutEnterTakesItAway()
         {
             DataSet ds = new DataSet();
