@@ -2911,13 +2911,13 @@ namespace Soldevex.Win
 
                 string fileID = e.UserState + "";
                 DataRow drFile = AppFileTable.Rows.Find(fileID);
-                // On a transport error, the row's uncommitted edits are rolled back and the step
-                // is dropped. No retry is scheduled from here.
+                // On a transport error, the row's uncommitted edits (the chunk's offset) are rolled
+                // back and the row is failed ("4"), which FileUpDownStart starts again from there.
                 if (e.Error != null || drFile == null)
                 {
                     if (drFile != null)
                     {
-                        drFile.RejectChanges();
+                        lock (AppFileTable) { drFile.RejectChanges(); drFile["file_sta"] = "4"; drFile["file_desc"] = e.Error.Message; drFile["file_lastdate"] = DateTime.Now; drFile.AcceptChanges(); AppFileTable = AppFileTable; }
                         return;
                     }
                 }

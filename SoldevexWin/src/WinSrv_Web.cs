@@ -2254,10 +2254,19 @@ namespace Soldevex.Win
                 DataRow r = AppFileTable.Rows.Find(fileID);
                 if (e.Error != null || r == null)
                 {
-                    //恢复在记录表中显示上传前状态
+                    // A transport error undoes the step (the chunk's offset) and fails the row
+                    // ("4"), which FileUpDownStart starts again from that offset.
                     if (r != null)
                     {
-                        r.RejectChanges();
+                        lock (AppFileTable)
+                        {
+                            r.RejectChanges();
+                            r["file_sta"] = "4";
+                            r["file_desc"] = e.Error.Message;
+                            r["file_lastdate"] = DateTime.Now;
+                            r.AcceptChanges();
+                            AppFileTable = AppFileTable;
+                        }
                     }
                     return;
                 }

@@ -148,6 +148,32 @@ namespace Soldevex.Tests
             }
         }
 
+        [Fact]
+        public void UploadLoop_AChunkLostOnTheWayFailsTheRowToStartAgainFromThatChunk()
+        {
+            SynchronizationContext.SetSynchronizationContext(null);
+            string dir = Path.Combine(Path.GetTempPath(), "winsrv-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            WinSrv.BaseDirectory = dir + "/";
+            WinSrv.SessionUserID = "u1";
+            string path = Path.Combine(dir, "a.bin");
+            File.WriteAllBytes(path, new byte[150000]);
+            using (FakeWebSrv srv = new FakeWebSrv())
+            {
+                // The first step is answered, then the server can't be reached: the first chunk is lost on the way.
+                srv.Answer = (op, m) => { WinSrv.WebSrvSite = "127.0.0.1:1"; return 1; };
+                string fileID = WinSrv.FileUploadLog("1", path, "");
+                DataRow r = WinSrv.AppFileTable.Rows.Find(fileID);
+                lock (WinSrv.AppFileTable) { r["file_sta"] = "1"; r.AcceptChanges(); }
+                WinSrv.UploadFileAsync(fileID);
+
+                for (int i = 0; i < 100 && r["file_sta"].ToString() != "4"; i++) Thread.Sleep(100);
+                Assert.Equal("4", r["file_sta"]);
+                Assert.Equal(0L, r["file_upsize"]);
+                Assert.Single(srv.Sent);
+            }
+        }
+
         [Theory]
         [InlineData(1, "1,2,0")]
         // A failed chunk is sent again from its own offset, so none is skipped.
