@@ -164,7 +164,8 @@ namespace Soldevex.Note
                     //默认获取第一顺位
                     dirID = AppDataSet.Tables[0].Rows[1]["item_id"].ToString();
                 }
-                // If no row matches dirID, itemRow stays null.
+                // If no row matches dirID, for example a stage since deleted, the first stage is
+                // taken as when no ID is set.
                 foreach (DataRow row in AppDataSet.Tables[0].Rows)
                 {
                     if (row["item_id"].ToString() == dirID)
@@ -173,6 +174,11 @@ namespace Soldevex.Note
                         currentStatu = GetRowStatu(row);
                         break;
                     }
+                }
+                if (itemRow == null)
+                {
+                    itemRow = AppDataSet.Tables[0].Rows[1];
+                    currentStatu = GetRowStatu(itemRow);
                 }
                 //需要的长度相当于去除"所有生意","丢单","放弃"或"所有生意","取款"
                 List<string> removeStatu = new List<string>();

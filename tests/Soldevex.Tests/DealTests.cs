@@ -112,6 +112,12 @@ namespace Soldevex.Tests
             Assert.True(deal("deal-2") == "st-C11-1000|1800|2027-03-04||", deal("deal-2") + "\n" + string.Join("\n", stand.Messages));
             Assert.Equal("st-C11-1200|900|" + today + "|乙公司|价格", deal("deal-3"));
             Assert.Equal("st-C11-1300|0|" + today + "||预算取消", deal("deal-4"));
+
+            // a deal at a stage no longer listed: the bar opens on the first stage
+            Deal("deal-9", "st-gone");
+            string flagged = null;
+            InDeal("deal-9", (form, item) => flagged = F<MyBusinessFlow>(item, "businessStatus").GetFlagDirDataRow?["item_id"] + "");
+            Assert.True(flagged == "st-C11-1", flagged + "\n" + string.Join("\n", stand.Messages));
         }
 
         [Fact]
