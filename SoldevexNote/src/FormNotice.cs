@@ -950,6 +950,13 @@ namespace Soldevex.Note
 
         private void bgwLoad_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A failed fetch leaves AppDataSet unset: the failure is shown and saving is blocked.
+            if (e.Error != null)
+            {
+                MessageBoxShow(e.Error.Message, e.Error.ToString(), false);
+                menuStripSave.Enabled = false;
+                return;
+            }
             // With exactly one stored row, its item_type is used; otherwise the template id from
             // the constructor, which is empty when FormNotice(itemID) found no row.
             this.itemType = this.AppDataSet.Tables[0].Rows.Count == 1 ? this.AppDataSet.Tables[0].Rows[0]["item_type"].ToString() : _typeID;

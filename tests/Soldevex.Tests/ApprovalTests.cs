@@ -233,7 +233,10 @@ namespace Soldevex.Tests
             Assert.Equal("审核：同意。", Q("SELECT itemblog_name FROM aop_itemblog WHERE itemblog_item=@id", "id", item["item_id"]).Rows[0][0]);
         }
 
-        /// <summary>A notice sent for its check whose save the server refuses: its checker gets no push about it.</summary>
+        /// <summary>
+        /// A notice sent for its check whose save the server refuses: its checker gets no push about it. A notice opened while
+        /// the server is out of reach: its window says so and does not save.
+        /// </summary>
         [Fact]
         public void ANoticeTheServerFailsToSaveIsNotPushedToItsChecker()
         {
@@ -252,6 +255,13 @@ namespace Soldevex.Tests
             Call(page, "btnNew_Click");
             Assert.Contains(stand.Messages, m => m.Contains("服务器错误"));
             Assert.False(Stand.Until(() => Q("SELECT 1 FROM aog_message WHERE message_to='10000000'").Rows.Count > 0, 3000));
+
+            server::SoldevexServer.Server.Stop();
+            int shown = stand.Messages.Count;
+            FormNotice notice = new FormNotice("n-1");
+            notice.Show();
+            Assert.True(Stand.Until(() => stand.Messages.Count > shown, 10000));
+            Assert.False(F<ToolStripItem>(notice, "menuStripSave").Enabled);
         }
     }
 }
