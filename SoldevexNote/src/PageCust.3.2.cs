@@ -252,7 +252,8 @@ namespace Soldevex.Note
         void ReloadColunms(DataTable newDs)
         {
             // The grid columns are built only once, while CustHeadNameList is empty; later calls
-            // leave the columns as they are.
+            // leave the columns as they are. A failed load clears the list again
+            // (BW_RunWorkerCompleted), so the next reload retries.
             if (CustHeadNameList.Count == 0)
             {
                 for (int n = 0; n < newDs.Columns.Count; n++)

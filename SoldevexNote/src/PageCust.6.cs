@@ -571,6 +571,7 @@ namespace Soldevex.Note
             }
             catch (System.Exception ex)
             {
+                CustHeadNameList.Clear();
                 base.MessageBoxShow(ex.Message, ex.ToString(), false);
             }
             finally
