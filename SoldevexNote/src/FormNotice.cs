@@ -150,7 +150,8 @@ namespace Soldevex.Note
         /// <param name="e"></param>
         void RichBody_SaveVlue(object sender, EventArgs e)
         {
-            // Ctrl+S goes through the same save path as the button.
+            // Ctrl+S goes through the same save path as the button, and not while the button is off.
+            if (!this.menuStripSave.Enabled) return;
             this.menuStripSave_Click(null, null);
         }
         public void BuildForm()

@@ -262,6 +262,8 @@ namespace Soldevex.Tests
             notice.Show();
             Assert.True(Stand.Until(() => stand.Messages.Count > shown, 10000));
             Assert.False(F<ToolStripItem>(notice, "menuStripSave").Enabled);
+            F<MyHtmlEditor>(notice, "RichBody").DbItemName.Text = "放假通知";
+            Call(notice, "RichBody_SaveVlue");
         }
     }
 }
