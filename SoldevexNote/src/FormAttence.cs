@@ -23,7 +23,10 @@ namespace Soldevex.Note
 
         private void mplCont_Paint(object sender, PaintEventArgs e)
         {
-            System.Drawing.Bitmap shadow = new System.Drawing.Bitmap(Properties.Resources.qiandao);
+            // Each read of the resource gives a new bitmap, so the one copied from is disposed here.
+            System.Drawing.Bitmap art = Properties.Resources.qiandao;
+            System.Drawing.Bitmap shadow = new System.Drawing.Bitmap(art);
+            art.Dispose();
             // Slices the shadow resource into 40x15 and 15x15 corners and 1-pixel edge strips. The
             // strips are tiled below, so the frame fits any panel size.
             System.Drawing.Bitmap ld = shadow.Clone(new Rectangle(0, 0, 40, 15), shadow.PixelFormat);
@@ -74,6 +77,7 @@ namespace Soldevex.Note
             l.Dispose();
             b.Dispose();
             r.Dispose();
+            shadow.Dispose();
         }
 
         private void myTextBox1_TextChanged(object sender, EventArgs e)
