@@ -117,8 +117,9 @@ namespace Soldevex.Note
                         // host.
                         string resurl = "http://" + WinSrv.WebSrvSite + ds1.Tables[0].Rows[i]["res_path"].ToString().Replace("~", "");
                         // Each download is synchronous on Load. A failure on any picture skips the
-                        // remaining ones and goes to a catch below.
-                        Image mpbmap = Image.FromStream(WebRequest.Create(resurl).GetResponse().GetResponseStream());
+                        // remaining ones and goes to a catch below. The picture is read whole, so its
+                        // response is closed and the image keeps its own copy of the bytes.
+                        Image mpbmap = Image.FromStream(new System.IO.MemoryStream(new WebClient().DownloadData(resurl)));
 
                         MyPanel mpl = new MyPanel();
                         // The click handler opens this URL, so Tag must stay a string.

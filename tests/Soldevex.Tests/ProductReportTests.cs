@@ -235,19 +235,20 @@ namespace Soldevex.Tests
             Assert.Equal(CalendarButtonStatus.None, Day(calendar, d2));
             Assert.Empty(stand.Messages);
 
-            // A check-in's detail (FormAttence, as a record of the customer opens it): the place, the customer and the picture.
+            // A check-in's detail (FormAttence, as a record of the customer opens it): the place, the customer and its three pictures.
             string visit = CheckIn("10000000", 0, d2.AddHours(10), d2.AddHours(10));
             Directory.CreateDirectory(Path.Combine(stand.Dir, "data", "1000", "r1"));
             using (Bitmap b = new Bitmap(30, 20)) b.Save(Path.Combine(stand.Dir, "data", "1000", "r1", "p.png"), ImageFormat.Png);
             server::SoldevexServer.Server.Store.Exec("INSERT INTO aop_item (item_id, item_org, item_type, type1_type, item_name, item_del) VALUES"
                 + " ('c1', '1000', 'type-B22', 'B22', '华东客户', '0'); UPDATE aop_item SET item_root='c1' WHERE item_id=@v;"
-                + " INSERT INTO aop_res (res_id, res_org, res_item, res_name, res_path, res_sta) VALUES ('r1', '1000', @v, 'p.png', '~/data/1000/r1/p.png', '1')",
+                + " INSERT INTO aop_res (res_id, res_org, res_item, res_name, res_path, res_sta) VALUES ('r1', '1000', @v, 'p.png', '~/data/1000/r1/p.png', '1'),"
+                + " ('r2', '1000', @v, 'p.png', '~/data/1000/r1/p.png', '1'), ('r3', '1000', @v, 'p.png', '~/data/1000/r1/p.png', '1')",
                 SrvStore.P("v", visit));
             using (FormAttence detail = new FormAttence(visit))
             {
                 detail.Show();
                 Assert.Equal("南京路1号 华东客户", F<Control>(detail, "myLabel2").Text + " " + F<Control>(detail, "myLabel3").Text);
-                Assert.Single(F<Control>(detail, "myPanel11").Controls);
+                Assert.Equal(3, F<Control>(detail, "myPanel11").Controls.Count);
                 Control panel = F<Control>(detail, "mplCont");     // its frame is painted from the check-in art
                 using (Bitmap b = new Bitmap(panel.Width, panel.Height)) panel.DrawToBitmap(b, new Rectangle(0, 0, panel.Width, panel.Height));
             }
