@@ -216,15 +216,15 @@ namespace Soldevex.Note
             AppDataSet.Tables[0].Rows[0]["Part_lastuser"] = WinSrv.SessionUserName;
             AppDataSet.Tables[0].Rows[0]["Part_lastdate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             // Pictures are sent before the record is saved. UploadPic shows its own errors and
-            // returns, so the record is saved even when a picture fails.
-            UploadPic();
+            // returns false, and then the record is not saved and the form stays open.
+            if (!UploadPic()) return;
             WinSrv.ItemDataSet("aop_part", AppDataSet, true);
             this.DialogResult = DialogResult.OK;
-            // The caller gets OK only after a save. A failed check returns earlier and leaves the
-            // form open.
+            // The caller gets OK only after a save. A failed check or picture returns earlier and
+            // leaves the form open.
             this.Close();
         }
-        private void UploadPic()
+        private bool UploadPic()
         {
             try
             {
@@ -238,19 +238,23 @@ namespace Soldevex.Note
                         if (!File.Exists(sfilename))
                         {
                             MessageBoxShow("文件不存在，请重新上传！");
-                            return;
+                            return false;
                         }
                         string ID = WinSrv.NewGuid;
                         FileInfo dir = new FileInfo(sfilename);
                         string strUri = "http://files.example/data/" + WinSrv.SessionOrg + "/" + ID + "/" + Uri.EscapeDataString(dir.Name);
                         WinSrv.FileUploadLog(ID, dir.Name, strUri, sfilename, this.AppID);
                         HtmlEditor.DDLAobj.UpLoadFile(ID, 4, false);
+                        // A sent picture is not sent again when the save is retried.
+                        p.IsAdd = false;
                     }
                 }
+                return true;
             }
             catch (Exception err)
             {
                 MessageBoxShow(err.GetType().GUID.ToString(), err.Message, err.StackTrace, false);
+                return false;
             }
         }
         public void DelPic(ProPic pc)

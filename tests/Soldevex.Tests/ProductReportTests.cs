@@ -77,6 +77,7 @@ namespace Soldevex.Tests
             DataGridView grid = F<DataGridView>(page, "dgvProDuct");
 
             // 新建产品: name, prices and a picture, saved.
+            string failed = null;
             OnShown<FormProduct>(f =>
             {
                 F<Control>(f, "txtPart_name").Text = "六角螺丝";
@@ -92,9 +93,19 @@ namespace Soldevex.Tests
                     Call(list, "bOk_Click");
                 });
                 Call(f, "txtPart_kind1_PopOptionBox", null, null);
+                // A second picture whose file is gone by the save: the form stays open, unsaved; without it, saved.
+                string gone = Path.Combine(stand.Dir, "q.png");
+                using (Bitmap b = new Bitmap(8, 8)) b.Save(gone, ImageFormat.Png);
+                ProPic lost = new ProPic(false) { Tag = f, strPath = gone };
+                pics.Controls.Add(lost);
+                File.Delete(gone);
+                Call(f, "btnSave_Click");
+                failed = stand.Messages.Last() + " " + f.Visible + " " + Q("SELECT * FROM aop_part").Rows.Count;
+                f.DelPic(lost);
                 Call(f, "btnSave_Click");
             });
             Call(page, "Tsmi05_Click");
+            Assert.Equal("文件不存在，请重新上传！ True 0", failed);
             Assert.True(Stand.Until(() => grid.Rows.Count == 1), string.Join("\n", stand.Messages));
             string id = grid.Rows[0].Cells["strPart_ID"].Value + "";
             Assert.True(Stand.Until(() => Q("SELECT * FROM aop_res WHERE res_sta='1' AND res_item='" + id + "'").Rows.Count == 1, 10000));
