@@ -39,6 +39,9 @@ namespace Soldevex.Note
                     {
                         UC.GoToTopLevelNode(this.myPanel1, false);
                     }
+                    Page = 1;
+                    dgvProDuct.DataSource = null;
+                    DS = null;
                     SearchInf(null, null);
                 }
             }
@@ -124,7 +127,7 @@ namespace Soldevex.Note
             {
                 this.mySearchText.Text = "";
                 // Page 1 and a null DS make SearchInf start a fresh list instead of appending. The
-                // search button, Enter key and show-disabled toggle reset the same way.
+                // search button, Enter key, show-disabled toggle and a saved product reset the same way.
                 Page = 1;
                 dgvProDuct.DataSource = null;
                 DS = null;
@@ -401,7 +404,8 @@ new object[] { "", Page, 1, "part_name asc", searchWhere, searchNote, this.TsmSh
         {
             if (e.RowIndex < 0) return;
             // The edited row is reselected by id and the scroll position restored, because
-            // OpendDetail may rebind the grid.
+            // OpendDetail may rebind the grid. A save reloads from page 1, so a position past its
+            // rows is not restored.
             int CurRow = dgvProDuct.FirstDisplayedScrollingRowIndex;
             string Ids = dgvProDuct.Rows[e.RowIndex].Cells["strPart_ID"].Value.ToString();
             OpendDetail(Ids);
@@ -413,7 +417,7 @@ new object[] { "", Page, 1, "part_name asc", searchWhere, searchNote, this.TsmSh
                     dgvProDuct.Rows[i].Selected = true;
                 }
             }
-            dgvProDuct.FirstDisplayedScrollingRowIndex = CurRow;
+            if (CurRow < dgvProDuct.Rows.Count) dgvProDuct.FirstDisplayedScrollingRowIndex = CurRow;
         }
 
         //新建

@@ -168,6 +168,14 @@ namespace Soldevex.Tests
             page.GetType().GetMethod("pageBoxItem_OnWinAlertDatePage", All).Invoke(page, null);     // 加载更多
             Assert.Equal(21, grid.Rows.Count);
 
+            // 产品21 found by a search and saved: the search is cleared and the list starts again at page 1, in order.
+            F<ToolStripTextBox>(page, "mySearchText").Text = "产品21";
+            Call(page, "toolStripButton3_Click");
+            OnShown<FormProduct>(f => { F<Control>(f, "txtPart_price").Text = "1"; F<Control>(f, "txtPart_price1").Text = "1"; Call(f, "btnSave_Click"); });
+            Call(page, "dgvProDuct_CellContentClick", grid, new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal("产品01 20", grid.Rows[0].Cells["strPart_name"].Value + " " + grid.Rows.Count);
+            page.GetType().GetMethod("pageBoxItem_OnWinAlertDatePage", All).Invoke(page, null);     // 加载更多
+
             // 删除 the first product of the first page.
             grid.ClearSelection();
             Pick(page, grid);
