@@ -390,6 +390,10 @@ namespace Soldevex.Note
 		}
 		private void Read(object state)
 		{
+			// The server sends its JSON objects one after another without framing: the decoder keeps the first bytes of a
+			// character cut off at the end of a read, rest the text of an object that the read ended in.
+			Decoder decoder = Encoding.UTF8.GetDecoder();
+			string rest = string.Empty;
 			while (this.isOnLine)
 			{
 				string str = string.Empty;
@@ -397,13 +401,14 @@ namespace Soldevex.Note
 				{
 					if (this.netStream.CanRead)
 					{
-						StringBuilder builder = new StringBuilder();
+						StringBuilder builder = new StringBuilder(rest);
 						int num = 0;
 						byte[] buffer = new byte[0x1400];
+						char[] chars = new char[Encoding.UTF8.GetMaxCharCount(buffer.Length)];
 						do
 						{
 							num = this.netStream.Read(buffer, 0, buffer.Length);
-							builder.AppendFormat("{0}", Encoding.UTF8.GetString(buffer, 0, num));
+							builder.Append(chars, 0, decoder.GetChars(buffer, 0, num, chars, 0));
 						}
 						while (this.netStream.DataAvailable);
 						// Nothing read: the server closed the connection, as with the transport failure below.
@@ -413,6 +418,29 @@ namespace Soldevex.Note
 							break;
 						}
 						str = builder.ToString();
+						// An object still open (braces counted outside strings) waits for the next read.
+						int depth = 0;
+						bool quoted = false;
+						for (int k = 0; k < str.Length; k++)
+						{
+							if (quoted && (str[k] == '\\'))
+							{
+								k++;
+							}
+							else if (str[k] == '"')
+							{
+								quoted = !quoted;
+							}
+							else if (!quoted)
+							{
+								depth += (str[k] == '{') ? 1 : ((str[k] == '}') ? -1 : 0);
+							}
+						}
+						rest = (depth > 0) ? str : string.Empty;
+						if (depth > 0)
+						{
+							continue;
+						}
 						// Skips empty reads, a fixed server notice and greeting text beginning
 						// "Hi! ::ffff:"; none of these is JSON.
 						if ((!string.IsNullOrEmpty(str) && !str.Equals("超时已断开!")) && !str.StartsWith("Hi! ::ffff:", StringComparison.Ordinal))

@@ -470,6 +470,23 @@ namespace Soldevex.Tests
             Assert.Equal("明天见 [U+1F60A]", panel.Rows[0].DataRow["message_body"]);
             Assert.Equal(1, BllProvider.Instance.Aog_messageBLL.GetCount(t => t.message_groupid == "g-in"));
             Assert.Equal(0, BllProvider.Instance.Aog_messageBLL.GetCount(t => t.message_groupid == "g-gone"));
+
+            // long messages arrive whole, also the one whose character the end of a read cuts in two
+            for (int i = 0; i < 3; i++)
+            {
+                string text = new string('a', i) + new string('长', 2000);
+                UserSends("g-in", text);
+                Assert.True(Stand.Until(() => BllProvider.Instance.Aog_messageBLL.GetCount(t => t.message_body == text) == 1, 10000), string.Join("\n", stand.Messages));
+            }
+            // so does a message that comes in two pieces
+            DataTable row = Stand.Q("SELECT *, 1 AS message_unread FROM aog_message WHERE message_body='明天见 [U+1F60A]'");
+            row.Rows[0]["message_id"] = "m-cut";
+            string frame = new JObject { ["messageType"] = (int)MsgType.Text, ["messageSubType"] = 0, ["messageBody"] = JsonConvert.SerializeObject(row),
+                ["messageIsMaster"] = "true" }.ToString(Formatting.None);
+            server::SoldevexServer.Push.Send("10000000", frame.Substring(0, 100));
+            Stand.Until(() => false, 500);
+            server::SoldevexServer.Push.Send("10000000", frame.Substring(100));
+            Assert.True(Stand.Until(() => BllProvider.Instance.Aog_messageBLL.GetCount(t => t.message_id == "m-cut") == 1, 10000), string.Join("\n", stand.Messages));
         }
     }
 }
