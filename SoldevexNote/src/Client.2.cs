@@ -222,6 +222,10 @@ namespace Soldevex.Note
         /// <param name="state"></param>
         private void Read(object state)
         {
+            // The server sends its JSON objects one after another without framing: the decoder keeps the first bytes of a
+            // character cut off at the end of a read, rest the text of an object that the read ended in.
+            Decoder decoder = Encoding.UTF8.GetDecoder();
+            string rest = string.Empty;
             while (isOnLine)
             {
                 string rData = string.Empty;
@@ -229,9 +233,10 @@ namespace Soldevex.Note
                 {
                     if (netStream.CanRead)
                     {
-                        StringBuilder builder = new StringBuilder();
+                        StringBuilder builder = new StringBuilder(rest);
                         int length = 0;
                         byte[] bytes = new Byte[5120];
+                        char[] chars = new char[Encoding.UTF8.GetMaxCharCount(bytes.Length)];
                         do
                         {
                             length = netStream.Read(bytes, 0, bytes.Length);
@@ -240,9 +245,32 @@ namespace Soldevex.Note
                                 this.CloseTcpClient();
                                 break;
                             }
-                            builder.AppendFormat("{0}", Encoding.UTF8.GetString(bytes, 0, length));
+                            builder.Append(chars, 0, decoder.GetChars(bytes, 0, length, chars, 0));
                         } while (netStream.DataAvailable);
                         rData = builder.ToString();
+                        // An object still open (braces counted outside strings) waits for the next read.
+                        int depth = 0;
+                        bool quoted = false;
+                        for (int k = 0; k < rData.Length; k++)
+                        {
+                            if (quoted && rData[k] == '\\')
+                            {
+                                k++;
+                            }
+                            else if (rData[k] == '"')
+                            {
+                                quoted = !quoted;
+                            }
+                            else if (!quoted)
+                            {
+                                depth += rData[k] == '{' ? 1 : rData[k] == '}' ? -1 : 0;
+                            }
+                        }
+                        rest = depth > 0 ? rData : string.Empty;
+                        if (depth > 0)
+                        {
+                            continue;
+                        }
                         // Server greetings (starting "Hi! ::ffff:") and the timeout notice are
                         // plain text, not JSON, so they are dropped here before parsing.
                         if (!string.IsNullOrEmpty(rData) && rData != "超时已断开!" && rData.Substring(0, 11) != "Hi! ::ffff:" )
