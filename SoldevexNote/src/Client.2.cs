@@ -226,7 +226,8 @@ namespace Soldevex.Note
             // character cut off at the end of a read, rest the text of an object that the read ended in.
             Decoder decoder = Encoding.UTF8.GetDecoder();
             string rest = string.Empty;
-            while (isOnLine)
+            // A reader replaced by a reconnect's new one ends, as the heartbeat does, so one thread reads the stream.
+            while (isOnLine && Thread.CurrentThread == readThread)
             {
                 string rData = string.Empty;
                 try

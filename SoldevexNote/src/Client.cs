@@ -394,7 +394,8 @@ namespace Soldevex.Note
 			// character cut off at the end of a read, rest the text of an object that the read ended in.
 			Decoder decoder = Encoding.UTF8.GetDecoder();
 			string rest = string.Empty;
-			while (this.isOnLine)
+			// A reader replaced by a reconnect's new one ends, as the heartbeat does, so one thread reads the stream.
+			while (this.isOnLine && Thread.CurrentThread == this.readThread)
 			{
 				string str = string.Empty;
 				try
