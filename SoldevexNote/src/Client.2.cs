@@ -357,10 +357,10 @@ namespace Soldevex.Note
         /// </summary>
         private void NetworkNormal()
         {
-            // Internet state is polled every 500 ms on a pool thread; the loop has no exit.
+            // Internet state is polled every 500 ms on a pool thread until Dispose.
             ThreadPool.QueueUserWorkItem((obj) =>
             {
-                while (true)
+                while (!this.isExit)
                 {
                     Thread.Sleep(500);
                     if (IsConnectedToInternet() && !this.isExit)

@@ -232,7 +232,7 @@ namespace Soldevex.Note
 		}
 
 		/// <summary>
-		/// The singleton subscribes to system network availability changes for its whole lifetime.
+		/// The singleton subscribes to system network availability changes until Dispose.
 		/// </summary>
 		private Client()
 		{
@@ -622,6 +622,7 @@ namespace Soldevex.Note
 			try
 			{
 				this.isExit = true;
+				NetworkChange.NetworkAvailabilityChanged -= new NetworkAvailabilityChangedEventHandler(this.NetworkChange_NetworkAvailabilityChanged);
 				this.CloseTcpClient();
 				if (this.readThread != null)
 				{
