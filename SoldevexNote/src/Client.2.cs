@@ -180,6 +180,13 @@ namespace Soldevex.Note
                 {
                     ReLogin();
                 }
+                // A first connect that fails still starts the heartbeat, which connects again on its rounds while
+                // there is no stream.
+                if (isFirstConn)
+                {
+                    onLineThread = new Thread(new ParameterizedThreadStart(OnLine));
+                    onLineThread.Start();
+                }
             }
         }
 

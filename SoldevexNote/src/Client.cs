@@ -359,6 +359,13 @@ namespace Soldevex.Note
 				{
 					this.reLoginHandler();
 				}
+				// A first connect that fails still starts the heartbeat, which connects again on its rounds while
+				// there is no stream.
+				if (isFirstConn)
+				{
+					this.onLineThread = new Thread(new ParameterizedThreadStart(this.OnLine));
+					this.onLineThread.Start();
+				}
 			}
 		}
 

@@ -454,11 +454,14 @@ namespace Soldevex.Tests
         [Fact]
         public void AMessageFromAnotherMemberArrivesOverThePushChannelIntoTheOpenConversation()
         {
-            // as after log-in: the push channel first, then the chat window
+            // as after log-in: the push channel first, here while the stand-in's push port doesn't answer, then the chat window
+            int port = server::SoldevexServer.Server.PushPort;
+            server::SoldevexServer.Push.Stop();
             Client.Instance.BeginConnect();
+            server::SoldevexServer.Push.Start(port);
             FormMessagePlat plat = FormMessagePlat.Instance();
             plat.OpenForm("g-in", Group("g-in"), false);
-            Stand.Until(() => false, 1000);   // the registration reaches the stand-in
+            Stand.Until(() => false, 52000);   // the heartbeat's next round (50 s) connects, and the registration reaches the stand-in
 
             // first a message of a conversation the server no longer has: it fails to process, and the channel stays open
             server::SoldevexServer.MsgSrv.JsonPushMessage("sid-user", CommonSrv.GZipStringToBase64String(JsonConvert.SerializeObject(
