@@ -951,11 +951,12 @@ namespace Soldevex.Note
 
         private void bgwLoad_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // A failed fetch leaves AppDataSet unset: the failure is shown and saving is blocked.
+            // A failed fetch leaves AppDataSet unset: the failure is shown and saving, deleting and
+            // publishing, which read it, are blocked.
             if (e.Error != null)
             {
                 MessageBoxShow(e.Error.Message, e.Error.ToString(), false);
-                menuStripSave.Enabled = false;
+                this.menuStripDel.Enabled = this.menuStripSave.Enabled = this.menuStripSms.Enabled = false;
                 return;
             }
             // With exactly one stored row, its item_type is used; otherwise the template id from

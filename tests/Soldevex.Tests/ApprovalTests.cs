@@ -261,7 +261,7 @@ namespace Soldevex.Tests
             FormNotice notice = new FormNotice("n-1");
             notice.Show();
             Assert.True(Stand.Until(() => stand.Messages.Count > shown, 10000));
-            Assert.False(F<ToolStripItem>(notice, "menuStripSave").Enabled);
+            Assert.Equal("False False False", string.Join(" ", new[] { "menuStripSave", "menuStripDel", "menuStripSms" }.Select(m => F<ToolStripItem>(notice, m).Enabled)));
             F<MyHtmlEditor>(notice, "RichBody").DbItemName.Text = "放假通知";
             Call(notice, "RichBody_SaveVlue");
         }
