@@ -46,6 +46,9 @@ namespace Soldevex.Tests
             stand.Dispose();
         }
 
+        /// <summary>The administrator's push connection has registered with the stand-in (an empty frame reaches it).</summary>
+        static bool Registered() { return server::SoldevexServer.Push.Send("10000000", "") > 0; }
+
         static SrvStore Store { get { return server::SoldevexServer.Server.Store; } }
 
         /// <summary>A group chat of the admin and the user on the server; with local, also in the local cache as GroupSet leaves it.</summary>
@@ -332,7 +335,7 @@ namespace Soldevex.Tests
             Client.Instance.BeginConnect();
             FormMain main = new FormMain();
             main.Show();
-            Stand.Until(() => false, 1000);   // the registration reaches the stand-in
+            Assert.True(Stand.Until(Registered, 10000));
 
             // the user's program assigns the task (PageProject.Handle: Item_Assignee)
             server::SoldevexServer.MsgSrv.JsonPushNotice("sid-user", CommonSrv.GZipStringToBase64String(JsonConvert.SerializeObject(new { itemID = "todo-1",
@@ -461,7 +464,7 @@ namespace Soldevex.Tests
             server::SoldevexServer.Push.Start(port);
             FormMessagePlat plat = FormMessagePlat.Instance();
             plat.OpenForm("g-in", Group("g-in"), false);
-            Stand.Until(() => false, 52000);   // the heartbeat's next round (50 s) connects, and the registration reaches the stand-in
+            Assert.True(Stand.Until(Registered, 60000));   // at the latest on the heartbeat's next round (50 s)
 
             // first a message of a conversation the server no longer has: it fails to process, and the channel stays open
             server::SoldevexServer.MsgSrv.JsonPushMessage("sid-user", CommonSrv.GZipStringToBase64String(JsonConvert.SerializeObject(
